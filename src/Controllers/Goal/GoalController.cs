@@ -1,0 +1,146 @@
+using System;
+using System.Threading.Tasks;
+using EzGoalTracker.Models.Tenant;
+using EzGoalTracker.Repositories.Goalsetting;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Mvc;
+using EzGoalTracker.Helpers.HelperModels;
+using EzGoalTracker.Dtos.Goal;
+
+
+namespace EzGoalTracker.Controllers.Goal
+{
+    /// <summary>
+    /// Both attributes apply, so a caller must be authenticated and also satisfy the "AppUser"
+    /// policy.
+    /// </summary>
+    [Authorize]
+    [Route("api/goal")]
+    [ApiController]
+    [Authorize(Policy = "AppUser")]
+    public class GoalController : ControllerBase
+    {
+        private readonly IGoalRepositry _goalRepository;
+
+        public GoalController(IGoalRepositry goalRepository)
+        {
+           _goalRepository = goalRepository;
+        }
+        [HttpGet("DefaultGoals/{GoalTypeId}")]
+        public async Task<IActionResult> DefaultGoals(Guid GoalTypeId)
+        {
+            dynamic status1 = await _goalRepository.GetDefaultGoals(GoalTypeId);
+            // The repository result is dynamic and must expose a numeric status member; it becomes
+            // the HTTP status code and the whole object becomes the body. A missing member fails
+            // only at run time.
+            return StatusCode(status1.status, status1);
+        }
+
+        [HttpGet("GoalTypes")]
+        public async Task<IActionResult> GetGoalTypes()
+        {
+            dynamic status2 = await _goalRepository.GetGoalTypes();
+            return StatusCode(status2.status, status2);
+        }
+
+        [HttpGet("GoalType/{Id}")]
+        public async Task<IActionResult> GetGoalType(Guid Id)
+        {
+            dynamic status3 = await _goalRepository.GetGoalType(Id);
+            return StatusCode(status3.status, status3);
+        }
+
+        [HttpGet("Goals/{GoalTypeId}")]
+        public async Task<IActionResult> GoalsofGoalType(Guid GoalTypeId)
+        {
+            dynamic status4 = await _goalRepository.GoalsofGoalType(GoalTypeId);
+            return StatusCode(status4.status, status4);
+        }
+
+        /// <summary>
+        /// Requests without a date query value bind date to DateTime.MinValue.
+        /// </summary>
+        [HttpGet]
+        public async Task<IActionResult> GetGoals([FromQuery] DateTime date)
+        {
+            dynamic status5 = await _goalRepository.GetGoals(date);
+            return StatusCode(status5.status, status5);
+        }
+
+        /// <summary>
+        /// The route template is literally "{Id}, {date}", so the path holds Id, a comma and a
+        /// space, then a date segment, while the date argument is bound from the query string
+        /// instead.
+        /// </summary>
+        [HttpGet("{Id}, {date}")]
+        public async Task<IActionResult> GetGoal(Guid Id, [FromQuery] DateTime date)
+        {
+            dynamic status6 = await _goalRepository.GetGoal(Id, date);
+            return StatusCode(status6.status, status6);
+        }
+
+        /// <summary>
+        /// GoalTypeId is nullable, so omitting it from the query passes null to the repository
+        /// rather than Guid.Empty.
+        /// </summary>
+        [HttpGet("GetAllUserGoals")]
+        public async Task<IActionResult> GetAllUserGoals([FromQuery] Guid? GoalTypeId)
+        {
+            dynamic status7 = await _goalRepository.GetAllUserGoals(GoalTypeId);
+            return StatusCode(status7.status, status7);
+        }
+
+        [HttpPost]
+        public async Task<IActionResult> CreateGoal([FromBody] Goaldto goaldto)
+        {
+            dynamic status8 = await _goalRepository.CreateGoal(goaldto);
+            return StatusCode(status8.status, status8);
+        }
+
+        [HttpPut]
+        public async Task<IActionResult> UpdateGoal([FromBody] UpdateGoaldto updategoaldto)
+        {
+            dynamic status9 = await _goalRepository.UpdateGoal(updategoaldto);
+            return StatusCode(status9.status, status9);
+        }
+
+        [HttpPost("ActivateDeactivate/{Id}")]
+        public async Task<IActionResult> GoalActivateDeactivate(Guid Id)
+        {
+            dynamic status10 = await _goalRepository.GoalActivateDeactivate(Id);
+            return StatusCode(status10.status, status10);
+        }
+
+        [HttpDelete("{Id}")]
+        public async Task<IActionResult> DeleteGoal(Guid Id)
+        {
+            dynamic status11 = await _goalRepository.DeleteGoal(Id);
+            return StatusCode(status11.status, status11);
+        }
+
+        [HttpPut("goalstatusupdate")]
+        public async Task<IActionResult> UpdategoalStatus([FromBody] UpdategoalstatuDto updategoalstatuDto)
+        {
+            dynamic status12 = await _goalRepository.UpdategoalStatus(updategoalstatuDto);
+            return StatusCode(status12.status, status12);
+        }
+
+
+        /// <summary>
+        /// Year and Month are optional and passed through as null when absent; any defaulting or
+        /// range check is left to the repository.
+        /// </summary>
+        [HttpGet("calendargoals")]
+        public async Task<IActionResult> GetCalendarGoals([FromQuery] int? Year, [FromQuery] int? Month)
+        {
+            dynamic status13 = await _goalRepository.GetCalendarGoals(Year, Month);
+            // Unlike every other action, the status code is fixed at 200 here rather than read
+            // from the result's status member.
+            return StatusCode(200, status13);
+        }
+       
+
+    }
+
+    
+}

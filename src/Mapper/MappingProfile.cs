@@ -1,0 +1,75 @@
+using AutoMapper;
+using EzGoalTracker.Dtos.Auth;
+using EzGoalTracker.Dtos.Category;
+using EzGoalTracker.Dtos.Coachingss;
+using EzGoalTracker.Dtos.Faqs;
+using EzGoalTracker.Dtos.Goal;
+using EzGoalTracker.Dtos.Paymentss;
+using EzGoalTracker.Dtos.Plans;
+using EzGoalTracker.Dtos.Role;
+using EzGoalTracker.Dtos.Staffmanagment;
+using EzGoalTracker.Dtos.Tips;
+using EzGoalTracker.Dtos.Tutorial;
+using EzGoalTracker.Dtos.AppSettings;
+using EzGoalTracker.Models;
+using static EzGoalTracker.Dtos.TaskDto.TasksDto;
+using EzGoalTracker.Dtos.TaskDto;
+
+namespace EzGoalTracker.Mapper
+{
+    /// <summary>
+    /// Maps incoming DTOs onto entities; members are matched by name, so renaming a property on
+    /// either side silently drops that value.
+    /// </summary>
+    public class MappingProfile : Profile
+    {
+        public MappingProfile()
+        {
+            // Both registration and staff creation produce User records from different shapes.
+            CreateMap<RegisterDto, User>();
+            CreateMap<StaffMangmentDto, User>();
+
+            CreateMap<CreateCategoryDto, Category>();
+            CreateMap<UpdateCategoryDto, Category>();
+            CreateMap<AdminCreateCategoryDto, Category>();
+            CreateMap<AdminUpdateCategoryDto, Category>();
+
+
+            CreateMap<Goaldto, Goal>();
+            CreateMap<PlanDto, Plan>();
+            CreateMap<PaymentMethodsDto, PaymentMethod>();
+            CreateMap<UpdatePaymentMethodsDto, PaymentMethod>();
+            // One payment DTO maps to both PaymentMethod and Payment, so changes to
+            // PaymentMethodsDto affect both.
+            CreateMap<PaymentMethodsDto, Payment>();
+            CreateMap<UpdateGoaldto, Goal>();
+            CreateMap<TasksDto, MyTask>();
+            CreateMap<UpdateTasksDto, MyTask>();
+            CreateMap<AppUserTasksDto, MyTask>();
+
+            CreateMap<AppUserUpdateTasksDto, MyTask>();
+            CreateMap<CompleteTasksDto, MyTask>();
+            CreateMap<CoachingDto, Coaching>();
+            CreateMap<UpdateCoachingDto, Coaching>();
+            // Only the status-style members shared by name with Coaching are copied.
+            CreateMap<UpdateStatus, Coaching>();
+            CreateMap<FaqsDto, FAQ>();
+            CreateMap<UpdateFaqsDto, FAQ>();
+            CreateMap<TipsDto, Tip>();
+            CreateMap<UpdateTipsDto, Tip>();
+            CreateMap<AppSettingsDto, UserSetting>();
+            CreateMap<TutorialDto, Tutorial>();
+            CreateMap<UpdateTutorialDto, Tutorial>();
+            // RoleDto maps to Role and to Permission; UdateRoleDto is mapped only to Permission,
+            // not Role.
+            CreateMap<RoleDto, Role>();
+            CreateMap<RoleDto, Permission>();
+            CreateMap<UdateRoleDto, Permission>();
+
+            CreateMap<UpdatePlanDto, Plan>();
+
+            CreateMap<UserSettingDto, UserSetting>();
+        }
+    }
+
+}

@@ -1,0 +1,85 @@
+using System.Dynamic;
+using EzGoalTracker.Entities;
+using EzGoalTracker.Utils.Config;
+using EzGoalTracker.Models;
+using EzGoalTracker.Utils.ObjectStorage;
+using EzGoalTracker.Dtos.Coachingss;
+using EzGoalTracker.Utils.Exceptions;
+using EzGoalTracker.Dtos.Paginations;
+using EzGoalTracker.QueryFilters;
+using EzGoalTracker.Utils.Pagination;
+using EzGoalTracker.Dtos.Batchs;
+using EzGoalTracker.Dtos;
+using EzGoalTracker.Dtos.Examss;
+using EzGoalTracker.Services.Emailss;
+using EzGoalTracker.Utils.Middlewares;
+using EzGoalTracker.Utils.Helpers;
+using Microsoft.Extensions.Options;
+using Microsoft.EntityFrameworkCore.Migrations;
+namespace EzGoalTracker.Repositories.Coachings
+{
+    public partial class CoachingRepository : ICoachingRepository
+    {
+        /// <summary>
+        /// Deletes the coaching record, then its stored image. Always returns an object with status
+        /// 200 or 500 and a message, never throws.
+        /// </summary>
+        public async Task<ExpandoObject> DeleteCoaching(Guid id)
+        {
+            dynamic response = new ExpandoObject();
+
+            try
+            {
+                var coaching = await _dbContext.Coachings.FindAsync(id);
+
+
+                string imagePath = "";
+                bool deleteimage = false;
+                // The image path is read before removal so it is still known after the save.
+                // Storage cleanup runs only for a found record with a non-null image.
+                if (coaching != null && coaching.Image != null)
+                {
+                    imagePath = coaching.Image;
+                    deleteimage = true;
+                }
+                _dbContext.Coachings.Remove(coaching);
+                await _dbContext.SaveChangesAsync();
+
+                // Storage cleanup runs only after the database save, so a failed delete leaves the
+                // image in place.
+                if (deleteimage)
+                {
+                    // Storage errors are swallowed, so an image that fails to delete still reports
+                    // 200.
+                    try
+                    {
+                        var s = _objectStorageService.RemoveObject(imagePath);
+                    }
+                    catch (Exception)
+                    { }
+                }
+
+
+
+                response.status = 200;
+                response.message = "Coatch deleted successfully!";
+                return response;
+
+
+            }
+            catch (Exception ex)
+            {
+
+                // Failures in lookup, removal or save end up here and return the exception text.
+                response.status = 500;
+                response.message = ex.Message;
+                return response;
+            }
+
+
+
+
+
+        }
+    }
+}

@@ -1,0 +1,241 @@
+#region Usings
+using System.Dynamic;
+using System.Security.Claims;
+using AutoMapper;
+using EzGoalTracker.Data.ApplicationDbContext;
+using EzGoalTracker.Interfaces.SuperAdmin.Tips;
+using EzGoalTracker.Models;
+using EzGoalTracker.ObjectStorage;
+using EzGoalTracker.Repositories.Common.Frameworks;
+using EzGoalTracker.Utils.Helper;
+using EzGoalTracker.Utils.Security;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.EntityFrameworkCore;
+using Serilog;
+#endregion
+
+namespace EzGoalTracker.Repositories.SuperAdmin.Tips
+{
+    public partial class SuperAdminTipRepository : ISuperAdminTipRepository
+    {
+        /// <summary>
+        /// Creates a tip for the signed-in administrator. The publish time is given in the admin's
+        /// own zone and stored in UTC, so the user must exist and have a saved time zone before
+        /// anything is written.
+        /// </summary>
+        public async Task<dynamic> AddTips(AddTipsDto addTipsDto)
+        {
+             dynamic dynamicObjectAsResponse = new ExpandoObject();
+
+            // Start transaction
+            using (var transaction = await _dbContext.Database.BeginTransactionAsync())
+            {
+                try
+                {
+                    // Parse the user Id
+                    if (!Guid.TryParse(_jwtToken.ExtractUserId(), out Guid userId))
+                    {
+                        Log.Error("\n\n AddTips Invalid GUID in the token: " + _jwtToken.ExtractUserId());
+
+                        // The user id claim must be a valid GUID. Every early return leaves the
+                        // transaction uncommitted, so nothing is written.
+                        dynamicObjectAsResponse.status = 400;
+                        dynamicObjectAsResponse.message = "Invalid user ID format!";
+                        dynamicObjectAsResponse.data = null;
+                        return dynamicObjectAsResponse;
+                    }
+                    var user = await _dbContext.Users.FindAsync(userId);
+                    if (user == null)
+                    {
+                        Log.Error($"\n\n AddTips User not found with ID: {userId}"); // Log format but there isnt that user on db usually this case wont run!
+                        dynamicObjectAsResponse.status = 404;
+                        dynamicObjectAsResponse.message = "User not found!";
+                        dynamicObjectAsResponse.data = null;
+                        return dynamicObjectAsResponse;
+                    }
+                    // A missing time zone stops the request here, because
+                    // ConvertUserLocalTimeToUtc needs the zone name to place the publish time.
+                    if (string.IsNullOrEmpty(user.TimeZone))
+                    {
+                        Log.Warning($"\n\n AddTips User found with ID {userId}, but timezone is missing.");
+                        dynamicObjectAsResponse.status = 400;
+                        dynamicObjectAsResponse.message = "Time Zone is required! Please save your timezone from profile update.";
+                        dynamicObjectAsResponse.data = null;
+                        return dynamicObjectAsResponse;
+                    }
+
+                    // Add new Tip
+                    var tip = new Tip
+                    {
+                        Name = addTipsDto.Name,
+                        PublishDate = DateTime.Parse(TimeLocalization.ConvertUserLocalTimeToUtc(user.TimeZone, addTipsDto.PublishDate).ToString()),
+                        PublishTime = DateTime.Parse(TimeLocalization.ConvertUserLocalTimeToUtc(user.TimeZone, addTipsDto.PublishDate).ToString()).TimeOfDay,
+                        Description = addTipsDto.Description,
+                        IsActive = addTipsDto.IsActive,
+                        CreatedAt = DateTime.UtcNow
+                    };
+                    _dbContext.Tips.Add(tip);
+                    // The tip is saved inside the transaction, so it is only visible once
+                    // CommitAsync succeeds. Any exception before that rolls it back.
+                    await _dbContext.SaveChangesAsync();
+
+                    Log.Error("\n\n FIX THIS AddTipToFollowers");
+
+                    await transaction.CommitAsync(); // Commitar
+                    dynamicObjectAsResponse.status = 200;
+                    dynamicObjectAsResponse.message = "Tip Added successfully!";
+                    dynamicObjectAsResponse.data = null;
+                    return dynamicObjectAsResponse;
+                }
+                catch (Exception ex)
+                {
+                    // Any failure, including a publish date that cannot be converted or parsed,
+                    // rolls back and returns 500 with the exception text in the message.
+                    await transaction.RollbackAsync(); // Rollback
+
+                    dynamicObjectAsResponse.status = 500;
+                    dynamicObjectAsResponse.message = "Cannot add cheer: " + ex.Message;
+                    dynamicObjectAsResponse.data = null;
+                    return dynamicObjectAsResponse;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Updates a tip by updateTipsDto.Id, converting PublishDate from the caller's saved time
+        /// zone to UTC. Name and Description keep their stored values when empty. PublishDate is
+        /// read with .Value, so a request without it ends in the 500 branch.
+        /// </summary>
+        public async Task<dynamic> UpdateTip(Guid tipId, IFormFile image, UpdateTipsDto updateTipsDto)
+        {
+            dynamic dynamicObjectAsResponse = new ExpandoObject();
+
+            // Start transaction
+            using (var transaction = await _dbContext.Database.BeginTransactionAsync())
+            {
+                try
+                {
+                    // Parse the user Id
+                    if (!Guid.TryParse(_jwtToken.ExtractUserId(), out Guid userId))
+                    {
+                        Log.Error("\n\n AddTips Invalid GUID in the token: " + _jwtToken.ExtractUserId());
+
+                        dynamicObjectAsResponse.status = 400;
+                        dynamicObjectAsResponse.message = "Invalid user ID format!";
+                        dynamicObjectAsResponse.data = null;
+                        return dynamicObjectAsResponse;
+                    }
+                    var user = await _dbContext.Users.FindAsync(userId);
+                    if (user == null)
+                    {
+                        Log.Error($"\n\n AddTips User not found with ID: {userId}"); // Log format but there isnt that user on db usually this case wont run!
+                        dynamicObjectAsResponse.status = 404;
+                        dynamicObjectAsResponse.message = "User not found!";
+                        dynamicObjectAsResponse.data = null;
+                        return dynamicObjectAsResponse;
+                    }
+                    if (string.IsNullOrEmpty(user.TimeZone))
+                    {
+                        Log.Warning($"\n\n AddTips User found with ID {userId}, but timezone is missing.");
+                        dynamicObjectAsResponse.status = 400;
+                        dynamicObjectAsResponse.message = "Time Zone is required! Please save your timezone from profile update.";
+                        dynamicObjectAsResponse.data = null;
+                        return dynamicObjectAsResponse;
+                    }
+
+                    // The lookup uses the id inside the DTO, not the tipId parameter.
+                    var tip = await _dbContext.Tips.FindAsync(updateTipsDto.Id);
+                    if (tip == null)
+                    {
+                        await transaction.RollbackAsync(); // Rollback
+
+                        dynamicObjectAsResponse.status = 404;
+                        dynamicObjectAsResponse.message = "Tip not found";
+                        return dynamicObjectAsResponse;
+                    }
+
+                    // Only continue and update the image when the image is included:
+                    string oldImageName = null;
+                    string uniqueFileName = null;
+                    if (updateTipsDto.Image != null)
+                    {
+                        oldImageName = tip.Image;
+                        string path = _configuration["FilePaths:TipPath"] + "/";
+
+                        // Concat the unique identifier to make the file unique in storage like (638500789429218768Fonction Question 3.jpg)
+                        string originalFileName = Path.GetFileName(updateTipsDto.Image.FileName.Replace('\\', '/'));
+                        // The UTC tick count goes in front of the original name, so two uploads of
+                        // the same file get different keys. Backslashes are turned into slashes
+                        // first so that Path.GetFileName drops any client-side folder on every
+                        // platform.
+                        uniqueFileName = path + DateTime.UtcNow.Ticks.ToString() + originalFileName;
+
+                        // cloud object storage:
+                        var objectStorageResponse = await _objectStorageService.CreateObject(uniqueFileName, updateTipsDto.Image);
+                        if (objectStorageResponse.statusCode == 200)
+                        {
+                            tip.Image = uniqueFileName;
+
+                            // After updating the image, the previous image will be removed from cloud
+                            try
+                            {
+                                // The old object is removed only after the new one is stored and
+                                // tip.Image points to it. Any failure here is swallowed, so a
+                                // stale picture never blocks the update. The new object stays in
+                                // storage even if the database save later rolls back.
+                                var removeObjectResponse = _objectStorageService.RemoveObject(oldImageName);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        else
+                        {
+                            // The storage service's status and message are passed straight back to
+                            // the caller. The transaction is left to the using block and nothing
+                            // has been saved yet, so the tip keeps its old picture and fields.
+                            dynamicObjectAsResponse.status = objectStorageResponse.statusCode;
+                            dynamicObjectAsResponse.message = objectStorageResponse.message;
+                            return dynamicObjectAsResponse;
+                        }
+                    }
+
+                    // Update new values
+                    tip.PublishDate = DateTime.Parse(TimeLocalization.ConvertUserLocalTimeToUtc(user.TimeZone, updateTipsDto.PublishDate.Value).ToString());
+                    // PublishTime is the time-of-day part of the same UTC value stored in
+                    // PublishDate, so both fields always describe one instant. The local-to-UTC
+                    // conversion runs again here, so a change to the parsing must be made in both
+                    // lines.
+                    tip.PublishTime = DateTime.Parse(TimeLocalization.ConvertUserLocalTimeToUtc(user.TimeZone, updateTipsDto.PublishDate.Value).ToString()).TimeOfDay; ;
+                    tip.Name = !string.IsNullOrEmpty(updateTipsDto.Name) ? updateTipsDto.Name : tip.Name;
+                    tip.Description = !string.IsNullOrEmpty(updateTipsDto.Description) ? updateTipsDto.Description : tip.Description;
+                    // IsActive.ToString() yields "True", "False" or, for a nullable bool with no
+                    // value, an empty string, so only that last case keeps the stored value.
+                    tip.IsActive = !string.IsNullOrEmpty(updateTipsDto.IsActive.ToString()) ? updateTipsDto.IsActive : tip.IsActive;
+                    tip.UpdatedAt = DateTime.UtcNow;
+
+                    _dbContext.Tips.Update(tip);
+                    await _dbContext.SaveChangesAsync();
+
+                    await transaction.CommitAsync(); // Commit
+
+                    dynamicObjectAsResponse.status = 200;
+                    dynamicObjectAsResponse.message = "Tip updated successfully!";
+                    return dynamicObjectAsResponse;
+                }
+                catch (Exception ex)
+                {
+                    // Rolling back here undoes only database changes. Objects already written to
+                    // or removed from cloud storage stay as they are.
+                    await transaction.RollbackAsync(); // Rollback
+
+                    dynamicObjectAsResponse.status = 500;
+                    dynamicObjectAsResponse.message = "Cannot update" + ex.Message;
+                    dynamicObjectAsResponse.data = null;
+                    return dynamicObjectAsResponse;
+                }
+            }
+        }
+    }
+}
