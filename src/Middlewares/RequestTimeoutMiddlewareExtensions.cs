@@ -6,7 +6,7 @@ namespace EzGoalTracker.Middlewares
     {
         public static IApplicationBuilder UseRequestTimeout(this IApplicationBuilder builder, TimeSpan timeout)
         {
-            return builder.UseMiddleware<RequestTimeoutMiddleware>(timeout);
+            return builder.UseMiddleware<TimeoutMiddleware>(timeout);
         }
     }
 }

@@ -93,3 +93,24 @@ public class AdminCreateCategoryDto
     /// </summary>
     public bool IsActive { get; set; } = true;
 }
+
+public class AdminUpdateCategoryDto
+{
+    [Required]
+    public Guid Id { get; set; }
+    [Required]
+    public string Name { get; set; }
+    public string Description { get; set; }
+    public Guid? GoalTypeId { get; set; }
+    [AllowNull]
+    public IFormFile Image { get; set; }
+    public Guid? DefaultImageId { get; set; }
+    public bool IsActive { get; set; } = true;
+}
+
+public class UpdateCategoryStatusDto
+{
+    [Required]
+    public Guid Id { get; set; }
+    public bool IsActive { get; set; }
+}

@@ -40,3 +40,15 @@ public class UpdateStatus
     [Display(Name = "IsActive")]
     public bool? IsActive { get; set; }= false;
 }
+
+public class UpdateCoachingDto
+{
+    [Required]
+    public Guid Id { get; set; }
+    public string? Name { get; set; }
+    public IFormFile? Image { get; set; }
+    public string? Description { get; set; }
+    public DateTime? StartDate { get; set; }
+    public DateTime? EndDate { get; set; }
+    public bool? IsActive { get; set; } = false;
+}

@@ -1,4 +1,3 @@
-using EzGoalTracker.Dtos.Categories;
 using EzGoalTracker.Dtos.TaskDto;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 
@@ -179,7 +178,7 @@ namespace EzGoalTracker.Dtos.Goal
 
         public Guid UserId { get; set; }
 
-        public UserGoalsCategoryViewModel Category { get; set; }
+        public SingleGoalCategoryViewModel Category { get; set; }
     }
 
 
@@ -193,7 +192,7 @@ namespace EzGoalTracker.Dtos.Goal
 
         public string? Name { get; set; }
 
-        public SingleGoalCategoryGoalTypeViewModel GoalType { get; set; }
+        public CategoryGoalTypeViewModel GoalType { get; set; }
     }
     public class CategoryGoalTypeViewModel
     {

@@ -1,4 +1,3 @@
-using EzGoalTracker.Dtos.Categories;
 using EzGoalTracker.Dtos.TaskDto;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 

@@ -1,4 +1,3 @@
-using EzGoalTracker.Utils.CommonModels;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using System.ComponentModel.DataAnnotations;
 

@@ -4,8 +4,6 @@ using e_signature_dotnet.Utils.TokenClaims;
 using EzGoalTracker.Utils.Config;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.AspNetCore.Hosting;
-using static EzGoalTracker.Utils.CustomMessage.SuccessMessage.CrmDataMessages.SuccessMessage;
-using static EzGoalTracker.Utils.CustomMessage.FailureMessage.CrmDataMessages.FailureMessage;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Models;
 
@@ -15,7 +13,7 @@ namespace EzGoalTracker.Repositories.Data
     /// Data-access repository behind IDataRepository; the only operation here reads the stock
     /// default images for the goal tracker.
     /// </summary>
-    public class DataRepository : IDataRepository
+    public class DataRepository : IDataRepository, SuperAdmin.Data.ISuperAdminDataRepository
     {
         private readonly DatabaseContext _dbContext;
         private readonly IMapper _mapper;

@@ -48,6 +48,10 @@ namespace EzGoalTracker.Utils.Config
 
         public DbSet<AppImages> AppImages { get; set; }
 
+        public DbSet<InspirationalMessage> InspirationalMessages { get; set; }
+
+        public DbSet<InspirationalImage> InspirationalImages { get; set; }
+
         /// <summary>
         /// The base OnModelCreating is not called; all extra model setup and seed data come from
         /// Seeder, and changing seeded data needs a new migration.

@@ -1,4 +1,3 @@
-using FirebaseAdmin.Messaging;
 using Google.Apis.Auth.OAuth2;
 using Google.Cloud.Storage.V1;
 

@@ -20,6 +20,7 @@ namespace EzGoalTracker.Utils.Global
         public static string SuperAdmin_Name = "SuperAdmin";
         public static string SuperAdmin_Email = "superadmin@mail.example";
         public static string SuperAdmin_Password = "<SUPERADMIN_PASSWORD>";
+        public static string SuperAdmin_TimeZone = "(UTC+05:00) Islamabad, Karachi";
     }
 
     public class GlobalGoalTypeData
@@ -148,5 +149,15 @@ namespace EzGoalTracker.Utils.Global
         public static string DefaultImage3 = $"{GlobalAppImages.GoalTracker_Images_Bucket}/healthwellness.png";
         public static string DefaultImage4 = $"{GlobalAppImages.GoalTracker_Images_Bucket}/workcareer.png";
         public static string DefaultImage5 =$"{GlobalAppImages.GoalTracker_Images_Bucket}/moneyfinance.png";
+
+        public static string CategoryImageLove = DefaultImage1;
+        public static string CategoryImageMusic = DefaultImage2;
+        public static string CategoryImageHealth = DefaultImage3;
+        public static string CategoryImageWork = DefaultImage4;
+        public static string CategoryImageMoney = DefaultImage5;
+        public static string CategoryImageBook = $"{GlobalAppImages.GoalTracker_Images_Bucket}/book.png";
+        public static string CategoryImageFin = $"{GlobalAppImages.GoalTracker_Images_Bucket}/finance.png";
+        public static string CategoryImageHome = $"{GlobalAppImages.GoalTracker_Images_Bucket}/home.png";
+        public static string CategoryImageMan = $"{GlobalAppImages.GoalTracker_Images_Bucket}/man.png";
     }
 }

@@ -1,5 +1,3 @@
-using EzGoalTracker.Dtos.CompanyDto;
-using EzGoalTracker.Dtos.CompanyPaymentHistoryDto;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Wrappers;

@@ -15,7 +15,7 @@ namespace e_signature_dotnet.Utils.TokenClaims
     /// Issues HMAC-SHA256 signed tokens that carry the user's id, name and role, and reads the
     /// caller's id from the current request.
     /// </summary>
-    public class JwtToken : IJwtToken
+    public class JwtToken : IJwtToken, EzGoalTracker.Utils.TokenClaims.IJwtToken
     {
         private readonly IHttpContextAccessor _httpContextAccessor;
 
@@ -93,6 +93,18 @@ namespace e_signature_dotnet.Utils.TokenClaims
                 // Any validation failure, such as a bad signature, a malformed token or an expired
                 // token, gives false instead of throwing.
                 return false;
+            }
+        }
+
+        public DateTimeOffset? GetTokenExpiry(string token)
+        {
+            try
+            {
+                return new DateTimeOffset(new JwtSecurityTokenHandler().ReadJwtToken(token).ValidTo, TimeSpan.Zero);
+            }
+            catch (Exception)
+            {
+                return null;
             }
         }
     }

@@ -1,0 +1,84 @@
+using System.Text;
+using EzGoalTracker.Mapper;
+using EzGoalTracker.Middlewares;
+using EzGoalTracker.Models;
+using EzGoalTracker.Repositories.Data;
+using EzGoalTracker.Repositories.Public;
+using EzGoalTracker.Repositories.SuperAdmin.Data;
+using EzGoalTracker.Services;
+using EzGoalTracker.Utils.Config;
+using EzGoalTracker.Utils.Helper;
+using EzGoalTracker.Utils.ObjectStorage;
+using e_signature_dotnet.Utils.TokenClaims;
+using Microsoft.AspNetCore.Authentication.JwtBearer;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.IdentityModel.Tokens;
+using Newtonsoft.Json;
+using Serilog;
+
+// DateTime columns keep SQL Server's datetime2 behaviour: no time zone, any Kind accepted.
+AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
+
+Log.Logger = new LoggerConfiguration().WriteTo.Console().CreateLogger();
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Host.UseSerilog();
+
+builder.Services.AddDbContext<DatabaseContext>(options =>
+    options.UseNpgsql(builder.Configuration.GetConnectionString("DefaultConnection")));
+builder.Services.AddAutoMapper(typeof(MappingProfile));
+builder.Services.AddHttpContextAccessor();
+
+builder.Services.AddScoped<JwtToken>();
+builder.Services.AddScoped<IJwtToken>(sp => sp.GetRequiredService<JwtToken>());
+builder.Services.AddScoped<EzGoalTracker.Utils.TokenClaims.IJwtToken>(sp => sp.GetRequiredService<JwtToken>());
+builder.Services.AddScoped<EmailHelper>();
+builder.Services.AddScoped<IObjectStorageService, ObjectStorageService>();
+
+builder.Services.AddScoped<DataRepository>();
+builder.Services.AddScoped<IDataRepository>(sp => sp.GetRequiredService<DataRepository>());
+builder.Services.AddScoped<ISuperAdminDataRepository>(sp => sp.GetRequiredService<DataRepository>());
+builder.Services.AddScoped<IPublicRepository, PublicRepository>();
+
+builder.Services.AddHostedService<UserCleanupService>();
+
+builder.Services.AddAuthentication(JwtBearerDefaults.AuthenticationScheme)
+    .AddJwtBearer(options =>
+    {
+        options.TokenValidationParameters = new TokenValidationParameters
+        {
+            ValidateIssuerSigningKey = true,
+            IssuerSigningKey = new SymmetricSecurityKey(Encoding.UTF8.GetBytes(builder.Configuration["JwtToken:Token"])),
+            ValidateIssuer = false,
+            ValidateAudience = true,
+            ValidAudience = builder.Configuration["Jwt:Audience"],
+            ValidateLifetime = true,
+        };
+    });
+builder.Services.AddAuthorization(options =>
+{
+    options.AddPolicy(SystemUserRoles.Admin, policy => policy.RequireRole(SystemUserRoles.Admin));
+    options.AddPolicy(SystemUserRoles.User, policy => policy.RequireRole(SystemUserRoles.User));
+});
+
+builder.Services.AddControllers().AddNewtonsoftJson(options =>
+    options.SerializerSettings.ReferenceLoopHandling = ReferenceLoopHandling.Ignore);
+
+var app = builder.Build();
+
+using (var scope = app.Services.CreateScope())
+{
+    DbSeeder.Seeder(scope.ServiceProvider.GetRequiredService<DatabaseContext>());
+}
+
+app.UseSerilogRequestLogging();
+app.UseRequestTimeout(TimeSpan.FromMinutes(2));
+app.UseMiddleware<FetchUrlMiddleware>();
+app.UseAuthentication();
+app.UseMiddleware<RequestLoggingMiddleware>();
+app.UseAuthorization();
+app.MapControllers();
+
+app.Run();
+
+public partial class Program { }
