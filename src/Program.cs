@@ -2,9 +2,11 @@ using System.Text;
 using EzGoalTracker.Mapper;
 using EzGoalTracker.Middlewares;
 using EzGoalTracker.Models;
+using EzGoalTracker.Repositories.Auth;
 using EzGoalTracker.Repositories.Data;
 using EzGoalTracker.Repositories.Public;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
+using EzGoalTracker.Repositories.UsersRepository;
 using EzGoalTracker.Services;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Helper;
@@ -39,6 +41,8 @@ builder.Services.AddScoped<DataRepository>();
 builder.Services.AddScoped<IDataRepository>(sp => sp.GetRequiredService<DataRepository>());
 builder.Services.AddScoped<ISuperAdminDataRepository>(sp => sp.GetRequiredService<DataRepository>());
 builder.Services.AddScoped<IPublicRepository, PublicRepository>();
+builder.Services.AddScoped<IAuthRepository, AuthRepository>();
+builder.Services.AddScoped<IUserRepository, UserRepository>();
 
 builder.Services.AddHostedService<UserCleanupService>();
 

@@ -1,4 +1,3 @@
-using EzGoalTracker.Dtos.Notification;
 using EzGoalTracker.Dtos.User;
 using EzGoalTracker.Repositories.UsersRepository;
 using Microsoft.AspNetCore.Authorization;

@@ -12,12 +12,9 @@ using MimeKit;
 using System.Net.Http.Headers;
 using System.Net.Mail;
 using System.Reflection.Metadata.Ecma335;
-using EzGoalTracker.Repositories.EmailDispatchLog;
 
 using Newtonsoft.Json.Linq;
 using System.Dynamic;
-using EzGoalTracker.Models.EmailDispatchLog;
-using EzGoalTracker.RequestModel.Auth;
 
 namespace EzGoalTracker.Repositories.Auth
 {

@@ -7,7 +7,6 @@ using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.StringHandler;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;

@@ -3,7 +3,6 @@ using System.IO;
 using Microsoft.Extensions.Options;
 using MimeKit;
 using EzGoalTracker.Dtos.Auth;
-using EzGoalTracker.Interfaces.Auth;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Enums.Users;
@@ -42,7 +41,7 @@ namespace EzGoalTracker.Repositories.Auth
                     response.message = "Failed! Previous password cannot be empty or null";
                     return response;
                 }
-                else if(!hashedPassword.VerifyPassword(changePasswordDto.PreviousPassword,user.Password)){
+                else if(changePasswordDto.PreviousPassword != user.Password){
                     response.status =StatusCodes.Status400BadRequest;
                     response.message = "Failed! Wrong previous password";
                     return response;
@@ -57,7 +56,7 @@ namespace EzGoalTracker.Repositories.Auth
                     response.message = "Failed! Password and confirm password is not matching!";
                     return response;
                 }
-                else if(hashedPassword.VerifyPassword(changePasswordDto.Password,user.Password)){
+                else if(changePasswordDto.Password == user.Password){
                     response.status =StatusCodes.Status400BadRequest;
                     response.message = "Failed! Password should be different from the previous password";
                     return response;

@@ -4,21 +4,16 @@ using System.Security.Claims;
 using System.Text;
 using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.Logs;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.Enums.Auth;
-using EzGoalTracker.Utils.Enums.Global;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Helper.Mails;
 using EzGoalTracker.Utils.ObjectStorage;
-using FirebaseAdmin.Auth;
 using Google.Apis.Auth;
+using Serilog;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.IdentityModel.Tokens;
 using Newtonsoft.Json;
 using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
-using static EzGoalTracker.Utils.Enums.Users.UserEnums;
 
 namespace EzGoalTracker.Repositories.Auth
 {
@@ -87,168 +82,6 @@ namespace EzGoalTracker.Repositories.Auth
                 response.status = StatusCodes.Status500InternalServerError;
                 response.message = "Cannot verify one time password now!";
             }
-            return response;
-        }
-
-        public async Task<ExpandoObject> ValidateGoogleSignInIdToken(GoogleSignInDto googleSignInDto)
-        {
-            dynamic response = new ExpandoObject();
-            string userEmail = null;
-
-            try
-            {
-                // Validate the ID Token
-                var httpClient = new HttpClient();
-                var responseString =
-                    await httpClient.GetStringAsync("https://oauth2.googleapis.com/tokeninfo?id_token=" +
-                                                    Uri.EscapeDataString(googleSignInDto.IdToken ?? string.Empty));
-                if (string.IsNullOrEmpty(responseString))
-                {
-                    response.status = StatusCodes.Status400BadRequest;
-                    response.message =
-                        $"Login failed! Please login with valid Gmail account with provider: {AuthProvider.Google}";
-                    return response;
-                }
-                else
-                {
-                    // Extract the email from the token
-                    var tokenObject = Newtonsoft.Json.Linq.JObject.Parse(responseString);
-                    userEmail = tokenObject["email"].ToString();
-                }
-
-                if (string.IsNullOrEmpty(userEmail))
-                {
-                    response.status = StatusCodes.Status400BadRequest;
-                    response.message =
-                        $"Login failed! Please login with valid Gmail account with provider: {AuthProvider.Google}";
-                    return response;
-                }
-
-                User user = await _dbContext.Users.Include(u => u.UserSetting)
-                    .FirstOrDefaultAsync(u => u.Email.Equals(userEmail) && u.IsDeleted != true);
-
-                if (user != null)
-                {
-                    if (user.AuthProvider != (int)AuthProvider.Google)
-                    {
-                        if (user.Status != UserStatuses.Active)
-                        {
-                            response.status = StatusCodes.Status401Unauthorized;
-                            response.message =
-                                "Login failed! Your account is not active.\nContact support or Email: info@helpdesk.example";
-                            response.data = null;
-                            return response;
-                        }
-
-                        response.status = StatusCodes.Status409Conflict;
-                        response.message =
-                            $"This acccount already exists! Login with: {Enum.GetName(typeof(AuthProvider), user.AuthProvider)}";
-                        response.data = null;
-                        return response;
-                    }
-
-                    if (user.Status != UserStatuses.Active)
-                    {
-                        response.status = StatusCodes.Status401Unauthorized;
-                        response.message =
-                            "Login failed! Your account is not active.\nContact support or Email: info@helpdesk.example";
-                        response.data = null;
-                        return response;
-                    }
-
-                    if (!string.IsNullOrEmpty(googleSignInDto.DeviceToken)) user.DeviceToken = googleSignInDto.DeviceToken;
-                    user.LastLogin = DateTime.UtcNow;
-                    _dbContext.Update(user);
-                    await _dbContext.SaveChangesAsync();
-
-                    var tokenHandler = new JwtSecurityTokenHandler();
-                    var tokenKey = Encoding.ASCII.GetBytes(_config.GetSection("Jwt:Key").Value);
-                    var role = GetUserDataStringFromAppBasedOnMode(user.UserMode);
-
-                    var tokenDescriptor = new SecurityTokenDescriptor
-                    {
-                        Subject = new ClaimsIdentity(new Claim[]
-                        {
-                            new Claim(ClaimTypes.Email, user.Email),
-                            new Claim(ClaimTypes.GivenName, user.Name),
-                            new Claim(ClaimTypes.UserData, user.Id.ToString()),
-                            new Claim("AuthProvider", user.AuthProvider.ToString()),
-                            new Claim(ClaimTypes.Role, Enum.GetName(typeof(UserRoles), role))
-                        }),
-                        Expires = DateTime.UtcNow.AddDays(30),
-                        SigningCredentials =
-                            new SigningCredentials(new SymmetricSecurityKey(tokenKey), SecurityAlgorithms.HmacSha512)
-                    };
-                    var token = tokenHandler.CreateToken(tokenDescriptor);
-                    var accessToken = tokenHandler.WriteToken(token);
-
-                    response.status = StatusCodes.Status200OK;
-                    response.message = "Protected data got it.";
-                    response.access_token = accessToken;
-                    response.data = GetUserData(user);
-                }
-                else
-                {
-                    user = new User
-                    {
-                        Id = new Guid(),
-                        Name = googleSignInDto.UserName ?? userEmail,
-                        ProfilePicture = googleSignInDto.ProfilePicture,
-                        Email = userEmail,
-                        AuthProvider = googleSignInDto.AuthProvider,
-                        DeviceToken = googleSignInDto.DeviceToken,
-                        UserRole = (int)UserRoles.WebUserPlayer,
-                        UserType = (int)UserTypes.Player,
-                        UserAccess = (int)UserAccess.Private,
-                        Status = UserStatuses.Active,
-                        UserMode = user.UserMode,
-                        TimeZone = "UTC",
-                        SubscriptionStatus = false,
-                    };
-
-                    _ = _dbContext.Users.AddAsync(user);
-                    // Check if the entity needs to be initialized
-                    if (user.UserSetting == null)
-                        user.UserSetting = new UserSetting();
-                    await _dbContext.SaveChangesAsync();
-                    _mailService.SendRegistrationOTP(user.Email);
-                    _mailService.SendRegistrationMailToAdmin(user);
-                    var tokenHandler = new JwtSecurityTokenHandler();
-                    var tokenKey = Encoding.ASCII.GetBytes(_config.GetSection("Jwt:Key").Value);
-                    var role = GetUserDataStringFromAppBasedOnMode(user.UserMode);
-
-                    var tokenDescriptor = new SecurityTokenDescriptor
-                    {
-                        Subject = new ClaimsIdentity(new Claim[]
-                        {
-                            new Claim(ClaimTypes.Email, user.Email),
-                            new Claim(ClaimTypes.GivenName, user.Name),
-                            new Claim(ClaimTypes.UserData, user.Id.ToString()),
-                            new Claim("AuthProvider", user.AuthProvider.ToString()),
-                            new Claim(ClaimTypes.Role, Enum.GetName(typeof(UserRoles), role))
-                        }),
-                        Expires = DateTime.UtcNow.AddDays(30),
-                        SigningCredentials =
-                            new SigningCredentials(new SymmetricSecurityKey(tokenKey), SecurityAlgorithms.HmacSha512)
-                    };
-                    var token = tokenHandler.CreateToken(tokenDescriptor);
-                    var accessToken = tokenHandler.WriteToken(token);
-
-                    response.status = StatusCodes.Status200OK;
-                    response.message =
-                        $"Registered successfully and logged in with {Enum.GetName(typeof(AuthProvider), user.AuthProvider)}.\n You have been sent a mail for email verification.\nAnd a mail for automatically generated Temporary Password.";
-                    response.access_token = accessToken;
-                    response.data = GetUserData(user);
-                }
-            }
-            catch (Exception ex)
-            {
-                response.status = StatusCodes.Status500InternalServerError;
-                response.message = "Cannot register User now!";
-                response.detailedMessage = ex.Message;
-                Log.Error("Exception Google Sign On Login: 2 " + ex);
-            }
-
             return response;
         }
 

@@ -1,4 +1,3 @@
-using EzGoalTracker.Context;
 using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Enums.Users;
@@ -13,7 +12,7 @@ namespace EzGoalTracker.Repositories.Auth
 
     public partial class AuthRepository : IAuthRepository
     {
-        public async Task<ExpandoObject> UpdatePassword(ChangePasswordDto changePasswordDto)
+        public async Task<ExpandoObject> ResetPasswordUpdate(ChangePasswordDto changePasswordDto)
         {
             dynamic response = new ExpandoObject();
 

@@ -1,4 +1,3 @@
-using EzGoalTracker.Exceptions;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.Global;
 using System.Security.Cryptography;
@@ -21,7 +20,7 @@ namespace EzGoalTracker.Repositories.Auth
         /// Returns an ExpandoObject with status and message on every path, including failures, so
         /// callers must inspect status rather than rely on exceptions.
         /// </summary>
-        async Task<ExpandoObject> IAuthRepository.Register(RegisterDto registerDto)
+        public async Task<ExpandoObject> UserRegister(RegisterDto registerDto)
         {
             dynamic response = new ExpandoObject();
             HashedPasswordConfig hashedPasswordConfig = new HashedPasswordConfig();

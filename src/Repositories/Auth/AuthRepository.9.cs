@@ -1,14 +1,10 @@
 using EzGoalTracker.Models;
-using EzGoalTracker.Providers;
 using EzGoalTracker.Utils;
-using EzGoalTracker.Utils.Configurations;
 using EzGoalTracker.Utils.Enums.Users;
-using EzGoalTracker.Utils.Extensions;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Helper.EmailHelper;
+using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.ViewModels;
-using EzGoalTracker.ViewModels.Auth;
 using Google.Apis.Auth;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
@@ -25,7 +21,7 @@ namespace EzGoalTracker.Repositories.Auth
 {
     public partial class AuthRepository : IAuthRepository
     {
-        public async Task<ExpandoObject> GoogleLoginAsync(GoogleSignInDto googleSignInDto)
+        public async Task<ExpandoObject> ValidateGoogleSignInIdToken(GoogleSignInDto googleSignInDto)
         {
             dynamic response = new ExpandoObject();
             HashedPasswordConfig hashedPassword = new();

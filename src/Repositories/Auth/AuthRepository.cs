@@ -2,8 +2,8 @@ using System;
 using System.Dynamic;
 using System.IO;
 using System.Threading.Tasks;
+using AutoMapper;
 using e_signature_dotnet.Utils.TokenClaims;
-using EzGoalTracker.Dtos;
 using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils;
@@ -11,6 +11,8 @@ using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
+using EzGoalTracker.Utils.ObjectStorage;
+using EzGoalTracker.Repositories.UsersRepository;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using MimeKit;
@@ -20,6 +22,80 @@ namespace EzGoalTracker.Repositories.Auth
 {
     public partial class AuthRepository : IAuthRepository
     {
+        private readonly DatabaseContext _dbContext;
+        private readonly IJwtToken _jwtToken;
+        private readonly EmailHelper _emailHelper;
+        private readonly IMapper _mapper;
+        private readonly IConfiguration _configuration;
+        private readonly IObjectStorageService _objectStorageService;
+        private readonly IUserRepository _userRepository;
+
+        public AuthRepository(DatabaseContext dbContext, IJwtToken jwtToken, EmailHelper emailHelper, IMapper mapper, IConfiguration configuration, IObjectStorageService objectStorageService, IUserRepository userRepository)
+        {
+            _dbContext = dbContext;
+            _jwtToken = jwtToken;
+            _emailHelper = emailHelper;
+            _mapper = mapper;
+            _configuration = configuration;
+            _objectStorageService = objectStorageService;
+            _userRepository = userRepository;
+        }
+
+        /// <summary>
+        /// Checks the password as every writer stores it and answers per account status as the
+        /// Google sign-in does for an existing user.
+        /// </summary>
+        public async Task<ExpandoObject> UserLogin(LoginDto loginDto)
+        {
+            dynamic response = new ExpandoObject();
+            var user = await _dbContext.Users.FirstOrDefaultAsync(u => u.Email.ToLower() == loginDto.Email.ToLower());
+            if (user == null)
+            {
+                response.status = 409;
+                response.message = "Failed! User is not registered. Please register first";
+                return response;
+            }
+            if (user.Password != loginDto.Password)
+            {
+                response.status = 401;
+                response.message = "Cannot login! Wrong email or password.";
+                return response;
+            }
+            if (user.Status == UserStatuses.Deleted)
+            {
+                response.status = 404;
+                response.message = "Cannot login! Account has been deleted.";
+                return response;
+            }
+            if (user.Status == UserStatuses.Invited)
+            {
+                response.status = 202;
+                response.message = "Invitation not accepted yet!";
+                return response;
+            }
+            if (user.Status == UserStatuses.Pending)
+            {
+                response.status = 202;
+                response.message = "Please verify your email first to access the\u00A0application.";
+                return response;
+            }
+            if (user.Status == UserStatuses.Blocked)
+            {
+                response.status = 403;
+                response.message = "Cannot login! Account has been blocked!";
+                return response;
+            }
+
+            string jwtToken = _jwtToken.GenerateToken(user);
+            response.status = 200;
+            response.message = "User logged in successfully!";
+            response.data = new { jwtToken, userdata = GetUserData(user) };
+            return response;
+        }
+
+        /// <summary>The account verification of the user routes, reached from the auth routes too.</summary>
+        public Task<ExpandoObject> VerifyAccount() => _userRepository.VerifyAccount();
+
         public async Task<ExpandoObject> CompleteProfile(UserPasswordChangeDto changePasswordDto)
         {
             dynamic response = new ExpandoObject();

@@ -1,13 +1,9 @@
 using AutoMapper;
 using e_signature_dotnet.Utils.TokenClaims;
 using EzGoalTracker.Dtos.User;
-using EzGoalTracker.Enums;
 using EzGoalTracker.Models;
-using EzGoalTracker.Robo;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.Extentions;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.UtilsFolder;
 using Google.Apis.Auth;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;

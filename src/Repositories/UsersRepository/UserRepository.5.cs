@@ -1,14 +1,8 @@
 using System.Security.Claims;
-using e_signature_dotnet.Utils.Global;
 using e_signature_dotnet.Utils.TokenClaims;
 using EzGoalTracker.Models;
-using EzGoalTracker.Helper;
-using EzGoalTracker.Models.ViewModels;
-using EzGoalTracker.Utils.DTO.Users;
-using EzGoalTracker.Utils.Enums.Notification;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
-using EzGoalTracker.Models.ViewModels.Payment;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.Config;
 using Microsoft.EntityFrameworkCore;
@@ -19,13 +13,7 @@ using Serilog;
 using System.Dynamic;
 using Microsoft.AspNetCore.Mvc;
 using MimeKit;
-using DinkToPdf.Contracts;
-using EzGoalTracker.Service;
-using EzGoalTracker.Datalayer.UserInterface;
-using EzGoalTracker.Models.ViewModels.Clarity;
-using EzGoalTracker.Utils.DTO.Payment;
 using System.Security.Cryptography;
-using EzGoalTracker.Models.ViewModels.GoalComment;
 
 
 namespace EzGoalTracker.Repositories.UsersRepository;

@@ -2,22 +2,13 @@ using System;
 using System.Dynamic;
 using System.Security.Claims;
 using AutoMapper;
-using EzGoalTracker.Dto.Payloads.Auth;
-using EzGoalTracker.Dto.Payloads.File;
-using EzGoalTracker.Dto.Payloads.Users;
-using EzGoalTracker.Dto.Response;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils;
-using EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
+using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 using EzGoalTracker.Utils.Enums.Users;
-using EzGoalTracker.Utils.Firebase;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.JwtToken;
 using EzGoalTracker.Utils.ObjectStorage;
-using EzGoalTracker.Utils.RedisCache;
-using EzGoalTracker.Utils.SqlGlobal;
-using EzGoalTracker.Utils.SQLService;
 using Google.Apis.Auth;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -34,7 +25,7 @@ public partial class UserRepository : IUserRepository
 	/// failure path returns data = null, and any exception becomes status 500 with the exception
 	/// message.
 	/// </summary>
-	public async Task<ExpandoObject> Profile()
+	public async Task<ExpandoObject> Pofile()
 	{
 		dynamic response = new ExpandoObject();
 		try

@@ -1,38 +1,15 @@
 using CsvHelper;
-using DinkToPdf;
-using DinkToPdf.Contracts;
-using EzGoalTracker.Data;
-using EzGoalTracker.Enums;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.SubscriptionsRepository;
+using EzGoalTracker.Dtos.User;
 using EzGoalTracker.Services;
-using EzGoalTracker.Services.FcmNotificationSetting;
-using EzGoalTracker.Templates.Reports;
 using EzGoalTracker.Utils;
 using Google.Apis.Storage.v1.Data;
 using Hangfire;
-using iText.Barcodes;
-using iText.Commons.Actions.Contexts;
-using iText.Html2pdf;
-using iText.IO.Font.Constants;
-using iText.IO.Image;
-using iText.Kernel.Actions.Data;
-using iText.Kernel.Colors;
-using iText.Kernel.Font;
-using iText.Kernel.Geom;
-using iText.Kernel.Pdf;
-using iText.Kernel.Pdf.Canvas.Draw;
-using iText.Layout;
-using iText.Layout.Borders;
-using iText.Layout.Element;
-using iText.Layout.Properties;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.WebUtilities;
 using Microsoft.CodeAnalysis;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
-using Microsoft.Graph;
-using Microsoft.Graph.Drives.Item.Items.Item.Preview;
 using MimeKit;
 using Newtonsoft.Json;
 using Org.BouncyCastle.Asn1.Ocsp;
@@ -48,8 +25,6 @@ using System.Net;
 using System.Net.Mime;
 using System.Security.Claims;
 using System.Web;
-using static EzGoalTracker.Data.DTOs;
-using static MongoDB.Bson.BsonDocument;
 
 namespace EzGoalTracker.Repositories.UsersRepository
 {
@@ -60,7 +35,7 @@ namespace EzGoalTracker.Repositories.UsersRepository
         /// keep their stored values, so a field can't be cleared through this call. The result
         /// always carries status and message, and carries data only on the 400 and 404 exits.
         /// </summary>
-        public async Task<dynamic> UpdateProfile([FromForm] UpdateUserDTO updateUserDto)
+        public async Task<ExpandoObject> UpdateProfile([FromForm] UpdateUserDto updateUserDto)
         {
             dynamic responseData = new ExpandoObject();
             // Disposed on every exit; an early return before the commit leaves nothing committed.
