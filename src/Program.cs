@@ -2,10 +2,13 @@ using System.Text;
 using EzGoalTracker.Mapper;
 using EzGoalTracker.Middlewares;
 using EzGoalTracker.Models;
+using EzGoalTracker.Repositories.Admin.Role;
 using EzGoalTracker.Repositories.Auth;
 using EzGoalTracker.Repositories.Data;
 using EzGoalTracker.Repositories.Public;
+using EzGoalTracker.Repositories.Role;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
+using EzGoalTracker.Repositories.SuperAdmin.Role;
 using EzGoalTracker.Repositories.UsersRepository;
 using EzGoalTracker.Services;
 using EzGoalTracker.Utils.Config;
@@ -43,6 +46,9 @@ builder.Services.AddScoped<ISuperAdminDataRepository>(sp => sp.GetRequiredServic
 builder.Services.AddScoped<IPublicRepository, PublicRepository>();
 builder.Services.AddScoped<IAuthRepository, AuthRepository>();
 builder.Services.AddScoped<IUserRepository, UserRepository>();
+builder.Services.AddScoped<IRoleRepository, RoleRepository>();
+builder.Services.AddScoped<IAdminRoleRepository, AdminRoleRepository>();
+builder.Services.AddScoped<ISuperAdminRoleRepository, SuperAdminRoleRepository>();
 
 builder.Services.AddHostedService<UserCleanupService>();
 

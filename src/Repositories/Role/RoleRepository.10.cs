@@ -1,4 +1,3 @@
-using EzGoalTracker.Repositories.Context;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
@@ -12,7 +11,7 @@ namespace EzGoalTracker.Repositories.Role
         /// Get all role in ddl format
         /// </summary>
         /// <returns></returns>
-        public async Task<ExpandoObject?> GetRole()
+        public async Task<ExpandoObject> GetRole()
         {
             // Every return path, including the catch, sets status, message and data on this
             // object, so callers always receive all three fields.

@@ -3,7 +3,6 @@ using System.Dynamic;
 using System.Linq;
 using System.Threading.Tasks;
 using EzGoalTracker.Dtos.Role;
-using EzGoalTracker.Interface.Role;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
 

@@ -1,8 +1,6 @@
 using AutoMapper;
-using EzGoalTracker.MappingProfiles;
 using EzGoalTracker.Models;
 using EzGoalTracker.Repositories.Auth;
-using EzGoalTracker.Utilities;
 using Hangfire.AspNetCore;
 using Microsoft.AspNetCore.Authorization.Infrastructure;
 using Microsoft.AspNetCore.Mvc;
@@ -12,7 +10,6 @@ using Serilog;
 using System.Dynamic;
 using System.Security.Cryptography;
 using System.Security.Policy;
-using static EzGoalTracker.MappingProfiles.PageMappingProfile;
 namespace EzGoalTracker.Repositories.Role
 {
     public partial class RoleRepository : IRoleRepository
@@ -21,7 +18,7 @@ namespace EzGoalTracker.Repositories.Role
         /// Returns an object with status, message and data instead of throwing; every exit path,
         /// including failures, sets all three fields.
         /// </summary>
-        public async Task<ExpandoObject> GetAppServices()
+        public async Task<ExpandoObject> GetAppservices()
         {
             dynamic resObj = new ExpandoObject();
             try

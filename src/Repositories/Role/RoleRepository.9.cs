@@ -8,22 +8,15 @@ using Microsoft.AspNetCore.JsonPatch;
 using Microsoft.EntityFrameworkCore;
 using System.Dynamic;
 using Serilog;
-using static EzGoalTracker.Dtos.RoleDto;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Dtos.CategoryDto;
 
 namespace EzGoalTracker.Repositories.Role
 {
-    public partial class RoleRepository(IMapper mapper, ApplicationContext dbContext
-    , JwtToken jwtToken) : IRoleRepository
+    public partial class RoleRepository : IRoleRepository
     {
-        // Access Injected Dependencies
-        private readonly IMapper _mapper = mapper;
-        private readonly ApplicationContext _dbContext = dbContext;
-        private readonly JwtToken _jwtToken = jwtToken;
 
         // Get roles
-        public async Task<ExpandoObject> GetRole(string? RoleName, PaginationFilter filter)
+        public async Task<ExpandoObject> GetRole(PaginationFilter filter, string RoleName)
         {
             // Any exception thrown below, such as a database error or a failed time zone
             // conversion, is caught and returned as a 500 payload. Every path therefore returns an

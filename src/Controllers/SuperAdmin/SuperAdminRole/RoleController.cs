@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Dtos.Role;
 using EzGoalTracker.Repositories.Admin.Role;
-using EzGoalTracker.Repositories.AdminPackage;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 

@@ -1,5 +1,3 @@
-using EzGoalTracker.Data;
-using EzGoalTracker.Dtos.Error;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Dtos.Role;
 using EzGoalTracker.Utils.Helper;

@@ -10,53 +10,6 @@ namespace EzGoalTracker.Repositories.Admin.Role
     public partial class AdminRoleRepository : IAdminRoleRepository
     {
         /// <summary>
-        /// Returns every role untracked; an empty table gives 404 with null data rather than 200
-        /// with an empty list.
-        /// </summary>
-        public async Task<ExpandoObject> GetRole(CancellationToken cancellationToken)
-        {
-            dynamic response = new ExpandoObject();
-            try
-            {
-                var roles = await _dbContext.Roles
-                    .AsNoTracking()
-                    .ToListAsync(cancellationToken);
-
-                if (roles != null && roles.Count > 0)
-                {
-                    response.status = 200;
-                    response.message = "Roles list";
-                    response.data = new { roles };
-                }
-                else
-                {
-                    response.status = 404;
-                    response.message = "No roles found in Cache as well as in Database!";
-                    response.data = null;
-                }
-                return response;
-
-            }
-            catch (OperationCanceledException)
-            {
-                Log.Error("\n\n Admin GetRole OperationCanceledException");
-                response.status = 408;
-                response.message = "Operation timed out";
-                response.data = null;
-                return response;
-            }
-            catch (Exception ex)
-            {
-                Log.Error("\n\n Admin GetRole " + ex.Message);
-                response.status = 500;
-                // The raw exception message is returned to the caller as well as logged.
-                response.message = ex.Message;
-                response.data = null;
-                return response;
-            }
-        }
-
-        /// <summary>
         /// Unlike GetRole, an empty permission list still gives 200, so callers cannot tell an
         /// unknown role Id from a role with no permissions.
         /// </summary>

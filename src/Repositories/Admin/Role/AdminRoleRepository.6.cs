@@ -1,7 +1,6 @@
 using System.Dynamic;
 using AutoMapper;
 using EzGoalTracker.Dtos.Role;
-using EzGoalTracker.Dtos.Role.Query;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.TokenClaims;

@@ -24,7 +24,7 @@ namespace EzGoalTracker.Repositories.Admin.Role
                         // The permission row is looked up by role and removed before the role
                         // itself; both removals are saved together below.
                         var existingPermission = await _dbContext.Permissions.Where(a => a.RoleId == Id).FirstOrDefaultAsync(cancellationToken);
-                        _dbContext.Permissions.Remove(existingPermission);
+                        if (existingPermission != null) _dbContext.Permissions.Remove(existingPermission);
                         var existingRole = await _dbContext.Roles.FindAsync(Id);
                         _dbContext.Roles.Remove(existingRole);
                         // One save sends both deletes, so the commit keeps or drops them as a

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Threading;
 using System.Threading.Tasks;
-using EzGoalTracker.Contracts;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Global;
 using Microsoft.EntityFrameworkCore;

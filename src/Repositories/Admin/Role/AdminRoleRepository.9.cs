@@ -1,5 +1,4 @@
 using System.Dynamic;
-using EzGoalTracker.Models.Dto;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
 

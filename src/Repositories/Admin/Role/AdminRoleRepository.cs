@@ -1,11 +1,6 @@
 using AutoMapper;
-using EzGoalTracker.Constants.Enums;
-using EzGoalTracker.Constants.Models;
 using EzGoalTracker.Models;
-using EzGoalTracker.Models.AdminDashboard;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.QueryFactory;
-using EzGoalTracker.Utils.ResponseFactory;
 using EzGoalTracker.Utils.TokenClaims;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
