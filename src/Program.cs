@@ -9,6 +9,7 @@ using EzGoalTracker.Repositories.Public;
 using EzGoalTracker.Repositories.Role;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
 using EzGoalTracker.Repositories.SuperAdmin.Role;
+using EzGoalTracker.Repositories.SuperAdmin.StafManagment;
 using EzGoalTracker.Repositories.UsersRepository;
 using EzGoalTracker.Services;
 using EzGoalTracker.Utils.Config;
@@ -49,6 +50,7 @@ builder.Services.AddScoped<IUserRepository, UserRepository>();
 builder.Services.AddScoped<IRoleRepository, RoleRepository>();
 builder.Services.AddScoped<IAdminRoleRepository, AdminRoleRepository>();
 builder.Services.AddScoped<ISuperAdminRoleRepository, SuperAdminRoleRepository>();
+builder.Services.AddScoped<IStaffManagmentRepository, StaffManagmentRepository>();
 
 builder.Services.AddHostedService<UserCleanupService>();
 

@@ -1,8 +1,6 @@
-using EzGoalTracker.Data;
 using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Dtos.Staffmanagment;
-using EzGoalTracker.Models.Auth;
 using EzGoalTracker.Repositories.SuperAdmin.StafManagment;
 using EzGoalTracker.Utils;
 using Microsoft.AspNetCore.Authorization;

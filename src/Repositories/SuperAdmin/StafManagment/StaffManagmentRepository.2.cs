@@ -1,9 +1,6 @@
 using System.Dynamic;
-using EzGoalTracker.DTOs.SuperAdmin.ManageStaff;
 using EzGoalTracker.Models;
-using EzGoalTracker.Utils.Constants;
 using EzGoalTracker.Utils.Enums.Users;
-using EzGoalTracker.Utils.Helpers;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
@@ -16,7 +13,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.StafManagment
         /// Builds the signed-in user's profile, role and per-area rights; every outcome, including
         /// an exception, comes back as a status, message and data object rather than being thrown.
         /// </summary>
-        public async Task<ExpandoObject> AdminSetdata()
+        public async Task<ExpandoObject> Setdata()
         {
             dynamic response = new ExpandoObject();
             try

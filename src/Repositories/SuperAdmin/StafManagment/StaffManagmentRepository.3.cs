@@ -1,10 +1,6 @@
 using System.Dynamic;
 using System.Linq.Expressions;
 using AutoMapper;
-using EstateManagemnet.Dtos.ResponseBody;
-using EzGoalTracker.Configuration.DemoData;
-using EzGoalTracker.Data;
-using EzGoalTracker.Dtos.Filters;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Dtos.Staffmanagment;
 using EzGoalTracker.Dtos.User;

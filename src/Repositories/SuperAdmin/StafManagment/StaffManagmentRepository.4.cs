@@ -1,12 +1,9 @@
 using System.Dynamic;
 using AutoMapper;
-using EzGoalTracker.Data;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Models;
-using EzGoalTracker.Utils.Authentication.JwtUtilities;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Helper.Notifications;
 using EzGoalTracker.Utils.Wrappers;
 using Serilog;
 
@@ -18,7 +15,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.StafManagment
         /// Builds an ExpandoObject with status, message and data on every path; failures are
         /// reported through status, not by throwing to the caller.
         /// </summary>
-        public async Task<ExpandoObject> GetStaffList(PaginationFilter filter, string? NameOrEmail, string? RoleName)
+        public async Task<ExpandoObject> getstaff(PaginationFilter filter, string NameOrEmail, string RoleName)
         {
             dynamic output = new ExpandoObject();
 

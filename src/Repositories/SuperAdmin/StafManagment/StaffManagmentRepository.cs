@@ -1,6 +1,10 @@
+using AutoMapper;
+using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Dtos.UserManagementDto;
-using EzGoalTracker.Dtos.UserMgtDtos;
+using EzGoalTracker.Dtos.Staffmanagment;
+using EzGoalTracker.Repositories.Auth;
+using EzGoalTracker.Utils.Global;
+using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Enums;
@@ -16,6 +20,76 @@ namespace EzGoalTracker.Repositories.SuperAdmin.StafManagment
 
     public partial class StaffManagmentRepository : IStaffManagmentRepository
     {
+        private readonly DatabaseContext _dbContext;
+        private readonly IJwtToken _jwtToken;
+        private readonly IMapper _mapper;
+        private readonly EmailHelper _emailHelper;
+        private readonly IAuthRepository _authRepository;
+
+        public StaffManagmentRepository(DatabaseContext dbContext, IJwtToken jwtToken, IMapper mapper, EmailHelper emailHelper, IAuthRepository authRepository)
+        {
+            _dbContext = dbContext;
+            _jwtToken = jwtToken;
+            _mapper = mapper;
+            _emailHelper = emailHelper;
+            _authRepository = authRepository;
+        }
+
+        /// <summary>
+        /// Adds the staff member, invited by the caller with the given role, and mails them a
+        /// link with a token; they finish through api/auth/completeprofile.
+        /// </summary>
+        public async Task<ExpandoObject> Invitationmail(StaffMangmentDto staffMangmentDto)
+        {
+            dynamic response = new ExpandoObject();
+            if (!Guid.TryParse(_jwtToken.ExtractUserId(), out Guid userId))
+            {
+                response.status = 400;
+                response.message = "Invalid user ID format!";
+                response.data = null;
+                return response;
+            }
+            if (await _dbContext.Users.AnyAsync(u => u.Email.ToLower() == staffMangmentDto.Email.ToLower()))
+            {
+                response.status = 409;
+                response.message = "A user already exists with an email " + staffMangmentDto.Email;
+                return response;
+            }
+
+            var staff = _mapper.Map<User>(staffMangmentDto);
+            staff.ParentId = userId;
+            staff.Status = UserStatuses.Invited;
+            _dbContext.Users.Add(staff);
+            await _dbContext.SaveChangesAsync();
+
+            string message = "";
+            var pathToFile = Path.Combine(GlobalApp.TemplatesBaseDirectory, "StaffInvitation.html");
+            string messageBody = string.Format(File.ReadAllText(pathToFile), staff.Email);
+            messageBody = messageBody.Replace("{URL}", GlobalAppDefaults.AdminBaseURL + "/auth/complete-profile?token=" + _jwtToken.GenerateToken(staff));
+            messageBody = messageBody.Replace("{LOGO_URL}", GlobalAppImages.GoalTracker_Logo);
+            if (_emailHelper.Sendemail(new EmailModel(staff.Email, "Staff Invitation", messageBody, true)))
+            {
+                message = " Email has been sent";
+            }
+
+            response.status = 200;
+            response.message = "Staff invited successfully!" + message;
+            response.data = new { staff.Id };
+            return response;
+        }
+
+        /// <summary>Sets a staff member's password, as the password reset does for an e-mail.</summary>
+        public async Task<ExpandoObject> Reset_Password(ChangePasswordDto changePasswordDto)
+        {
+            if (!await _dbContext.Users.AnyAsync(u => u.Email == changePasswordDto.Email && u.ParentId != null))
+            {
+                dynamic response = new ExpandoObject();
+                response.status = 404;
+                response.message = "Staff not found!";
+                return response;
+            }
+            return await _authRepository.ResetPasswordUpdate(changePasswordDto);
+        }
         /// <summary>
         /// Deletes the row outright rather than marking it disabled, so it also disappears from
         /// getstaff.
@@ -40,7 +114,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.StafManagment
                 }
                 // Retrieve the user from the database, limited to staff created by the current user.
                 var user = await _dbContext.Users
-                    .FirstOrDefaultAsync(e => e.Id == id && e.CreatedBy == UserId);
+                    .FirstOrDefaultAsync(e => e.Id == id && e.ParentId == UserId);
 
                 // Both a missing id and another administrator's staff end up here, so callers
                 // cannot tell the two apart.
@@ -71,85 +145,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.StafManagment
                 return response;
             }
 
-        }
-
-        /// <summary>
-        /// RoleName and filter are accepted but never used in the query.
-        /// </summary>
-        public async Task<ExpandoObject> getstaff(PaginationFilter filter, string NameOrEmail, string RoleName)
-        {
-            dynamic response = new ExpandoObject();
-            try
-            {
-                Guid UserId;
-                if (!Guid.TryParse(_jwtToken.ExtractUserId(), out UserId))
-                {
-                    Log.Error("\n\n getstaff Invalid GUID in the token: " + _jwtToken.ExtractUserId());
-                    response.status = 400;
-                    response.message = "Invalid user ID format!";
-
-                    response.data = null;
-                    return response;
-                }
-
-                // Fetch users based on filters
-                var usersQuery = _dbContext.Users
-                    
-                    .Where(e => e.CreatedBy == UserId && e.UserStatus != UserStatuses.Disabled);
-
-                // An empty or null filter skips this step and returns every active staff member
-                // the caller created.
-                if (!string.IsNullOrEmpty(NameOrEmail))
-                {
-                    usersQuery = usersQuery.Where(e => e.Email.Contains(NameOrEmail) || e.UserName.Contains(NameOrEmail));
-                }
-
-                // Fetch users from the database
-                var users = await usersQuery.ToListAsync();
-
-                // The ids are gathered after the first query so roles are fetched in a single
-                // second query instead of one per user.
-                var userIds = users.Select(e => e.Id).ToList();
-
-                // Role names are combined per user into one comma-separated string, e.g. roles
-                // "Editor" and "Viewer" become "Editor,Viewer".
-                var roles = await _dbContext.UserRoles
-                    .Join(_dbContext.Roles, ur => ur.RoleId, r => r.Id, (ur, r) => new { ur.UserId, r.RoleName })
-                    .Where(ur => userIds.Contains(ur.UserId))
-                    .GroupBy(ur => ur.UserId)
-                    .Select(g => new { UserId = g.Key, RoleNames = string.Join(",", g.Select(r => r.RoleName)) })
-                    .ToListAsync();
-
-
-                // Safe from duplicate keys because the roles query groups by UserId, so each staff
-                // member appears at most once.
-                var userRolesDict = roles.ToDictionary(r => r.UserId, r => r.RoleNames);
-
-                // Staff with no role rows are absent from the dictionary, so their Roles comes out
-                // null rather than an empty string.
-                var usersWithRoles = users.Select(user => new UserDetailDto
-                {
-                    UserId = user.Id,
-                    CreatedAt =user.CreatedAt,
-                    Roles = userRolesDict.GetValueOrDefault(user.Id),
-                    UserName = user.UserName,
-                    Email = user.Email,
-                    UserStatus = user.UserStatus,
-                }).ToList();
-
-                response.status = 200;
-                response.message = "Users retrieved successfully";
-                response.data = usersWithRoles;
-                return response;
-
-            }
-            catch (Exception ex)
-            {
-                response.status = 500;
-                response.message = ex.Message;
-                response.data = null;
-                return response;
-            }
         }
     }
 }
