@@ -5,6 +5,7 @@ using EzGoalTracker.Models;
 using EzGoalTracker.Repositories.Admin.Role;
 using EzGoalTracker.Repositories.Auth;
 using EzGoalTracker.Repositories.Data;
+using EzGoalTracker.Repositories.Goalsetting;
 using EzGoalTracker.Repositories.Public;
 using EzGoalTracker.Repositories.Role;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
@@ -25,7 +26,10 @@ using Serilog;
 // DateTime columns keep SQL Server's datetime2 behaviour: no time zone, any Kind accepted.
 AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
 
-Log.Logger = new LoggerConfiguration().WriteTo.Console().CreateLogger();
+Log.Logger = new LoggerConfiguration()
+    .MinimumLevel.Override("Microsoft", Serilog.Events.LogEventLevel.Warning)
+    .WriteTo.Console()
+    .CreateLogger();
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Host.UseSerilog();
@@ -51,6 +55,7 @@ builder.Services.AddScoped<IRoleRepository, RoleRepository>();
 builder.Services.AddScoped<IAdminRoleRepository, AdminRoleRepository>();
 builder.Services.AddScoped<ISuperAdminRoleRepository, SuperAdminRoleRepository>();
 builder.Services.AddScoped<IStaffManagmentRepository, StaffManagmentRepository>();
+builder.Services.AddScoped<IGoalRepositry, GoalRepository>();
 
 builder.Services.AddHostedService<UserCleanupService>();
 

@@ -69,6 +69,20 @@ namespace EzGoalTracker.Mapper
             CreateMap<UpdatePlanDto, Plan>();
 
             CreateMap<UserSettingDto, UserSetting>();
+
+            // The app user's goal reads.
+            CreateMap<Goal, GoalsofGoalTypeViewModel>();
+            CreateMap<MyTask, GoalsofGoalTypeTasksViewModel>();
+            CreateMap<Category, SingleGoalCategoryViewModel>();
+            CreateMap<GoalType, CategoryGoalTypeViewModel>();
+            CreateMap<Goal, GoalsViewModel>().ForMember(d => d.Colour, o => o.MapFrom(s => s.Color));
+            CreateMap<MyTask, TasksViewModel>();
+            CreateMap<TaskCompleteRecord, TaskCompleteRecordViewModel>();
+            CreateMap<Goal, UserGoalsViewModel>().ForMember(d => d.Colour, o => o.MapFrom(s => s.Color));
+            CreateMap<Goal, DefaultGoalsViewModel>().ForMember(d => d.Colour, o => o.MapFrom(s => s.Color));
+            CreateMap<MyTask, DefaultGoalsTasksViewModel>().ForMember(d => d.Status, o => o.MapFrom(s => s.status));
+            CreateMap<Category, GoalCategory>();
+            CreateMap<GoalType, CategoryGoalType>();
         }
     }
 

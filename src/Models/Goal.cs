@@ -18,7 +18,7 @@ public class Goal
     public IGoalTimingType IGoalTimingType { get; set; }
     public IPriorities IPriorities { get; set; }
     public IBoolStatus IsCompleted { get; set; }
-    public bool IsActive { get; set; }
+    public bool IsActive { get; set; } = true;
     public bool IsDeleted { get; set; }
     public string SpecificWeekDays { get; set; }
     public string SpecificMonthDays { get; set; }

@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using EzGoalTracker.Models.Tenant;
 using EzGoalTracker.Repositories.Goalsetting;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
-using EzGoalTracker.Helpers.HelperModels;
 using EzGoalTracker.Dtos.Goal;
 
 

@@ -384,3 +384,13 @@ namespace EzGoalTracker.Dtos.Goal
 
 
 }
+
+namespace EzGoalTracker.Dtos.Goal
+{
+    public class UpdategoalstatuDto
+    {
+        [System.ComponentModel.DataAnnotations.Required]
+        public Guid Id { get; set; }
+        public bool IsActive { get; set; }
+    }
+}

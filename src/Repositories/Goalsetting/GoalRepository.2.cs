@@ -2,7 +2,6 @@ using System.Dynamic;
 using e_signature_dotnet.Utils.TokenClaims;
 using EzGoalTracker.Dtos;
 using EzGoalTracker.Dtos.GoalTypes;
-using EzGoalTracker.Dtos.Goals;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Enums.GlobalEnums;

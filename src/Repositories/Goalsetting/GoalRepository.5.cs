@@ -1,19 +1,12 @@
 using AutoMapper;
 using EzGoalTracker.Dtos.Goal;
-using EzGoalTracker.Dtos.MyTasks;
-using EzGoalTracker.Dtos.Responses;
-using EzGoalTracker.Dtos.TaskComment;
 using EzGoalTracker.Models;
-using EzGoalTracker.Utils.GenericRepository;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
-using EzGoalTracker.Filters;
 using System.Dynamic;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Repositories.Tasking;
-using EzGoalTracker.Dtos.Kanban;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
-using EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
+using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 namespace EzGoalTracker.Repositories.Goalsetting
 {
     public partial class GoalRepository : IGoalRepositry

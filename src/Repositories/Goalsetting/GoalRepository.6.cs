@@ -1,17 +1,12 @@
 using AutoMapper;
-using EzGoalTracker.Data;
 using EzGoalTracker.Dtos;
-using EzGoalTracker.Dtos.GoalDto;
-using EzGoalTracker.Dtos.GoalTask;
 using EzGoalTracker.Dtos.TaskDto;
-using EzGoalTracker.Medatory;
-using EzGoalTracker.Middleware;
 using EzGoalTracker.Models;
+using EzGoalTracker.Dtos.Goal;
 using EzGoalTracker.Repositories.Goalsetting;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Response;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 using MimeKit;
@@ -28,7 +23,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
 {
     public partial class GoalRepository : IGoalRepositry
     {
-        public async Task<dynamic> CreateGoal(GoalDto goaldto)
+        public async Task<ExpandoObject> CreateGoal(Goaldto goaldto)
         {
             dynamic response = new ExpandoObject();
             var transaction = await _dbContext.Database.BeginTransactionAsync();
@@ -113,7 +108,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
                 newGoal.Color = goaldto.Colour;
                 _dbContext.Goals.Add(newGoal);
 
-                if (goaldto.Tasks.Any())
+                if (goaldto.Tasks != null && goaldto.Tasks.Any())
                 {
                     foreach (var task in goaldto.Tasks)
                     {

@@ -1,7 +1,5 @@
 using AutoMapper;
-using EzGoalTracker.Repositories.Templates;
 
-using EzGoalTracker.Data;
 using EzGoalTracker.Dtos.Goal;
 using EzGoalTracker.Dtos;
 using EzGoalTracker.Models;
@@ -14,7 +12,6 @@ using Microsoft.EntityFrameworkCore;
 using Serilog;
 using System.Dynamic;
 using System.Security.Authentication;
-using IGoalRecordStatus = EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums.IGoalRecordStatus;
 using IGoalTimingType = EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums.IGoalTimingType;
 
 

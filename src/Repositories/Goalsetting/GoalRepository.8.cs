@@ -1,7 +1,5 @@
 using AutoMapper;
-using EzGoalTracker.Data;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.ActiveTasks;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Global;
 using Microsoft.AspNetCore.Mvc;
@@ -9,11 +7,7 @@ using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json.Linq;
 using System.Dynamic;
 using System.Transactions;
-using EzGoalTracker.Repositories.Visionmap;
-using EzGoalTracker.Contracts.Visionmap;
 using System.Security.Cryptography;
-using EzGoalTracker.Repositories.WhiteboardBrainDump;
-using EzGoalTracker.Repositories.DreamBoards;
 using EzGoalTracker.Services;
 
 namespace EzGoalTracker.Repositories.Goalsetting
@@ -24,7 +18,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
         /// Lists the signed-in user's open goals active on datetoday, newest start first, with
         /// per-area counts; always returns status, message and data rather than throwing.
         /// </summary>
-        public async Task<ExpandoObject> GetGoals(string datetoday)
+        public async Task<ExpandoObject> GetGoals(DateTime datetoday)
         {
             dynamic result = new ExpandoObject();
             try

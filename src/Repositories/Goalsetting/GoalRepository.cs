@@ -1,10 +1,8 @@
-using EzGoalTracker.Messages;
-using EzGoalTracker.Repositories.Helper;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.Helpers;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Notification;
 using AutoMapper;
+using System.Dynamic;
+using EzGoalTracker.Models;
 using EzGoalTracker.Utils.ObjectStorage;
 using e_signature_dotnet.Utils.TokenClaims;
 using Microsoft.AspNetCore.Hosting;
@@ -36,6 +34,54 @@ namespace EzGoalTracker.Repositories.Goalsetting
 			_environment = environment;
 			_emailHelper = emailHelper;
 			_objectStorageService = objectStorageService;
+		}
+
+		/// <summary>
+		/// The caller from the token, or the answer the goal methods give when there is no such
+		/// user or it has no time zone yet.
+		/// </summary>
+		private async Task<(User user, ExpandoObject refusal)> Caller()
+		{
+			dynamic response = new ExpandoObject();
+			response.data = null;
+			if (!Guid.TryParse(_jwtToken.ExtractUserId(), out Guid userId))
+			{
+				response.status = 400;
+				response.message = "Invalid user ID format!";
+				return (null, response);
+			}
+			var user = await _dbContext.Users.FindAsync(userId);
+			if (user == null)
+			{
+				response.status = 404;
+				response.message = "User not found!";
+				return (null, response);
+			}
+			if (string.IsNullOrEmpty(user.TimeZone))
+			{
+				response.status = 400;
+				response.message = "Time Zone is required! Please save your timezone from profile update.";
+				return (null, response);
+			}
+			return (user, null);
+		}
+
+		/// <summary>Shifts an untracked goal's and its tasks' dates to the user's local time.</summary>
+		private static void ToLocalTime(User user, Goal goal)
+		{
+			goal.StartDate = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goal.StartDate);
+			goal.EndDate = goal.EndDate.HasValue ? TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goal.EndDate.Value) : null;
+			goal.CreatedAt = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goal.CreatedAt);
+			goal.UpdatedAt = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goal.UpdatedAt);
+			foreach (var task in goal.MyTasks ?? new List<MyTask>())
+			{
+				task.StartDate = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.StartDate);
+				task.EndDate = task.EndDate.HasValue ? TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.EndDate.Value) : null;
+				foreach (var record in task.TaskCompleteRecords ?? new List<TaskCompleteRecord>())
+				{
+					record.Date = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, record.Date);
+				}
+			}
 		}
 	}
 }
