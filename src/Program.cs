@@ -9,6 +9,9 @@ using EzGoalTracker.Repositories.Goalsetting;
 using EzGoalTracker.Repositories.Public;
 using EzGoalTracker.Repositories.Role;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
+using EzGoalTracker.Repositories.SuperAdmin.Goalsetting;
+using EzGoalTracker.Repositories.SuperAdmin.SuperAdminCategoryRepository;
+using EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository;
 using EzGoalTracker.Repositories.SuperAdmin.Role;
 using EzGoalTracker.Repositories.SuperAdmin.StafManagment;
 using EzGoalTracker.Repositories.UsersRepository;
@@ -56,6 +59,9 @@ builder.Services.AddScoped<IAdminRoleRepository, AdminRoleRepository>();
 builder.Services.AddScoped<ISuperAdminRoleRepository, SuperAdminRoleRepository>();
 builder.Services.AddScoped<IStaffManagmentRepository, StaffManagmentRepository>();
 builder.Services.AddScoped<IGoalRepositry, GoalRepository>();
+builder.Services.AddScoped<ISuperAdminGoalRepository, SuperAdminGoalRepository>();
+builder.Services.AddScoped<ISuperAdminCategoryRepository, SuperAdminCategoryRepository>();
+builder.Services.AddScoped<ISuperAdminTaskRepository, SuperAdminTaskRepository>();
 
 builder.Services.AddHostedService<UserCleanupService>();
 

@@ -10,6 +10,7 @@ public static class Goals
 {
     public static readonly Guid Spiritual = new("aded8bc8-ffeb-4971-bf69-5d283590f2f5");
     public static readonly Guid Mental = new("498b4e97-6f6f-4db6-87bd-383465170bf1");
+    public static readonly Guid Physical = new("1d2bc4f4-e573-4507-aaf3-71b8b18bac69");
 
     public static Guid SeededCategory(this AppFactory app, Guid goalType) =>
         app.Db(db => db.Categories.Where(c => c.GoalTypeId == goalType && c.UserId == null).OrderBy(c => c.Name).First().Id);

@@ -8,7 +8,6 @@ using MimeKit.Utils;
 using Serilog;
 using System.Text;
 using System.Net;
-using EzGoalTracker.Dtos.Common;
 using EzGoalTracker.Dtos.Goal;
 using EzGoalTracker.Models;
 using EzGoalTracker.Services;
@@ -20,7 +19,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting;
 
 public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
 {
-    public async Task<ExpandoObject> AdminCreateGoal2(AdminGoalDto goaldto)
+    public async Task<ExpandoObject> CreateGoal(GoaldtoAdmin goaldto)
     {
         // Opened before any validation. The early returns below that skip RollbackAsync still end
         // the transaction uncommitted, because `await using` disposes it and EF Core rolls back an
@@ -121,7 +120,7 @@ public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
             _dbContext.Goals.Add(newGoal);
 
             // save and add tasks.
-            if (goaldto.Tasks.Any())
+            if (goaldto.Tasks != null && goaldto.Tasks.Any())
             {
                 foreach(var task in goaldto.Tasks)
                 {

@@ -1,10 +1,7 @@
 using System.Dynamic;
 using AutoMapper;
 using CsvHelper;
-using DinkToPdf;
-using DinkToPdf.Contracts;
 using EzGoalTracker.Models;
-using EzGoalTracker.Services.Abstract;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
@@ -25,7 +22,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
 {
     public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
     {
-        public async ValueTask<ExpandoObject> AdminDeleteGoal(Guid id)
+        public async Task<ExpandoObject> DeleteGoal(Guid id)
         {
             dynamic response = new ExpandoObject();
             string currentDatetimelog = " - ";

@@ -1,7 +1,6 @@
 using AutoMapper;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.Exceptions;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.ObjectStorage;
 using EzGoalTracker.ViewModels;

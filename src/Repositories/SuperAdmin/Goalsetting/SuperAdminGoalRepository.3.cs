@@ -59,7 +59,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
                     .Include(gt => gt.MyTasks) // Include MyTasks for all goals
                     .Where(gt => gt.Category.GoalTypeId == GoalTypeId && (gt.UserId == SuperAdminData.SuperAdmin_Key || gt.User.ParentId != null));
                 // Ensure that CreatedAt matches the user's timezone
-                await goalsQuery.OrderByDescending(w => w.CreatedAt).ForEachAsync(async x =>
+                await goalsQuery.OrderByDescending(w => w.CreatedAt).ForEachAsync(x =>
                 {
                     // The goals are loaded and tracked, and their date fields are changed in
                     // memory from UTC to the user's local time. These changes are made on the

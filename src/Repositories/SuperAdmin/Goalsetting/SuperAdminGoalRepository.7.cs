@@ -7,15 +7,10 @@ using EzGoalTracker.Utils.Enums.GlobalEnums;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
-using EzGoalTracker.Dtos.TaskSubmission;
 using System.Linq;
 using EzGoalTracker.Utils.Helper;
 using AutoMapper;
-using EzGoalTracker.Discord.Service;
-using EzGoalTracker.Dtos.Subtask;
 using Microsoft.AspNetCore.Hosting;
-using DinkToPdf;
-using DinkToPdf.Contracts;
 using Hangfire;
 using System.Dynamic;
 

@@ -1,5 +1,4 @@
 using EzGoalTracker.Models;
-using EzGoalTracker.Models.Dto;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Global;
 using e_signature_dotnet.Utils.TokenClaims;

@@ -1,5 +1,4 @@
 using AutoMapper;
-using EzGoalTracker.Enums;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Helper;
@@ -11,7 +10,6 @@ using Newtonsoft.Json;
 using System.Linq;
 using System;
 using System.Dynamic;
-using EzGoalTracker.Enums.Goal;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using e_signature_dotnet.Utils.TokenClaims;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Dtos.SuperAdmin.SuperAdminCategoryDto;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Helper;

@@ -1,5 +1,4 @@
 using EzGoalTracker.Dtos.Category;
-using EzGoalTracker.Interfaces.SuperAdmin.SuperAdminCategoryInterface;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
 using Microsoft.EntityFrameworkCore;

@@ -1,29 +1,14 @@
-using EzGoalTracker.Services.JwtServices;
 using Amazon.S3.Model;
 using AutoMapper;
-using DinkToPdf;
-using DomainServices;
-using Dtos;
-using EzGoalTracker.ApiServices.Jwt;
-using EzGoalTracker.Constants.CommonMessages;
-using EzGoalTracker.Constants.Response;
-using EzGoalTracker.Constants.Storage;
-using EzGoalTracker.Db;
 using EzGoalTracker.Dtos.Category;
-using EzGoalTracker.EntityFramework.Common.Models.Storage;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.AdminRepo;
 using EzGoalTracker.Services;
-using EzGoalTracker.Services.StorageServices.MinIOObjectStorageService;
-using EzGoalTracker.Services.StorageServices.MinIOObjectStorageService.ResponseModel;
-using EzGoalTracker.Services.ValidateService;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Query.Internal;
 using PuppeteerSharp;
 using PuppeteerSharp.Media;
-using Repositories;
 using Serilog;
 using System;
 using System.Drawing;
@@ -42,7 +27,7 @@ public partial class SuperAdminCategoryRepository : ISuperAdminCategoryRepositor
     /// Creates a category owned by the signed-in user and returns an ExpandoObject carrying status,
     /// message and, on early exits, data. Every exit path sets status and message.
     /// </summary>
-    public async Task<ExpandoObject> CreateCategory(AdminCreateCategoryDto categorydto)
+    public async Task<ExpandoObject> CreateCatagory(AdminCreateCategoryDto categorydto)
     {
         // The transaction is opened before any validation, so every return disposes it through
         // await using, and without a commit its work is not kept.

@@ -1,4 +1,5 @@
 using AutoMapper;
+using System.Dynamic;
 
 using EzGoalTracker.Dtos.Category;
 using EzGoalTracker.Models;
@@ -9,23 +10,17 @@ using Microsoft.EntityFrameworkCore;
 
 using Serilog;
 
-using static EzGoalTracker.Utils.JwtToken;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminCategoryRepository;
 
-public partial class SuperAdminCategoryRepository(ApplicationDbContext dbContext, IConfiguration configuration, IMapper mapper, IObjectStorageService objectStorageService, IHttpContextAccessor httpContextAccessor) : ISuperAdminCategoryRepository {
-    private readonly ApplicationDbContext _dbContext = dbContext;
-    private readonly IConfiguration _configuration = configuration;
-    private readonly IMapper _mapper = mapper;
-    private readonly IObjectStorageService _objectStorageService = objectStorageService;
-    private readonly JwtToken _jwtToken = new(httpContextAccessor);
+public partial class SuperAdminCategoryRepository : ISuperAdminCategoryRepository {
 
     /// <summary>
     /// Runs the whole update in one transaction and reports the outcome as a dynamic object
     /// carrying status, message and, on early exits, data. Any exception is caught below, rolled
     /// back and returned as status 500 with the exception message.
     /// </summary>
-    public async Task<dynamic> UpdateCategory(AdminUpdateCategoryDto updateCategoryDto) {
+    public async Task<ExpandoObject> UpdateCategory(AdminUpdateCategoryDto updateCategoryDto) {
         await using var transaction = await _dbContext.Database.BeginTransactionAsync();
 
         dynamic response = new System.Dynamic.ExpandoObject();

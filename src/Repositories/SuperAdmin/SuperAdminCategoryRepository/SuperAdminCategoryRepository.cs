@@ -1,10 +1,6 @@
 using AutoMapper;
 using CsvHelper.Configuration;
 using e_signature_dotnet.Utils.TokenClaims;
-using EzGoalTracker.Models.DTOs;
-using EzGoalTracker.Models.RequestDTOs.StandardCategoryRequest;
-using EzGoalTracker.Models.RequestDTOs.StandardTasksRequest;
-using EzGoalTracker.Models.ResponseDTOs.Common;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.ObjectStorage;
 using Microsoft.AspNetCore.Hosting;

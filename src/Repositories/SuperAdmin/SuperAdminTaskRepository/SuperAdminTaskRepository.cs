@@ -1,7 +1,6 @@
 using AutoMapper;
 using e_signature_dotnet.Utils.TokenClaims;
 using EzGoalTracker.Dtos;
-using EzGoalTracker.Dtos.AdminDto;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Dtos.TaskDto;
 using EzGoalTracker.Models;
