@@ -36,35 +36,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
 			_objectStorageService = objectStorageService;
 		}
 
-		/// <summary>
-		/// The caller from the token, or the answer the goal methods give when there is no such
-		/// user or it has no time zone yet.
-		/// </summary>
-		private async Task<(User user, ExpandoObject refusal)> Caller()
-		{
-			dynamic response = new ExpandoObject();
-			response.data = null;
-			if (!Guid.TryParse(_jwtToken.ExtractUserId(), out Guid userId))
-			{
-				response.status = 400;
-				response.message = "Invalid user ID format!";
-				return (null, response);
-			}
-			var user = await _dbContext.Users.FindAsync(userId);
-			if (user == null)
-			{
-				response.status = 404;
-				response.message = "User not found!";
-				return (null, response);
-			}
-			if (string.IsNullOrEmpty(user.TimeZone))
-			{
-				response.status = 400;
-				response.message = "Time Zone is required! Please save your timezone from profile update.";
-				return (null, response);
-			}
-			return (user, null);
-		}
+		private Task<(User user, ExpandoObject refusal)> Caller() => RepositoryHelper.Caller(_dbContext, _jwtToken);
 
 		/// <summary>Shifts an untracked goal's and its tasks' dates to the user's local time.</summary>
 		private static void ToLocalTime(User user, Goal goal)

@@ -1,11 +1,8 @@
 using AutoMapper;
 using EzGoalTracker.Dtos.TaskDto;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.EmailSqsRepository;
-using EzGoalTracker.Services.MyTaskServices;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Notifications.SendNotification;
 using System.Dynamic;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -18,12 +15,7 @@ using CsvHelper;
 using System.Net.Mail;
 using MimeKit;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
-using EzGoalTracker.Utils.Storage;
 using EzGoalTracker.Utils.Enums;
-using EzGoalTracker.Utils.Constants.SuccessMessages;
-using EzGoalTracker.Utils.Constants.ErrorMessages;
-using EzGoalTracker.Helper.GlobalConstants;
-using EzGoalTracker.Helper;
 using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 
 namespace EzGoalTracker.Repositories.TaskRepository

@@ -1,25 +1,17 @@
 using AutoMapper;
 using AutoMapper.Internal.Mappers;
 using EzGoalTracker.Dtos.TaskDto;
-using EzGoalTracker.Dtos.UserDto;
-using EzGoalTracker.Middleware;
 using EzGoalTracker.Migrations;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.Constants.ResponseConstants;
 using EzGoalTracker.Utils.Enums;
-using EzGoalTracker.Utils.FormModel.Task;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Migrations.PaginationExtention;
-using EzGoalTracker.Utils.Models.Task;
-using EzGoalTracker.Utils.Utility;
 using Microsoft.EntityFrameworkCore;
 using MimeKit;
 using Serilog;
 using System.Dynamic;
 using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
-using Task = EzGoalTracker.Models.Task;
 
 namespace EzGoalTracker.Repositories.TaskRepository
 {

@@ -1,8 +1,6 @@
 using AutoMapper;
-using EzGoalTracker.Contexts;
 using EzGoalTracker.Models;
-using EzGoalTracker.Models.Dtos;
-using EzGoalTracker.Utils.Interface;
+using EzGoalTracker.Dtos.TaskDto;
 using Microsoft.AspNetCore.Http.HttpResults;
 using Microsoft.EntityFrameworkCore.Query.Internal;
 using Serilog;
@@ -17,7 +15,7 @@ public partial class TaskRepository : ITaskRepository
     /// Creates one task for the user in the token; every outcome comes back as an object with
     /// status and message, never as a thrown exception.
     /// </summary>
-    async Task<ExpandoObject> ITaskRepository.CreateTask(TasksDto tasksDto)
+    public async Task<ExpandoObject> CreateTask(AppUserTasksDto tasksDto)
     {
         dynamic response = new ExpandoObject();
         // Early returns before commit leave the transaction uncommitted; disposal at the end of

@@ -1,12 +1,8 @@
 using System.Dynamic;
 using System.Linq.Expressions;
-using EzGoalTracker.Dtos.GenericDto;
-using EzGoalTracker.Dtos.NodeMailerDto;
 using EzGoalTracker.Dtos.TaskDto;
 using EzGoalTracker.Models;
 using EzGoalTracker.Services;
-using EzGoalTracker.Services.Jwt;
-using EzGoalTracker.Services.NodeMailer;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using EzGoalTracker.Utils.Helper;
@@ -16,18 +12,12 @@ using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 
 namespace EzGoalTracker.Repositories.TaskRepository {
     public partial class TaskRepository : ITaskRepository {
-        private readonly IMyJwtToken _jwtToken;
-        private readonly ApplicationDbContext _dbContext;
-        public TaskRepository(ApplicationDbContext dbContext, IMyJwtToken jwtToken) {
-            _dbContext = dbContext;
-            _jwtToken = jwtToken;
-        }
 
         /// <summary>
         /// Marks one task done for the token's user. Every outcome, including failures, is returned
         /// as a dynamic object with status and message rather than thrown.
         /// </summary>
-        public async Task<ExpandoObject> CompleteTasks(CompleteTasksDto completeTasksDto) {
+        public async Task<ExpandoObject> TaskComplete(CompleteTasksDto completeTasksDto) {
             dynamic response = new ExpandoObject();
             await using var transaction = await _dbContext.Database.BeginTransactionAsync(); // Begin transaction
             try {

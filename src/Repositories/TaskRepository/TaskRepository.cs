@@ -6,22 +6,14 @@ using Microsoft.AspNetCore.Cors;
 using e_signature_dotnet.Utils.TokenClaims;
 using Microsoft.AspNetCore.Mvc;
 using AutoMapper;
-using EzGoalTracker.Utils.Models;
 using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.Models.Requests;
-using EzGoalTracker.Utils.Models.Responses;
 using Serilog;
-using EzGoalTracker.Utils.Helper.Notification;
 
-using static EzGoalTracker.Utils.Helper.Notification.Classes;
-using EzGoalTracker.Utils.Models.Common;
 using System.Dynamic;
-using static EzGoalTracker.Utils.Helper.CommonHelper;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using iText.Layout;
 namespace EzGoalTracker.Repositories.TaskRepository
 {
     public partial class TaskRepository : ITaskRepository
