@@ -8,6 +8,7 @@ using EzGoalTracker.Repositories.CategoryRepository;
 using EzGoalTracker.Repositories.Data;
 using EzGoalTracker.Repositories.Goalsetting;
 using EzGoalTracker.Repositories.Public;
+using EzGoalTracker.Repositories.Reports;
 using EzGoalTracker.Repositories.Role;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
 using EzGoalTracker.Repositories.SuperAdmin.Goalsetting;
@@ -63,6 +64,9 @@ builder.Services.AddScoped<IStaffManagmentRepository, StaffManagmentRepository>(
 builder.Services.AddScoped<IGoalRepositry, GoalRepository>();
 builder.Services.AddScoped<ITaskRepository, TaskRepository>();
 builder.Services.AddScoped<ICategoryRepository, CategoryRepository>();
+builder.Services.AddScoped<IReportsRepository, ReportsRepository>();
+builder.Services.AddScoped<PdfService>();
+builder.Services.AddScoped<PdfConverterService>();
 builder.Services.AddScoped<ISuperAdminGoalRepository, SuperAdminGoalRepository>();
 builder.Services.AddScoped<ISuperAdminCategoryRepository, SuperAdminCategoryRepository>();
 builder.Services.AddScoped<ISuperAdminTaskRepository, SuperAdminTaskRepository>();

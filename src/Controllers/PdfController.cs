@@ -1,5 +1,4 @@
 using EzGoalTracker.Dtos;
-using EzGoalTracker.Dtos.Pdf;
 using EzGoalTracker.Services;
 using Microsoft.AspNetCore.Mvc;
 

@@ -11,7 +11,6 @@ using System.Dynamic;
 using System.Text;
 using System.Threading.Tasks;
 using EzGoalTracker.Utils.Helper;
-using DinkToPdf;
 
 namespace EzGoalTracker.Controllers.Reports
 {

@@ -156,7 +156,7 @@ namespace EzGoalTracker.Repositories.Reports
                 // report label.
                 string filePath = GenerateReportPdf(ReportData, reporttype.ToString());
 
-                SendReportInEmail(user.Email, reporttype.ToString(), user.Name ?? "", reporttype.ToString(), filePath);
+                SendReportInEmail(reporttype.ToString(), user.Name ?? "", user.Email, reporttype.ToString(), filePath);
                 return new
                 {
                     StatusCode = 200,

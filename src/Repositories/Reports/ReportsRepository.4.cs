@@ -11,32 +11,12 @@ namespace EzGoalTracker.Repositories.Reports;
 
 public partial class ReportsRepository : IReportsRepository
 {
-    public async ValueTask<ExpandoObject> GetGoalsAndTasksReport()
+    protected async Task<ExpandoObject> _GetDailyGoalsTasksGraphAsync(User user)
     {
         dynamic response = new ExpandoObject();
         try
         {
-            //get userId from jwt token
-            Guid UserId;
-            // A missing or malformed user ID in the token ends with a 400 before any database
-            // access.
-            if (!Guid.TryParse(_jwtToken.ExtractUserId(), out UserId))
-            {
-                Log.Error($"\n\n GetGoals Invalid GUID in the token: {_jwtToken.ExtractUserId()}");
-                response.status = 400;
-                response.message = "Invalid user ID format!";
-                response.data = null;
-                return response as ExpandoObject;
-            }
-            var user = await _dbContext.Users.FindAsync(UserId);
-            if (user == null)
-            {
-                Log.Error($"\n\n GetGoals User not found with ID: {UserId}");
-                response.status = 404;
-                response.message = "User not found!";
-                response.data = null;
-                return response as ExpandoObject;
-            }
+            Guid UserId = user.Id;
 
             // A user without a saved timezone gets a 400 and no report, even though the date below
             // is taken in UTC.
@@ -68,11 +48,11 @@ public partial class ReportsRepository : IReportsRepository
                 .Where(g =>
                     g.UserId == UserId &&
                     g.StartDate.Date <= Today.Date && //started return
-                    ((g.IGoalTimingType == GlobalEnums.GoalTimingType.Daily) || //Daily return
-                    (g.IGoalTimingType == GlobalEnums.GoalTimingType.SpecificWeekDays && g.SpecificWeekDays != null && g.SpecificWeekDays.Contains(Today.DayOfWeek.ToString())) || //SpecificWeekDays return
-                    (g.IGoalTimingType == GlobalEnums.GoalTimingType.SpecificMonthDays && g.SpecificMonthDays != null && g.SpecificMonthDays.Contains(Today.Day.ToString())) || //SpecificMonthDays return
+                    ((g.IGoalTimingType == GlobalEnums.IGoalTimingType.every_day) || //Daily return
+                    (g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_week && g.SpecificWeekDays != null && g.SpecificWeekDays.Contains(Today.DayOfWeek.ToString())) || //SpecificWeekDays return
+                    (g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_month && g.SpecificMonthDays != null && g.SpecificMonthDays.Contains(Today.Day.ToString())) || //SpecificMonthDays return
                     (
-                        g.IGoalTimingType == GlobalEnums.GoalTimingType.SpecificYearDayDate &&
+                        g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_year &&
                         g.SpecificYearDayDate != null &&
                         g.SpecificYearDayDate.Value.Month == Today.Month &&
                         g.SpecificYearDayDate.Value.Day == Today.Day
@@ -95,7 +75,7 @@ public partial class ReportsRepository : IReportsRepository
                     {
                         // get daily tasks
                         var myGoalTasks = goal.MyTasks.Where(t => (
-                            t.IGoalTaskTimingType == GlobalEnums.GoalTaskTimingType.Daily
+                            t.SpecificDays == null
                         )).ToList();
 
                         totalDailyTasks += myGoalTasks.Count();

@@ -1,4 +1,5 @@
 using EzGoalTracker.Utils.Enums.GlobalEnums;
+using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Global;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
@@ -9,38 +10,17 @@ namespace EzGoalTracker.Repositories.Reports;
 public partial class ReportsRepository : IReportsRepository
 {
     #region Monthly Report
-    public async ValueTask<ExpandoObject> GetMonthlyChartData()
+    protected async Task<ExpandoObject> _GetMonthlyGoalsTasksGraphAsync(User user)
     {
         dynamic jsonResult = new ExpandoObject();
-        Guid userId;
-        // Failures are reported through the status field of the returned object, with data set to
-        // null, and no exception is thrown. The token value is read twice, once to parse and once
-        // to log.
-        if (!Guid.TryParse(_jwtToken.ExtractUserId(), out userId))
-        {
-            Log.Error($"\n\n GetGoals Invalid GUID in the token: {_jwtToken.ExtractUserId()}");
-            jsonResult.status = (int)GlobalEnums.StatusCode.BadRequest;
-            jsonResult.message = "Invalid user ID format!";
-            jsonResult.data = null;
-            return jsonResult;
-        }
-
-        var user = await _dbContext.Users.FindAsync(userId);
-        if (user == null)
-        {
-            Log.Error($"\n\n GetGoals User not found with ID: {userId}");
-            jsonResult.status = (int)GlobalEnums.StatusCode.NotFound;
-            jsonResult.message = "User not found!";
-            jsonResult.data = null;
-            return jsonResult;
-        }
+        Guid userId = user.Id;
 
         // An empty or missing time zone stops the report with BadRequest before any goal data is
         // read.
         if (string.IsNullOrEmpty(user.TimeZone))
         {
             Log.Warning($"\n\n GetGoals User found with ID {userId}, but timezone is missing.");
-            jsonResult.status = (int)GlobalEnums.StatusCode.BadRequest;
+            jsonResult.status = StatusCodes.Status400BadRequest;
             jsonResult.message = "Time Zone is required! Please save your timezone from profile update.";
             jsonResult.data = null;
             return jsonResult;
@@ -94,22 +74,22 @@ public partial class ReportsRepository : IReportsRepository
                     && g.StartDate.Date <= lastDayOfMonth.Date
                     &&
                     (
-                        (g.IGoalTimingType == 1)
+                        (g.IGoalTimingType == (GlobalEnums.IGoalTimingType)1)
                         ||
                         (
-                            g.IGoalTimingType == 2
+                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)2
                             && g.SpecificWeekDays != null
                             && g.SpecificWeekDays.Contains(lastDayOfMonth.DayOfWeek.ToString())
                         )
                         ||
                         (
-                            g.IGoalTimingType == 3
+                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)3
                             && g.SpecificMonthDays != null
                             && g.SpecificMonthDays.Contains(lastDayOfMonth.Day.ToString())
                         )
                         ||
                         (
-                            g.IGoalTimingType == 4
+                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)4
                             && g.SpecificYearDayDate != null
                             && g.SpecificYearDayDate.Value.Month == lastDayOfMonth.Month
                             && g.SpecificYearDayDate.Value.Day == lastDayOfMonth.Day
@@ -136,22 +116,22 @@ public partial class ReportsRepository : IReportsRepository
                     g.StartDate.Date <= endOfWeek.Date
                     &&
                     (
-                        (g.IGoalTimingType == 1)
+                        (g.IGoalTimingType == (GlobalEnums.IGoalTimingType)1)
                         ||
-                        (g.IGoalTimingType == 2 
+                        (g.IGoalTimingType == (GlobalEnums.IGoalTimingType)2 
                             && g.SpecificWeekDays != null
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificWeekDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1)
                                         .Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).DayOfWeek)) + @")\b")
                         )
                         ||
                         (
-                            g.IGoalTimingType == 3
+                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)3
                             && g.SpecificMonthDays != null
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificMonthDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b")
                         )
                         ||
                         (
-                            g.IGoalTimingType == 4
+                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)4
                             && g.SpecificYearDayDate != null
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificYearDayDate.Value.Month.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Month)) + @")\b")
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificYearDayDate.Value.Day.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b")
@@ -171,20 +151,20 @@ public partial class ReportsRepository : IReportsRepository
                         // Tasks use the same schedule rules as goals, keyed on IFrequencyType
                         // instead of IGoalTimingType. A task's start date is not checked.
                         var goalTasks = goal.MyTasks.Where(t =>
-                            (t.IFrequencyType == 1)
+                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)1)
                             ||
-                            (t.IFrequencyType == 2
-                                && t.SpecificWeekDays != null
-                                && System.Text.RegularExpressions.Regex.IsMatch(t.SpecificWeekDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).DayOfWeek)) + @")\b"))
+                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)2
+                                && goal.SpecificWeekDays != null
+                                && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificWeekDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).DayOfWeek)) + @")\b"))
                             ||
-                            (t.IFrequencyType == 3
-                                && t.SpecificMonthDays != null
-                                && System.Text.RegularExpressions.Regex.IsMatch(t.SpecificMonthDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b"))
+                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)3
+                                && goal.SpecificMonthDays != null
+                                && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificMonthDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b"))
                             ||
-                            (t.IFrequencyType == 4
-                                && t.SpecificYearDayDate != null
-                                && System.Text.RegularExpressions.Regex.IsMatch(t.SpecificYearDayDate.Value.Month.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Month)) + @")\b")
-                                && System.Text.RegularExpressions.Regex.IsMatch(t.SpecificYearDayDate.Value.Day.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b"))
+                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)4
+                                && goal.SpecificYearDayDate != null
+                                && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificYearDayDate.Value.Month.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Month)) + @")\b")
+                                && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificYearDayDate.Value.Day.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b"))
                         ).ToList();
 
                         // The denominator of the progress figure therefore counts each scheduled
@@ -335,7 +315,7 @@ public partial class ReportsRepository : IReportsRepository
             progress = Math.Round(decimal.Parse((percentage * 100).ToString()), 2);
         }
 
-        jsonResult.status = (int)GlobalEnums.StatusCode.OK;
+        jsonResult.status = StatusCodes.Status200OK;
         jsonResult.message = "Monthly Goals and Tasks Graph";
         // The field names and the five week keys form the response shape the chart reads. The
         // fifth week is always present, even when it is 0.

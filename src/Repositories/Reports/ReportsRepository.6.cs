@@ -1,9 +1,9 @@
 using AutoMapper;
 using AutoMapper.QueryableExtensions;
 using EzGoalTracker.Controllers;
-using EzGoalTracker.Data;
 using EzGoalTracker.Dtos;
 using EzGoalTracker.Models;
+using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using Hangfire;
@@ -24,33 +24,12 @@ namespace EzGoalTracker.Repositories.Reports
         /// <summary>
         /// Builds the weekly task completion report of the current user, split by goal type and weekday.
         /// </summary>
-        public async Task<System.Dynamic.ExpandoObject> GetUserReport()
+        protected async Task<System.Dynamic.ExpandoObject> _GetWeeklyGoalsTasksGraphAsync(User user)
         {  
             // Every return carries status, message and data. On the error paths, data is null.
             dynamic response = new System.Dynamic.ExpandoObject();
 
-            // The user ID comes from the token. A value that is not a GUID returns 400 before any
-            // database access.
-            if (!Guid.TryParse(_jwtToken.ExtractUserId(), out Guid UserId))
-            {
-                Log.Error($"\n\n GetGoals Invalid GUID in the token: {_jwtToken.ExtractUserId()}");
-                response.status = 400;
-                response.message = "Invalid user ID format!";
-                response.data = null!;
-                return response;
-            }
-
-            // Loads the user by primary key so the time zone can be checked before any report work
-            // is done.
-            var user = await _dbContext.Users.FindAsync(UserId);
-            if (user == null)
-            {
-                Log.Error($"\n\n GetGoals User not found with ID: {UserId}");
-                response.status = 404;
-                response.message = "User not found!";
-                response.data = null!;
-                return response;
-            }
+            Guid UserId = user.Id;
 
             // Users without a saved time zone get a 400 error and no report.
             if (string.IsNullOrEmpty(user.TimeZone))
@@ -123,19 +102,19 @@ namespace EzGoalTracker.Repositories.Reports
                 .Where(g => g.UserId == UserId &&
                             g.StartDate.Date <= endDateOfWeek.Date && 
                             (
-                                g.IGoalTimingType == (int)IGoalTimingTypes.Daily ||
+                                g.IGoalTimingType == IGoalTimingType.every_day ||
 
-                                (g.IGoalTimingType == (int)IGoalTimingTypes.Weekly &&
+                                (g.IGoalTimingType == IGoalTimingType.days_of_week &&
                                  g.SpecificWeekDays != null && g.SpecificWeekDays.Contains(
                                     endDateOfWeek.DayOfWeek.ToString()
                                 )) ||
 
-                                (g.IGoalTimingType == (int)IGoalTimingTypes.Monthly &&
+                                (g.IGoalTimingType == IGoalTimingType.days_of_month &&
                                  g.SpecificMonthDays != null && g.SpecificMonthDays.Contains(
                                     endDateOfWeek.Day.ToString()
                                  )) ||
 
-                                (g.IGoalTimingType == (int)IGoalTimingTypes.Yearly &&
+                                (g.IGoalTimingType == IGoalTimingType.days_of_year &&
                                  g.SpecificYearDayDate != null && 
                                  g.SpecificYearDayDate.Value.Month == endDateOfWeek.Month &&
                                  g.SpecificYearDayDate.Value.Day == endDateOfWeek.Day
@@ -164,24 +143,9 @@ namespace EzGoalTracker.Repositories.Reports
                         if (goal.MyTasks.Any())
                         {
                             var tasks = goal.MyTasks.Where(t =>
-                            {
-                                // Builds a key for the task. A Weekly task gets the weekday name
-                                // of its goal's DueTimeForCOWS. A Monthly task gets the day
-                                // number. Any other type gets month and day joined, for example
-                                // March 7 gives "37". Only the weekday name can equal
-                                // weekday.DayOfWeek.ToString(), so only Weekly tasks are selected,
-                                // and only on the loop day matching their goal's due weekday.
-                                string timingType = t.IMytaskTimingType == (int)IMytaskTimingTypes.Weekly
-                                ? t.Goal.DueTimeForCOWS.DayOfWeek.ToString() // Get weekday for Weekly
-                                : t.IMytaskTimingType == (int)IMytaskTimingTypes.Monthly
-                                ? t.Goal.DueTimeForCOWS.Day.ToString()       // Get day for Monthly
-                                : t.Goal.DueTimeForCOWS.Month.ToString() + t.Goal.DueTimeForCOWS.Day.ToString();  // Get month and day for Yearly
-                                // Tasks whose goal is due after today are left out of this day.
-                                return t.GoalId == goal.Id &&
-                                t.Goal.DueTimeForCOWS.Date <= endDateOfWeek.Date &&
-                                timingType == weekday.DayOfWeek.ToString();
-
-                            }).ToList();
+                                t.StartDate.Date <= weekday.Date && (t.EndDate == null || t.EndDate.Value.Date >= weekday.Date) &&
+                                (t.SpecificDays == null || t.SpecificDays.Contains(weekday.DayOfWeek.ToString()) || t.SpecificDays.Contains(weekday.ToString("MM/dd/yyyy")))
+                            ).ToList();
 
                             total_Tasks_Weekly_Count += (tasks.Count());
 
@@ -218,7 +182,7 @@ namespace EzGoalTracker.Repositories.Reports
 
                             // A goal whose category matches none of the four goal-type keys still
                             // adds to the totals but to no day counter.
-                            if (goal.Category.GoalTypeId == Global.GlobalGoalTypeData.Spiritual_GoalType_Key)
+                            if (goal.Category.GoalTypeId == GlobalGoalTypeData.Spiritual_GoalType_Key)
                             {
                                 // Only the counter for the current loop day changes. Every other
                                 // weekday line adds 0 on this pass. completedTasks is already
@@ -246,7 +210,7 @@ namespace EzGoalTracker.Repositories.Reports
                                 completedTasks.Where(c => c.Date.DayOfWeek.ToString() == "Sunday")
                                 .Count() + allTasksCompleted : 0;
                             }
-                            else if (goal.Category.GoalTypeId == Global.GlobalGoalTypeData.Mental_GoalType_Key)
+                            else if (goal.Category.GoalTypeId == GlobalGoalTypeData.Mental_GoalType_Key)
                             {
                                 Mon_i_all_Task_Weekly_Completed_Mental += weekday.DayOfWeek.ToString() is "Monday" ?
                                 completedTasks.Where(c => c.Date.DayOfWeek.ToString() == "Monday")
@@ -270,7 +234,7 @@ namespace EzGoalTracker.Repositories.Reports
                                 completedTasks.Where(c => c.Date.DayOfWeek.ToString() == "Sunday")
                                 .Count() + allTasksCompleted : 0;
                             }
-                            else if (goal.Category.GoalTypeId == Global.GlobalGoalTypeData.Physical_GoalType_Key)
+                            else if (goal.Category.GoalTypeId == GlobalGoalTypeData.Physical_GoalType_Key)
                             {
                                 Mon_i_all_Task_Weekly_Completed_Physical += weekday.DayOfWeek.ToString() is "Monday" ?
                                 completedTasks.Where(c => c.Date.DayOfWeek.ToString() == "Monday")
@@ -294,7 +258,7 @@ namespace EzGoalTracker.Repositories.Reports
                                 completedTasks.Where(c => c.Date.DayOfWeek.ToString() == "Sunday")
                                 .Count() + allTasksCompleted : 0;
                             }
-                            else if (goal.Category.GoalTypeId == Global.GlobalGoalTypeData.Material_GoalType_Key)
+                            else if (goal.Category.GoalTypeId == GlobalGoalTypeData.Material_GoalType_Key)
                             {
                                 Mon_i_all_Task_Weekly_Completed_Material += weekday.DayOfWeek.ToString() is "Monday" ?
                                completedTasks.Where(c => c.Date.DayOfWeek.ToString() == "Monday")

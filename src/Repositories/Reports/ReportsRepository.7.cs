@@ -1,5 +1,3 @@
-using EzGoalTracker.CustomMiddleware;
-using EzGoalTracker.DataTransferObjects.InputModels;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using EzGoalTracker.Utils.Global;
@@ -17,31 +15,13 @@ namespace EzGoalTracker.Repositories.Reports
         /// current UTC year, per-month completion counts for four goal types, and an overall
         /// percentage. Validation failures return a status object, not an exception.
         /// </summary>
-        public async ValueTask<ExpandoObject> GetYearlyGoalStatistics()
+        protected async Task<ExpandoObject> _GetYearlyGoalsTasksGraphAsync(User user)
         {
             dynamic response = new ExpandoObject();
             try
             {
-                var getUserId = _jwtToken.ExtractUserId();
-                Guid userId;
-                if (!Guid.TryParse(getUserId, out userId))
-                {
-                    Serilog.Log.Error($"\n\n GetGoals Invalid GUID in the token: {getUserId}");
-                    response.status = StatusCodes.Status400BadRequest;
-                    response.message = "Invalid user ID format!";
-                    response.data = null;
-                    return response;
-                }
-
-                var dbUser = await _dbContext.Users.FindAsync(userId);
-                if (dbUser is null)
-                {
-                    Serilog.Log.Error($"\n\n GetGoals User not found with ID: {userId}");
-                    response.status = StatusCodes.Status404NotFound;
-                    response.message = "User not found!";
-                    response.data = null;
-                    return response;
-                }
+                Guid userId = user.Id;
+                var dbUser = user;
 
                 if (string.IsNullOrEmpty(dbUser.TimeZone))
                 {
@@ -141,7 +121,7 @@ namespace EzGoalTracker.Repositories.Reports
                             // completed. A null TaskLeftDate means the goal stays open to the end
                             // of the year.
                             var goalsDetails = goals
-                            .Where(g => g.StartDate.Date <= monthday.Date && (g.TaskLeftDate == null || g.TaskLeftDate.Value.Date >= monthday.Date) && g.IsCompleted == false)
+                            .Where(g => g.StartDate.Date <= monthday.Date && (g.EndDate == null || g.EndDate.Value.Date >= monthday.Date) && g.IsCompleted == GlobalEnums.IBoolStatus.incomplete)
                             .ToList();
                             if (goalsDetails is not null && goalsDetails.Any())
                             {
@@ -159,7 +139,7 @@ namespace EzGoalTracker.Repositories.Reports
                                         // expected work for the day. They also add to the same
                                         // yearlyTotalGoals, so the total mixes goal-days and
                                         // task-days.
-                                        var goalTasksDetails = goal.MyTasks.Where(task => task.IsCompleted == false).ToList();
+                                        var goalTasksDetails = goal.MyTasks.Where(task => task.status != GlobalEnums.IStatus.complete).ToList();
                                         yearlyTotalGoals += goalTasksDetails.Count();
                                         var goalTaskIDs = goalTasksDetails.Select(t => t.Id).ToArray();
                                         // This runs one database query per goal per active day,

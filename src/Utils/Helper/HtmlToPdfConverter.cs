@@ -12,16 +12,11 @@ namespace EzGoalTracker.Utils.Helper
     {
         public async Task ConvertHtmlToPdf(string htmlContent, string outputPath)
         {
-            // Step 1: Ensure Chromium is downloaded and get its path
-            var browserFetcher = new BrowserFetcher();
-            // Makes sure the Chromium download exists before launch, so the first call on a new
-            // machine can take a long time.
-            await browserFetcher.DownloadAsync();
-            // The browser is disposed when the method returns, even if rendering throws.
+            // The browser is the machine's Chromium, named by PUPPETEER_EXECUTABLE_PATH. The browser
+            // is disposed when the method returns, even if rendering throws.
             using var browser = await Puppeteer.LaunchAsync(new LaunchOptions
             {
                 Headless = true,
-                ExecutablePath = (await browserFetcher.DownloadAsync()).GetExecutablePath(),
                 Timeout = 300000 // Set timeout to 5 minutes
             });
             

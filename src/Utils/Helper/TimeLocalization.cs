@@ -60,7 +60,7 @@ namespace EzGoalTracker.Utils.Helper
         /// The display-name lookup is exact and depends on the zones the host operating system
         /// provides.
         /// </summary>
-        public static DateTime ConvertUtcToUserLocalTime(string timeZoneDisplayName, DateTime utcTime)
+        public static DateTime ConvertUtcToUserLocalTime(this string timeZoneDisplayName, DateTime utcTime)
         {
             try
             {
