@@ -12,6 +12,7 @@ using EzGoalTracker.Repositories.Reports;
 using EzGoalTracker.Repositories.Role;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
 using EzGoalTracker.Repositories.SuperAdmin.Goalsetting;
+using EzGoalTracker.Repositories.SuperAdmin.Reports;
 using EzGoalTracker.Repositories.SuperAdmin.SuperAdminCategoryRepository;
 using EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository;
 using EzGoalTracker.Repositories.TaskRepository;
@@ -64,7 +65,9 @@ builder.Services.AddScoped<IStaffManagmentRepository, StaffManagmentRepository>(
 builder.Services.AddScoped<IGoalRepositry, GoalRepository>();
 builder.Services.AddScoped<ITaskRepository, TaskRepository>();
 builder.Services.AddScoped<ICategoryRepository, CategoryRepository>();
-builder.Services.AddScoped<IReportsRepository, ReportsRepository>();
+builder.Services.AddScoped<ReportsRepository>();
+builder.Services.AddScoped<IReportsRepository>(sp => sp.GetRequiredService<ReportsRepository>());
+builder.Services.AddScoped<ISuperAdminReportsRepository, SuperAdminReportsRepository>();
 builder.Services.AddScoped<PdfService>();
 builder.Services.AddScoped<PdfConverterService>();
 builder.Services.AddScoped<ISuperAdminGoalRepository, SuperAdminGoalRepository>();

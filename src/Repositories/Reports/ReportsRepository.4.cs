@@ -11,7 +11,7 @@ namespace EzGoalTracker.Repositories.Reports;
 
 public partial class ReportsRepository : IReportsRepository
 {
-    protected async Task<ExpandoObject> _GetDailyGoalsTasksGraphAsync(User user)
+    internal async Task<ExpandoObject> _GetDailyGoalsTasksGraphAsync(User user)
     {
         dynamic response = new ExpandoObject();
         try

@@ -10,7 +10,7 @@ namespace EzGoalTracker.Repositories.Reports;
 public partial class ReportsRepository : IReportsRepository
 {
     #region Monthly Report
-    protected async Task<ExpandoObject> _GetMonthlyGoalsTasksGraphAsync(User user)
+    internal async Task<ExpandoObject> _GetMonthlyGoalsTasksGraphAsync(User user)
     {
         dynamic jsonResult = new ExpandoObject();
         Guid userId = user.Id;

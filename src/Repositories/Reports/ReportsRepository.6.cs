@@ -24,7 +24,7 @@ namespace EzGoalTracker.Repositories.Reports
         /// <summary>
         /// Builds the weekly task completion report of the current user, split by goal type and weekday.
         /// </summary>
-        protected async Task<System.Dynamic.ExpandoObject> _GetWeeklyGoalsTasksGraphAsync(User user)
+        internal async Task<System.Dynamic.ExpandoObject> _GetWeeklyGoalsTasksGraphAsync(User user)
         {  
             // Every return carries status, message and data. On the error paths, data is null.
             dynamic response = new System.Dynamic.ExpandoObject();

@@ -15,7 +15,7 @@ namespace EzGoalTracker.Repositories.Reports
         /// current UTC year, per-month completion counts for four goal types, and an overall
         /// percentage. Validation failures return a status object, not an exception.
         /// </summary>
-        protected async Task<ExpandoObject> _GetYearlyGoalsTasksGraphAsync(User user)
+        internal async Task<ExpandoObject> _GetYearlyGoalsTasksGraphAsync(User user)
         {
             dynamic response = new ExpandoObject();
             try
