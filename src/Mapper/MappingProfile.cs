@@ -11,6 +11,7 @@ using EzGoalTracker.Dtos.Staffmanagment;
 using EzGoalTracker.Dtos.Tips;
 using EzGoalTracker.Dtos.Tutorial;
 using EzGoalTracker.Dtos.AppSettings;
+using EzGoalTracker.Dtos.InspirationalMessages;
 using EzGoalTracker.Models;
 using static EzGoalTracker.Dtos.TaskDto.TasksDto;
 using EzGoalTracker.Dtos.TaskDto;
@@ -50,7 +51,8 @@ namespace EzGoalTracker.Mapper
             CreateMap<AppUserUpdateTasksDto, MyTask>();
             CreateMap<CompleteTasksDto, MyTask>();
             CreateMap<CoachingDto, Coaching>();
-            CreateMap<UpdateCoachingDto, Coaching>();
+            // A new image is uploaded by the repositories; without one the stored key stays.
+            CreateMap<UpdateCoachingDto, Coaching>().ForMember(d => d.Image, o => o.Ignore());
             // Only the status-style members shared by name with Coaching are copied.
             CreateMap<UpdateStatus, Coaching>();
             CreateMap<FaqsDto, FAQ>();
@@ -60,6 +62,7 @@ namespace EzGoalTracker.Mapper
             CreateMap<AppSettingsDto, UserSetting>();
             CreateMap<TutorialDto, Tutorial>();
             CreateMap<UpdateTutorialDto, Tutorial>();
+            CreateMap<InspirationalMessagesDto, InspirationalMessage>();
             // RoleDto maps to Role and to Permission; UdateRoleDto is mapped only to Permission,
             // not Role.
             CreateMap<RoleDto, Role>();

@@ -28,3 +28,10 @@ public class UpdateFaqsDto
 
 
 }
+
+public class UpdateFaqsstatuDto
+{
+    [Required]
+    public Guid Id { get; set; }
+    public bool IsActive { get; set; }
+}

@@ -81,3 +81,13 @@ namespace EzGoalTracker.Dtos.InspirationalMessages
         public Guid? GoalTypeId { get; set; }
     }
 }
+
+namespace EzGoalTracker.Dtos.InspirationalMessages
+{
+    public class UpdatestatusInspirationalMessagesDto
+    {
+        [System.ComponentModel.DataAnnotations.Required]
+        public Guid Id { get; set; }
+        public bool IsActive { get; set; }
+    }
+}

@@ -1,11 +1,9 @@
 using AutoMapper;
 using EzGoalTracker.Dtos;
-using EzGoalTracker.IRepositories.Coachings;
+using EzGoalTracker.Dtos.Coachingss;
 using EzGoalTracker.Models;
 using System.Dynamic;
-using System.Linq.Dynamic.Core;
 using EzGoalTracker.Services;
-using EzGoalTracker.Services.JwtServices;
 using EzGoalTracker.Utils;
 using Microsoft.EntityFrameworkCore;
 using EzGoalTracker.Utils.Helper;

@@ -1,10 +1,6 @@
 using AutoMapper;
-using EzGoalTracker.ApiSettings;
-using EzGoalTracker.Database;
 using EzGoalTracker.Dtos.Coachingss;
-using EzGoalTracker.Dtos.Users;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.Objects;
 using EzGoalTracker.Utils.Helper;
 using Serilog;
 

@@ -1,10 +1,6 @@
 using System.Dynamic;
 using AutoMapper;
-using EzGoalTracker.Contexts;
 using EzGoalTracker.Dtos.Coachingss;
-using EzGoalTracker.Enums;
-using EzGoalTracker.Helpers;
-using EzGoalTracker.Utilities;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
 

@@ -1,4 +1,3 @@
-using EzGoalTracker.Utils.Data;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Models;
 using Microsoft.EntityFrameworkCore;
@@ -10,7 +9,6 @@ using Serilog;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.Configuration;
 using System.Dynamic;
-using EzGoalTracker.Utils.ServiceHelper;
 using EzGoalTracker.Utils.ObjectStorage;
 
 namespace EzGoalTracker.Repositories.Coachings
@@ -19,7 +17,7 @@ namespace EzGoalTracker.Repositories.Coachings
     /// Repository for the coaching list; every result is an ExpandoObject with status, message and
     /// data, and errors come back in that shape rather than as exceptions.
     /// </summary>
-    public class CoachingRepository : ICoachingRepository
+    public partial class CoachingRepository : ICoachingRepository
     {
         private readonly DatabaseContext _dbContext;
         private readonly IMapper _mapper;

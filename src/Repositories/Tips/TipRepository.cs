@@ -2,14 +2,12 @@ using AutoMapper;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.EzEnums;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.ObjectStorage;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using e_signature_dotnet.Utils.TokenClaims;
 using Serilog;
-using static EzGoalTracker.Models.CommonModels;
 using System.Text.Json;
 using System.Dynamic;
 namespace EzGoalTracker.Repositories.Tips

@@ -1,5 +1,4 @@
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Helpers;
 using EzGoalTracker.Repositories.SuperAdmin.Coachings;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;

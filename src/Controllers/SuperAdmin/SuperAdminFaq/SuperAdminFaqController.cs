@@ -1,9 +1,6 @@
 using System.Text.Json;
-using EzGoalTracker.Controllers.SuperAdmin.SuperAdminDashboard;
-using EzGoalTracker.Data;
 using EzGoalTracker.Dtos.Faqs;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Helpers;
 using EzGoalTracker.Migrations;
 using EzGoalTracker.Repositories.SuperAdmin.Faq;
 using Microsoft.AspNetCore.Authorization;

@@ -28,7 +28,7 @@ namespace EzGoalTracker.Controllers.SuperAdmin.SuperAdminTutorial
         /// GET.
         /// </summary>
         [HttpGet]
-        public async Task<IActionResult> GetTutorials(PaginationFilter filter)
+        public async Task<IActionResult> GetTutorials([FromQuery] PaginationFilter filter)
         {
             dynamic response = await _tourRepository.GetTutorials(filter);
             // The repository result is read dynamically, so a missing or non-integer status member

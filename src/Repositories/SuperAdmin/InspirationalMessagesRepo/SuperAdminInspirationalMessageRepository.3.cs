@@ -2,7 +2,6 @@ using AutoMapper;
 using AutoMapper.QueryableExtensions;
 using EzGoalTracker.Dtos.InspirationalMessages;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Request.InspirationalMessageRequest;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.Wrappers;
 using static System.Net.WebRequestMethods;

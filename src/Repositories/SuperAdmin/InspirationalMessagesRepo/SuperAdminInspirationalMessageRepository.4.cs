@@ -1,8 +1,6 @@
-using EzGoalTracker.Dtos.GoalTypesInspirations;
 using EzGoalTracker.Dtos.InspirationalMessages;
 using Microsoft.EntityFrameworkCore;
 using System.Dynamic;
-using static EzGoalTracker.Dtos.CommonClassDto.Classes;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo
 {

@@ -1,8 +1,5 @@
 using AutoMapper;
-using EzGoalTracker.Data;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.Interfaces;
-using EzGoalTracker.Utils.HelperServiceInterface;
 using Serilog;
 using System;
 using System.Data;
@@ -14,15 +11,11 @@ using System.Threading.Tasks;
 using EzGoalTracker.Utils.Config;
 using AutoMapper.QueryableExtensions;
 using EzGoalTracker.Dtos;
-using EzGoalTracker.Dtos.GoalsPageSettings;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Constants;
 using Microsoft.EntityFrameworkCore;
-using EzGoalTracker.Models.PersonalizedGoalV1;
 using Google;
 using MimeKit.Tnef;
 using System.Net.Http;
-using EzGoalTracker.Dtos.Notification;
 using EzGoalTracker.Dtos.InspirationalMessages;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo

@@ -12,9 +12,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo
 {
     public partial class SuperAdminInspirationalMessageRepository : ISuperAdminInspirationalMessageRepository
     {
-        private readonly DatabaseContext _dbContext;
-        private readonly IMapper _mapper;
-        private readonly IJwtToken _jwtToken;
 
         public async Task<ExpandoObject> AddInspirationalMessages(InspirationalMessagesDto inspirationalMessagesDto, CancellationToken cancellationToken)
         {

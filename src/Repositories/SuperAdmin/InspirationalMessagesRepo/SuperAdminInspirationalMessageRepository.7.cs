@@ -10,8 +10,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo;
 
 public partial class SuperAdminInspirationalMessageRepository : ISuperAdminInspirationalMessageRepository
 {
-    private readonly DatabaseContext _dbContext;    
-    private readonly IJwtToken _jwtToken;
 
     /// <summary>
     /// Updates a message as the calling admin. Returns status 400 on a bad token ID or a missing

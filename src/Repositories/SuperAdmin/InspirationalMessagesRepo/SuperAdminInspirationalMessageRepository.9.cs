@@ -7,8 +7,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo;
 
 public partial class SuperAdminInspirationalMessageRepository : ISuperAdminInspirationalMessageRepository
 {
-    private readonly DatabaseContext _dbContext;
-    private readonly IJwtToken _jwtToken;
 
     /// <summary>
     /// Every outcome is returned as a status, message and data object instead of throwing, so

@@ -1,17 +1,9 @@
 using AutoMapper;
-using EzGoalTracker.Common;
 using EzGoalTracker.Models;
-using EzGoalTracker.Models.DTO;
-using EzGoalTracker.Utils.ApiRequest;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.EmailService;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.ObjectStorage;
-using EzGoalTracker.Utils.PuppeteerPool;
-using EzGoalTracker.Utils.Quote;
-using e_signature_dotnet.Utils.Encryption;
 using e_signature_dotnet.Utils.TokenClaims;
-using iText.Kernel.Geom;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
 using System.Dynamic;

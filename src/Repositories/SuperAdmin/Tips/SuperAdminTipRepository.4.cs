@@ -1,9 +1,5 @@
-using EzGoalTracker.Dtos.GoalTaps;
 using EzGoalTracker.Dtos.Tips;
-using EzGoalTracker.Enums;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.AdminUser.GoalTaps;
-using EzGoalTracker.Repositories.Notification;
 using EzGoalTracker.Utils.Config;
 using Hangfire;
 using Newtonsoft.Json;

@@ -6,7 +6,7 @@ using EzGoalTracker.Repositories.Data;
 using EzGoalTracker.Utils.Helper;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.Tips;
-public partial class SuperAdminTipRepository(ApplicationDbContext _dbContext, JwtTokenDecoderService _jwtToken) : ISuperAdminTipRepository
+public partial class SuperAdminTipRepository : ISuperAdminTipRepository
 {
     /// <summary>
     /// Returns one page of tips, newest created first, with publish dates converted to the caller's

@@ -2,13 +2,9 @@
 using System.Dynamic;
 using System.Security.Claims;
 using AutoMapper;
-using EzGoalTracker.Data.ApplicationDbContext;
-using EzGoalTracker.Interfaces.SuperAdmin.Tips;
 using EzGoalTracker.Models;
-using EzGoalTracker.ObjectStorage;
-using EzGoalTracker.Repositories.Common.Frameworks;
+using EzGoalTracker.Dtos.Tips;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Security;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
@@ -20,94 +16,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Tips
     public partial class SuperAdminTipRepository : ISuperAdminTipRepository
     {
         /// <summary>
-        /// Creates a tip for the signed-in administrator. The publish time is given in the admin's
-        /// own zone and stored in UTC, so the user must exist and have a saved time zone before
-        /// anything is written.
-        /// </summary>
-        public async Task<dynamic> AddTips(AddTipsDto addTipsDto)
-        {
-             dynamic dynamicObjectAsResponse = new ExpandoObject();
-
-            // Start transaction
-            using (var transaction = await _dbContext.Database.BeginTransactionAsync())
-            {
-                try
-                {
-                    // Parse the user Id
-                    if (!Guid.TryParse(_jwtToken.ExtractUserId(), out Guid userId))
-                    {
-                        Log.Error("\n\n AddTips Invalid GUID in the token: " + _jwtToken.ExtractUserId());
-
-                        // The user id claim must be a valid GUID. Every early return leaves the
-                        // transaction uncommitted, so nothing is written.
-                        dynamicObjectAsResponse.status = 400;
-                        dynamicObjectAsResponse.message = "Invalid user ID format!";
-                        dynamicObjectAsResponse.data = null;
-                        return dynamicObjectAsResponse;
-                    }
-                    var user = await _dbContext.Users.FindAsync(userId);
-                    if (user == null)
-                    {
-                        Log.Error($"\n\n AddTips User not found with ID: {userId}"); // Log format but there isnt that user on db usually this case wont run!
-                        dynamicObjectAsResponse.status = 404;
-                        dynamicObjectAsResponse.message = "User not found!";
-                        dynamicObjectAsResponse.data = null;
-                        return dynamicObjectAsResponse;
-                    }
-                    // A missing time zone stops the request here, because
-                    // ConvertUserLocalTimeToUtc needs the zone name to place the publish time.
-                    if (string.IsNullOrEmpty(user.TimeZone))
-                    {
-                        Log.Warning($"\n\n AddTips User found with ID {userId}, but timezone is missing.");
-                        dynamicObjectAsResponse.status = 400;
-                        dynamicObjectAsResponse.message = "Time Zone is required! Please save your timezone from profile update.";
-                        dynamicObjectAsResponse.data = null;
-                        return dynamicObjectAsResponse;
-                    }
-
-                    // Add new Tip
-                    var tip = new Tip
-                    {
-                        Name = addTipsDto.Name,
-                        PublishDate = DateTime.Parse(TimeLocalization.ConvertUserLocalTimeToUtc(user.TimeZone, addTipsDto.PublishDate).ToString()),
-                        PublishTime = DateTime.Parse(TimeLocalization.ConvertUserLocalTimeToUtc(user.TimeZone, addTipsDto.PublishDate).ToString()).TimeOfDay,
-                        Description = addTipsDto.Description,
-                        IsActive = addTipsDto.IsActive,
-                        CreatedAt = DateTime.UtcNow
-                    };
-                    _dbContext.Tips.Add(tip);
-                    // The tip is saved inside the transaction, so it is only visible once
-                    // CommitAsync succeeds. Any exception before that rolls it back.
-                    await _dbContext.SaveChangesAsync();
-
-                    Log.Error("\n\n FIX THIS AddTipToFollowers");
-
-                    await transaction.CommitAsync(); // Commitar
-                    dynamicObjectAsResponse.status = 200;
-                    dynamicObjectAsResponse.message = "Tip Added successfully!";
-                    dynamicObjectAsResponse.data = null;
-                    return dynamicObjectAsResponse;
-                }
-                catch (Exception ex)
-                {
-                    // Any failure, including a publish date that cannot be converted or parsed,
-                    // rolls back and returns 500 with the exception text in the message.
-                    await transaction.RollbackAsync(); // Rollback
-
-                    dynamicObjectAsResponse.status = 500;
-                    dynamicObjectAsResponse.message = "Cannot add cheer: " + ex.Message;
-                    dynamicObjectAsResponse.data = null;
-                    return dynamicObjectAsResponse;
-                }
-            }
-        }
-
-        /// <summary>
         /// Updates a tip by updateTipsDto.Id, converting PublishDate from the caller's saved time
         /// zone to UTC. Name and Description keep their stored values when empty. PublishDate is
         /// read with .Value, so a request without it ends in the 500 branch.
         /// </summary>
-        public async Task<dynamic> UpdateTip(Guid tipId, IFormFile image, UpdateTipsDto updateTipsDto)
+        public async Task<ExpandoObject> UpdateTip(UpdateTipsDto updateTipsDto)
         {
             dynamic dynamicObjectAsResponse = new ExpandoObject();
 
@@ -172,7 +85,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Tips
                         uniqueFileName = path + DateTime.UtcNow.Ticks.ToString() + originalFileName;
 
                         // cloud object storage:
-                        var objectStorageResponse = await _objectStorageService.CreateObject(uniqueFileName, updateTipsDto.Image);
+                        dynamic objectStorageResponse = await _objectStorageService.CreateObject(uniqueFileName, updateTipsDto.Image);
                         if (objectStorageResponse.statusCode == 200)
                         {
                             tip.Image = uniqueFileName;

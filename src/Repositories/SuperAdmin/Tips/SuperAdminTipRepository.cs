@@ -10,7 +10,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Tips;
 /// Repository for platform-administrator tip operations; all five dependencies are supplied by
 /// dependency injection and stored unchanged.
 /// </summary>
-public class SuperAdminTipRepository : ISuperAdminTipRepository
+public partial class SuperAdminTipRepository : ISuperAdminTipRepository
 {
     private readonly DatabaseContext _dbContext;
     private readonly IMapper _mapper;
