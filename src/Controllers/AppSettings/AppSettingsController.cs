@@ -29,7 +29,7 @@ namespace EzGoalTracker.Controllers.AppSettings
         [HttpGet]
         public async Task<dynamic> Get()
         {
-            var results = await _appSettings.GetAboutApp();
+            dynamic results = await _appSettings.GetAboutApp();
             // The repository result carries its own status, which becomes the HTTP status code, so
             // the body and the status always match.
             return StatusCode(results.status, results);
@@ -38,7 +38,7 @@ namespace EzGoalTracker.Controllers.AppSettings
         [HttpPut("UpdateThemeColor")]
         public async Task<dynamic> UpdateThemeColor([FromBody] ThemeColorDto themeColor)
         {
-            var results = await _appSettings.UpdateThemeColor(themeColor);
+            dynamic results = await _appSettings.UpdateThemeColor(themeColor);
             return StatusCode(results.status, results);
         }
         [HttpPut("BackToFreePlan")]
@@ -46,7 +46,7 @@ namespace EzGoalTracker.Controllers.AppSettings
         {
             // Takes no body, so the user to move back to the free plan comes from the request
             // context, not the client.
-            var results = await _appSettings.BackToFreePlan();
+            dynamic results = await _appSettings.BackToFreePlan();
             return StatusCode(results.status, results);
         }
 

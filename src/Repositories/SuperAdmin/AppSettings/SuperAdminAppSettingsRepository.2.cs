@@ -1,3 +1,4 @@
+using EzGoalTracker.Dtos.AppSettings;
 using System;
 using System.Dynamic;
 using System.Linq;
@@ -16,7 +17,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.AppSettings
         /// applies service-wide rather than to the calling user. Returns status, message and
         /// sometimes data; data is null only on the early-exit errors.
         /// </summary>
-        public async Task<ExpandoObject> UpdateCoachingStatus(dynamic _dtoData)
+        public async Task<ExpandoObject> UpdateCoachingStatus(UpdateCoachingStatusDto _dtoData)
         {
             dynamic response = new ExpandoObject();
             // Every early return ends the using block without a commit, so disposing the

@@ -1,5 +1,5 @@
+using EzGoalTracker.Dtos.AppSettings;
 using System.Dynamic;
-using EzGoalTracker.DTOs.SuperAdmin.AppSettings;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Global;
 using Microsoft.EntityFrameworkCore;
@@ -14,7 +14,7 @@ public partial class SuperAdminAppSettingsRepository : ISuperAdminAppSettingsRep
     /// is not touched. Always returns status and message, with data set only on the early error
     /// paths.
     /// </summary>
-    public async Task<ExpandoObject> UpdateDailyTipsStatus(UpdateDailyTipsStatus_DTO _dtoData)
+    public async Task<ExpandoObject> UpdateDailyTipsStatus(UpdateDailyTipsStatusDto _dtoData)
     {
         dynamic responseData = new ExpandoObject();
 

@@ -1,15 +1,12 @@
+using EzGoalTracker.Dtos.AppSettings;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Serilog;
 using EzGoalTracker.Models;
-using EzGoalTracker.Data;
-using EzGoalTracker.ResponseBuilder;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.AspNetCore.JsonPatch;
 using AutoMapper;
 using EzGoalTracker.Utils.Global;
-using EzGoalTracker.Utils.JwtToken;
-using EzGoalTracker.Utils.Pagination;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.AppSettings
 {
@@ -21,7 +18,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.AppSettings
         /// outcome is returned as an object with status and message, and data on the early error
         /// paths, rather than as an exception.
         /// </summary>
-        public async Task<System.Dynamic.ExpandoObject> UpdateSettings(UpdateAppSettingsDto appSettingsdto)
+        public async Task<System.Dynamic.ExpandoObject> UpdateSettings(AppSettingsDto appSettingsdto)
         {
 
             // Built up dynamically so that each exit path can set its own status, message and data

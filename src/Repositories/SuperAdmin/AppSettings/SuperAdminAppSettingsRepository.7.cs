@@ -1,8 +1,6 @@
+using EzGoalTracker.Dtos.AppSettings;
 using System.Dynamic;
-using EzGoalTracker.Database;
 using EzGoalTracker.Models;
-using EzGoalTracker.Responses;
-using EzGoalTracker.Services.AsyncNotification;
 using EzGoalTracker.Utils.Global;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -16,7 +14,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.AppSettings
         /// <summary>
         /// Update Online Support Page Status
         /// </summary>
-        public async Task<ExpandoObject> UpdateSupportStatus(DtoSP_General _dtoData)
+        public async Task<ExpandoObject> UpdateSupportStatus(UpdateOnlineSupportStatusDto _dtoData)
         {
             // Built up as a dynamic object: every path sets status and message, but data is set
             // only on the early exits, so callers must not assume it exists.

@@ -1,26 +1,10 @@
+using EzGoalTracker.Dtos.AppSettings;
 using AutoMapper;
 using EzGoalTracker.Models;
-using EzGoalTracker.Models.DataStore;
-using EzGoalTracker.Models.DataTransferObject;
-using EzGoalTracker.Providers.Global;
-using EzGoalTracker.Providers.SuperAdmin.AppSettings;
-using EzGoalTracker.Repositories.Common;
 using EzGoalTracker.Utils;
-using EzGoalTracker.Utils.CloudStorage.S3;
-using EzGoalTracker.Utils.Document.MsOffice;
-using EzGoalTracker.Utils.Email;
-using EzGoalTracker.Utils.Firebase;
-using EzGoalTracker.Utils.Localization.Lang;
-using EzGoalTracker.Utils.Mapper;
-using EzGoalTracker.Utils.Parser;
-using EzGoalTracker.Utils.Payment;
-using EzGoalTracker.Utils.Security.Encryption;
-using EzGoalTracker.Utils.Security.Token;
 using Google.Apis.Auth;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
-using static EzGoalTracker.Utils.Constants.DateTimeFormat;
-using static EzGoalTracker.Utils.Constants.Tokens;
 using static EzGoalTracker.Utils.Global.SuperAdminData;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.AppSettings
@@ -32,7 +16,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.AppSettings
         /// own settings row. Always returns an object with status and message. The data field is
         /// set only on the three early validation failures.
         /// </summary>
-        public async Task<System.Dynamic.ExpandoObject> UpdateThemeStatus(SuperAdminAppSettingsDto _dtoData)
+        public async Task<System.Dynamic.ExpandoObject> UpdateThemeStatus(UpdateThemeStatusDto _dtoData)
         {
             dynamic resData = new System.Dynamic.ExpandoObject();
 
