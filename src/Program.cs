@@ -11,6 +11,7 @@ using EzGoalTracker.Repositories.Faq;
 using EzGoalTracker.Repositories.InspirationalMessageRepo;
 using EzGoalTracker.Repositories.Data;
 using EzGoalTracker.Repositories.Goalsetting;
+using EzGoalTracker.Repositories.Payments;
 using EzGoalTracker.Repositories.Public;
 using EzGoalTracker.Repositories.Reports;
 using EzGoalTracker.Repositories.Role;
@@ -19,6 +20,7 @@ using EzGoalTracker.Repositories.SuperAdmin.Coachings;
 using EzGoalTracker.Repositories.SuperAdmin.Data;
 using EzGoalTracker.Repositories.SuperAdmin.Faq;
 using EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo;
+using EzGoalTracker.Repositories.SuperAdmin.Payments;
 using EzGoalTracker.Repositories.SuperAdmin.Goalsetting;
 using EzGoalTracker.Repositories.SuperAdmin.Reports;
 using EzGoalTracker.Repositories.SuperAdmin.SuperAdminCategoryRepository;
@@ -32,6 +34,8 @@ using EzGoalTracker.Repositories.SuperAdmin.Tips;
 using EzGoalTracker.Repositories.SuperAdmin.Tutorials;
 using EzGoalTracker.Repositories.UsersRepository;
 using EzGoalTracker.Services;
+using EzGoalTracker.Services.Stripe_Service;
+using EzGoalTracker.ViewModels;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.ObjectStorage;
@@ -41,6 +45,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.IdentityModel.Tokens;
 using Newtonsoft.Json;
 using Serilog;
+using Stripe;
 
 // DateTime columns keep SQL Server's datetime2 behaviour: no time zone, any Kind accepted.
 AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
@@ -92,6 +97,11 @@ builder.Services.AddScoped<IInspirationalMessageRepository, InspirationalMessage
 builder.Services.AddScoped<ISuperAdminInspirationalMessageRepository, SuperAdminInspirationalMessageRepository>();
 builder.Services.AddScoped<IAppSettingsRepository, AppSettingsRepository>();
 builder.Services.AddScoped<ISuperAdminAppSettingsRepository, SuperAdminAppSettingsRepository>();
+builder.Services.AddScoped<IPaymentsRepository, PaymentsRepository>();
+builder.Services.AddScoped<ISuperAdminPaymentsRepository, SuperAdminPaymentsRepository>();
+builder.Services.AddScoped<IStripeService, StripeService>();
+builder.Services.AddScoped<PaymentMethodService>();
+builder.Services.Configure<StripeSettings>(builder.Configuration.GetSection("StripeSettings"));
 builder.Services.AddScoped<PdfService>();
 builder.Services.AddScoped<PdfConverterService>();
 builder.Services.AddScoped<ISuperAdminGoalRepository, SuperAdminGoalRepository>();
@@ -121,6 +131,11 @@ builder.Services.AddAuthorization(options =>
 
 builder.Services.AddControllers().AddNewtonsoftJson(options =>
     options.SerializerSettings.ReferenceLoopHandling = ReferenceLoopHandling.Ignore);
+
+// Stripe.net calls the API base of the settings (a stand-in here); the services set the same key
+// again, which keeps this client.
+StripeConfiguration.ApiKey = builder.Configuration["StripeSettings:SecretKey"];
+StripeConfiguration.StripeClient = new StripeClient(builder.Configuration["StripeSettings:SecretKey"], apiBase: builder.Configuration["StripeSettings:ApiBase"]);
 
 var app = builder.Build();
 

@@ -41,3 +41,9 @@ if ! listening 4568; then
   nohup setsid node "$here/s3/s3-server.js" "$run/s3" 4568 ezgoaltracker >"$run/s3.log" 2>&1 &
   wait_for 4568
 fi
+
+# Stripe API (StripeSettings:ApiBase): the billing stand-in, answering unpaid
+if ! listening 12111; then
+  nohup setsid node "$here/stripe-server.js" 12111 >"$run/stripe.log" 2>&1 &
+  wait_for 12111
+fi

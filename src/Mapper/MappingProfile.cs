@@ -43,6 +43,7 @@ namespace EzGoalTracker.Mapper
             // One payment DTO maps to both PaymentMethod and Payment, so changes to
             // PaymentMethodsDto affect both.
             CreateMap<PaymentMethodsDto, Payment>();
+            CreateMap<PaymentsDto, Payment>();
             CreateMap<UpdateGoaldto, Goal>();
             CreateMap<TasksDto, MyTask>();
             CreateMap<UpdateTasksDto, MyTask>();

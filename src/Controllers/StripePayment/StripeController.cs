@@ -21,9 +21,9 @@ public class StripeController : Controller
         dynamic response = new ExpandoObject();
         response = await _stripeService.CreateCheckoutSession();
         // A redirect needs a 200 and a non-null session URL.
-        if (response.status == 200 && response.data != null && response.data.sessionUrl != null)
+        if (response.status == 200 && response.data != null && response.data.checkoutUrl != null)
         {
-            Response.Headers.Add("Location", response.data.sessionUrl);
+            Response.Headers.Add("Location", response.data.checkoutUrl);
             // 303 See Other makes the browser follow Location with a GET to the checkout page.
             return new StatusCodeResult(303);
         }

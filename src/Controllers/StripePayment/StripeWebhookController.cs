@@ -48,12 +48,12 @@ namespace EzGoalTracker.Controllers.StripePayment
 
                 switch (stripeEvent.Type)
                 {
-                    case Events.CheckoutSessionCompleted:
+                    case EventTypes.CheckoutSessionCompleted:
                         var session = stripeEvent.Data.Object as Session;
                         await HandleCheckoutSessionCompleted(session);
                         break;
 
-                    case Events.PaymentIntentSucceeded:
+                    case EventTypes.PaymentIntentSucceeded:
                         var paymentIntent = stripeEvent.Data.Object as PaymentIntent;
                         await HandlePaymentIntentSucceeded(paymentIntent);
                         break;
@@ -71,7 +71,7 @@ namespace EzGoalTracker.Controllers.StripePayment
             }
         }
 
-        private async Task HandleCheckoutSessionCompleted(Session session)
+        private async System.Threading.Tasks.Task HandleCheckoutSessionCompleted(Session session)
         {
             try
             {
@@ -167,9 +167,9 @@ namespace EzGoalTracker.Controllers.StripePayment
             }
         }
 
-        private Task HandlePaymentIntentSucceeded(PaymentIntent paymentIntent)
+        private System.Threading.Tasks.Task HandlePaymentIntentSucceeded(PaymentIntent paymentIntent)
         {
-            return Task.CompletedTask;
+            return System.Threading.Tasks.Task.CompletedTask;
         }
 
 

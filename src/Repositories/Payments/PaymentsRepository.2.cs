@@ -1,15 +1,10 @@
-using EzGoalTracker.Handlers.JWT;
-using EzGoalTracker.Interfaces;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
 using System.Linq;
-using EzGoalTracker.Infrastructure.Context;
 using EzGoalTracker.Models;
 using System.Net;
 using Microsoft.EntityFrameworkCore;
-using EzGoalTracker.Services.Payments;
-using EzGoalTracker.Models.RequestModels;
 using System.Dynamic;
 using EzGoalTracker.Controllers;
 using EzGoalTracker.Utils.Global;

@@ -10,9 +10,6 @@ namespace EzGoalTracker.Repositories.Payments
 {
     public partial class PaymentsRepository : IPaymentsRepository
     {
-        private readonly DatabaseContext _dbContext;
-        private readonly IJwtToken _jwtToken;
-        
         /// <summary>
         /// Builds a status/message/data envelope instead of throwing: 400 for a bad token or
         /// missing time zone, 404 for an unknown user, 500 for any exception, 200 with the plans

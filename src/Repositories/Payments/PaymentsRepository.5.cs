@@ -1,11 +1,8 @@
-using EzGoalTracker.Data;
-using EzGoalTracker.Dtos.Request.Payments;
 using EzGoalTracker.Migrations;
 using EzGoalTracker.Models;
+using EzGoalTracker.Dtos.Paymentss;
 using EzGoalTracker.Utils;
-using EzGoalTracker.Utils.FilterQueries;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Query_String;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
 using System;
@@ -16,7 +13,7 @@ namespace EzGoalTracker.Repositories.Payments
 {
     public partial class PaymentsRepository : IPaymentsRepository
     {
-        public async Task<System.Dynamic.ExpandoObject> EditPaymentMethods(PaymentMethodDto paymentMethodsDto)
+        public async Task<System.Dynamic.ExpandoObject> EditPaymentMethods(UpdatePaymentMethodsDto paymentMethodsDto)
         {
             dynamic response = new System.Dynamic.ExpandoObject();
             await using var transaction = await _dbContext.Database.BeginTransactionAsync();

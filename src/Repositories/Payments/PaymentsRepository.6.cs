@@ -4,8 +4,6 @@ using System.Dynamic;
 using System.IdentityModel.Tokens.Jwt;
 using System.Linq;
 using System.Threading.Tasks;
-using EzGoalTracker.CustomErrorsHandler;
-using EzGoalTracker.DataManagers.DbContext;
 using EzGoalTracker.Models;
 using Serilog.Events;
 using EzGoalTracker.Utils.Helper;
@@ -16,7 +14,7 @@ namespace EzGoalTracker.Repositories.Payments
 {
     public partial class PaymentsRepository : IPaymentsRepository
     {
-        public async Task<ExpandoObject> Transcations()
+        public async Task<ExpandoObject> GetTranscations()
         {
             dynamic response = new ExpandoObject();
             try

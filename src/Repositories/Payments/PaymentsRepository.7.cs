@@ -1,19 +1,17 @@
 using AutoMapper;
 using EzGoalTracker.Dtos.Paymentss;
 using EzGoalTracker.Models;
-using EzGoalTracker.Services.Jwt;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using EzGoalTracker.Utils.Helper;
 using Microsoft.EntityFrameworkCore;
 using System.Dynamic;
 using Serilog;
-using EzGoalTracker.Utils.Serilog;
 
 namespace EzGoalTracker.Repositories.Payments
 {
     public partial class PaymentsRepository : IPaymentsRepository
     {
-        public async Task<ExpandoObject> SaveToken(PaymentMethodsDto paymentMethodsDto)
+        public async Task<ExpandoObject> Payment(PaymentMethodsDto paymentMethodsDto)
         {
             dynamic response = new ExpandoObject();
 

@@ -1,16 +1,11 @@
 using AutoMapper;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.Constants;
-using EzGoalTracker.Utils.Helpers;
-using EzGoalTracker.Utils.Services;
 using EzGoalTracker.Models;
-using EzGoalTracker.Utils.Exceptions;
 using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using EzGoalTracker.ViewModels;
 using e_signature_dotnet.Utils.TokenClaims;
-using EzGoalTracker.ViewModels.OkrViewModel;
 using Microsoft.IdentityModel.Tokens;
 
 namespace EzGoalTracker.Repositories.Payments

@@ -2,7 +2,6 @@ using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Dtos.Paymentss;
 using EzGoalTracker.Dtos.Plans;
 using EzGoalTracker.Repositories.SuperAdmin.Payments;
-using FirebaseAdmin.Auth.Multitenancy;
 using Google.Apis.Storage.v1.Data;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
@@ -31,7 +30,7 @@ namespace EzGoalTracker.Controllers.SuperAdmin.SuperAdminPayment
         [HttpGet("GetPlan")]
         public async Task<IActionResult> Plan()
         {
-            var result = await _paymentsRepository.Plan();
+            dynamic result = await _paymentsRepository.Plan();
             // The HTTP status comes from the repository's own status field, so a failure it
             // reports reaches the client with that code and the full result as the body.
             return StatusCode(result.status, result);
@@ -41,20 +40,20 @@ namespace EzGoalTracker.Controllers.SuperAdmin.SuperAdminPayment
         public async Task<IActionResult> GetPaymentmethod([FromQuery] PaginationFilter filter)
         {
             // Paging values arrive from the query string and are passed on unchanged.
-            var result = await _paymentsRepository.GetPaymentmethod(filter);
+            dynamic result = await _paymentsRepository.GetPaymentmethod(filter);
             return StatusCode(result.status, result);
         }
         [HttpPut("EditPlan")]
         public async Task<IActionResult> EditPlan(UpdatePlanDto planDto)
         {
-            var result = await _paymentsRepository.EditPlan(planDto);
+            dynamic result = await _paymentsRepository.EditPlan(planDto);
             return StatusCode(result.status, result);
         }
 
         [HttpPost("PaymentsMethod")]
         public async Task<IActionResult> PaymentMethods(PaymentMethodsDto paymentMethodsDto)
         {
-            var result = await _paymentsRepository.PaymentMethods(paymentMethodsDto);
+            dynamic result = await _paymentsRepository.PaymentMethods(paymentMethodsDto);
             return StatusCode(result.status, result);
         }
 
@@ -64,7 +63,7 @@ namespace EzGoalTracker.Controllers.SuperAdmin.SuperAdminPayment
         [HttpPost]
         public async Task<IActionResult> Payments(PaymentsDto paymentsDto)
         {
-            var result = await _paymentsRepository.Payments(paymentsDto);
+            dynamic result = await _paymentsRepository.Payments(paymentsDto);
             return StatusCode(result.status, result);
         }
 

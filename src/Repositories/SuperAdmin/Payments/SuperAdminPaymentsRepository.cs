@@ -9,7 +9,6 @@ using EzGoalTracker.Dtos.Paymentss;
 using EzGoalTracker.Dtos.Plans;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Config;
-using EzGoalTracker.Utils.EmailServices;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.Wrappers;
@@ -424,6 +423,7 @@ public async Task<ExpandoObject> Payments(PaymentsDto paymentsDto)
         // Assign userId to the payment
         Payment.UserId = UserId;
         Payment.PlanId = plan?.Id;
+        Payment.InvoiceId = InvoiceHelper.GenerateInvoiceNumber(_dbContext.Payments.Any() ? int.Parse(_dbContext.Payments.OrderByDescending(a => a.CreatedAt).Select(inv => inv.InvoiceId).FirstOrDefault()) + 1 : 1);
 
         // Add payment to the database and save
         _dbContext.Payments.Add(Payment);
