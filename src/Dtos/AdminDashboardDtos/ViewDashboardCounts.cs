@@ -17,6 +17,19 @@ public class ViewDashboardCounts
 
 public class ViewRevenueGraph
 {
+    public ViewRevenueGraph() { }
+
+    public ViewRevenueGraph(DateTime date, decimal paymentsAmount)
+    {
+        Date = date;
+        PaymentsAmount = paymentsAmount;
+    }
+
+    public int Month { get; set; }
+    public int Year { get; set; }
+    public string MonthName { get; set; }
+    public decimal MonthlyRevenue { get; set; }
+    public decimal YearlyRevenue { get; set; }
     /// <summary>
     /// DayName is carried alongside Date, one entry per day.
     /// </summary>
@@ -37,6 +50,14 @@ public class ViewStatiscticsGraphDto
 
 public class ViewUserStatsGraph
 {
+    public int? Week { get; set; }
+    public int? Day { get; set; }
+    public int? Month { get; set; }
+    public int? Year { get; set; }
+    public int NewUsersCount { get; set; }
+    public int ExpiredUsersCount { get; set; }
+    public int BlockedUsersCount { get; set; }
+    public int RenewedCount { get; set; }
     /// <summary>
     /// Each entry pairs a country name with its user count.
     /// </summary>

@@ -55,4 +55,13 @@ namespace EzGoalTracker.Dtos.User
         public string? DeviceToken { get; set; }
 
     }
+
+    public class EditstatususerDto
+    {
+        [Required]
+        public Guid Id { get; set; }
+        public EzGoalTracker.Utils.Enums.Users.UserStatuses Status { get; set; }
+        /// <summary>Weeks to add or take away; needed to extend or decrease a membership.</summary>
+        public int? Weeks { get; set; }
+    }
 }

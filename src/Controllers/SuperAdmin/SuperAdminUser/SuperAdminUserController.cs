@@ -1,8 +1,5 @@
 using AutoMapper;
-using EzGoalTracker.DataBase.Entity.SuperAdmin;
-using EzGoalTracker.Dtos.Billing;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Dtos.Team;
 using EzGoalTracker.Dtos.User;
 using EzGoalTracker.Repositories.SuperAdmin.UsersRepository;
 using EzGoalTracker.Utils.Enums;

@@ -1,16 +1,11 @@
 using AutoMapper;
 using EzGoalTracker.Dtos.AdminDashboardDtos;
-using EzGoalTracker.Infrastructures;
 using EzGoalTracker.Models;
-using EzGoalTracker.Utils.Constants;
 using EzGoalTracker.Utils.Global;
-using EzGoalTracker.Utils.Models;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.AspNetCore.Identity;
 using System.Security.Policy;
 using System.Collections.Generic;
-using EzGoalTracker.Dtos.AdminDashboardDtos.EzGoalTracker.Dtos.AdminDashboardDtos;
-using FirebaseAdmin.Messaging;
 using Serilog;
 using Microsoft.AspNetCore.Mvc;
 namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
@@ -169,42 +164,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
             }
             catch (Exception)
             {
-                throw;
-            }
-        }
-
-        public async Task<List<ViewUserStatsGraph>> GetUsersStatsGraph()
-        {
-            try
-            {
-                // Users are grouped by subscription plan name. Subscription and Payments are
-                // loaded with every user, so the whole user table comes into memory before
-                // counting.
-                var subscriptionGroups = await _dbContext.Users
-                    .Include(u => u.Subscription).Include(u => u.Payments)
-                    .GroupBy(x => x.Subscription!.Name)
-                    .Select(support => new
-                    {
-                        PlanName = support.Key,
-                        Users = support.ToList()
-                    }).ToListAsync();
-
-
-
-
-                // Count is the number of users on each plan, in the order the query returned the
-                // groups.
-                return subscriptionGroups.Select(group => new ViewUserStatsGraph
-                {
-                    Name = group.PlanName,
-                    Count = group.Users.Count,
-                }).ToList();
-            }
-            catch (Exception ex)
-            {
-                // The exception is logged and then rethrown unchanged, so callers still see the
-                // failure.
-                Log.Error(ex, "Exception Log -- {0}", ex);
                 throw;
             }
         }

@@ -1,16 +1,11 @@
 using Microsoft.EntityFrameworkCore;
-using EzGoalTracker.DbContext;
 using AutoMapper;
 using System.Text.Json;
-using static EzGoalTracker.Dtos.AdminDashboardDtos.AdminDashboardDtos;
-using EzGoalTracker.Enums;
 using EzGoalTracker.Models;
 using EzGoalTracker.Dtos;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.Enums.Users;
-using EzGoalTracker.Utils.Enums.Projects;
-using EzGoalTracker.Utils.Enums.Tasks;
 using static EzGoalTracker.Utils.Helper.TimeLocalization;
 using static EzGoalTracker.Utils.Helper.RepositoryHelper;
 using EzGoalTracker.Dtos.AdminDashboardDtos;

@@ -6,7 +6,6 @@ using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Models;
-using EzGoalTracker.Dtos.Payments;
 using EzGoalTracker.Dtos.User;
 using EzGoalTracker.Dtos.AdminDashboardDtos;
 

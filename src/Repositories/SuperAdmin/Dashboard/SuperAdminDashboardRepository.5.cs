@@ -31,7 +31,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                 {
                     Month = group.Key,
                     Year = currentYear,
-                    MonthlyRevenue = group.Sum(log => log.Payment.ActualAmount)
+                    MonthlyRevenue = group.Sum(log => log.Payment.Amount)
                 })
                 .ToListAsync();
 
@@ -83,7 +83,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                 .Select(group => new ViewRevenueGraph
                 {
                     Year = group.Key,
-                    YearlyRevenue = group.Sum(log => log.Payment.ActualAmount)
+                    YearlyRevenue = group.Sum(log => log.Payment.Amount)
                 })
                 .ToListAsync();
 

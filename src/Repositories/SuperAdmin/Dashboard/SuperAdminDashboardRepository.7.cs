@@ -1,7 +1,7 @@
+using EzGoalTracker.Utils.Enums.Users;
+using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 using Google.Api;
 using EzGoalTracker.Dtos.AdminDashboardDtos;
-using EzGoalTracker.Dtos.PaymentDtos;
-using EzGoalTracker.Dtos.UserDtos;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Global;
 using Microsoft.EntityFrameworkCore;
@@ -21,7 +21,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                // Only paid Pro plan payments are loaded, and they are loaded into memory so the
                // per-day grouping below runs on the client.
                var payments = await _dbContext.Payments
-                  .Where(p => p.IsPaid && p.PayementType == (int)EzGoalTracker.Utils.Global.PaymentData.Pro_Plan && EF.Functions.DateDiffDay(lastMonthStartDate.Date, p.CreatedAt.Date) >= -30)
+                  .Where(p => p.IsPaid && p.PayementType == PayementType.Purchased && EF.Functions.DateDiffDay(lastMonthStartDate.Date, p.CreatedAt.Date) >= -30)
                   .ToListAsync();
 
                 // Thirty local dates, oldest first and ending today, so the graph has a point for
@@ -43,7 +43,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                     // This runs one count query per day, so a 30-day window costs 30 round trips.
                     // Each query counts verified top-level sign-ups on that calendar date,
                     // excluding the super admin.
-                    int expectedUsers = await _dbContext.Users.Where(u => u.Id != EzGoalTracker.Utils.Global.SuperAdminData.SuperAdmin_Key && u.ParentId == null && u.CreatedAt.Date == group.Date && u.Status == (int)EzGoalTracker.Utils.Global.UserData.Verified).Select(u => u.Id).Distinct().CountAsync();
+                    int expectedUsers = await _dbContext.Users.Where(u => u.Id != EzGoalTracker.Utils.Global.SuperAdminData.SuperAdmin_Key && u.ParentId == null && u.CreatedAt.Date == group.Date && u.Status == UserStatuses.Active).Select(u => u.Id).Distinct().CountAsync();
                     int amount = expectedUsers * 100;
                     // ExpectedRevenue is a running total, not a daily figure. For example, 2
                     // sign-ups on day one and 3 on day two give 200, then 500.
@@ -65,49 +65,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
             catch (Exception ex)
             {
                 // A bare throw rethrows the exception and keeps the original stack trace.
-                throw;
-            }
-        }
-        
-        public async Task<List<ViewUserStatsGraph>> SuperAdminDashboardUserStatistics()
-        {
-            try
-            {
-                List<ViewUserStatsGraph> data = new List<ViewUserStatsGraph>();
-                DateTime lastMonthStartDate = DateTime.Today.AddDays(-29);
-                DateTime today = DateTime.UtcNow.Date;
-                DateTime fromDate = DateTime.UtcNow.Date.AddDays(-29);
-
-                // Grouping is by day of the month, so days with no sign-ups have no entry. The
-                // list follows the order rows come back, not calendar order. The window is based
-                // on UTC dates.
-                data = await _dbContext.Users.Where(u => u.Id != EzGoalTracker.Utils.Global.SuperAdminData.SuperAdmin_Key && u.ParentId == null && u.CreatedAt.Date >= fromDate.Date && u.CreatedAt.Date <= today.Date && u.Status == (int)EzGoalTracker.Utils.Global.UserData.Verified).ToListAsync().ContinueWith(t => t.Result.GroupBy(u => u.CreatedAt.Day).Select(g => new ViewUserStatsGraph
-                {
-                    DayName = g.Key.ToString(),
-                    Users = g.Select(u => new UserDto
-                    {
-                        Id = u.Id,
-                        FirstName = u.FirstName,
-                        LastName = u.LastName,
-                        Role = u.Role,
-                        Email = u.Email,
-                        Photo = u.Photo,
-                        Status = u.Status,
-                        ParentId = u.ParentId,
-                        TimeEntry = u.TimeEntry,
-                        TimeZone = u.TimeZone,
-                        ResetPasswordLink = u.ResetPasswordLink,
-                        CreatedAt = u.CreatedAt,
-                        ModifiedAt = u.ModifiedAt,
-                    }).ToList()
-                }).ToList());
-
-                var usersByDay = await _dbContext.Users.Where(u => u.Id != EzGoalTracker.Utils.Global.SuperAdminData.SuperAdmin_Key && u.ParentId == null && u.CreatedAt.Date >= fromDate.Date && u.CreatedAt.Date <= today.Date && u.Status == (int)EzGoalTracker.Utils.Global.UserData.Verified).ToListAsync().ContinueWith(t => t.Result.GroupBy(u => u.CreatedAt.Day).Select(g => new { DayName = g.Key.ToString(), Users = g.ToList() }).ToList());
-
-                return data;
-            }
-            catch (Exception ex)
-            {
                 throw;
             }
         }

@@ -1,11 +1,10 @@
+using static EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums;
 using EzGoalTracker.Dtos.AdminDashboardDtos;
-using EzGoalTracker.Generics;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.HttpClasses;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using System.Globalization;
@@ -14,68 +13,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
 {
     public partial class SuperAdminDashboardRepository : ISuperAdminDashboardRepository
     {
-        public async Task<List<ViewStatiscticsGraphDto>> GetStatiscticsGraph()
-        {
-            try
-            {
-                DateTime currentDate = DateTime.Now;
-                int currentMonth = currentDate.Month;
-                int currentYear = currentDate.Year;
-
-                int startMonth;
-                int startYear;
-
-                // The start is always January 1, of the current year from July onward and of the
-                // previous year before July. Called in March, the range starts on January 1 of
-                // last year.
-                if (currentMonth >= 7)
-                {
-                    startMonth = 1;
-                    startYear = currentYear;
-                }
-                else
-                {
-                    startMonth = 1;
-                    startYear = currentYear - 1;
-                }
-
-                DateTime startDate = new DateTime(startYear, startMonth, 1);
-
-                searchMethodPrms searchMethodPrms = new()
-                {
-                    FromDate = startDate,
-                    ToDate = currentDate,
-                    GroupByDate = "Month",
-                    HavingCount = 0,
-                    FilterBy = 1,
-                    GroupByTimeZone = "Month"
-                };
-
-                // Only finished goals count, grouped by creation month as "yyyy-MM" keys, such as
-                // "2024-03". Months with no finished goals produce no row.
-                var data = await _dbContext.Goals
-                    .Where(g => g.CreatedAt >= searchMethodPrms.FromDate && g.Status == Utils.Enums.Goals.GoalStatuses.Finished)
-                    .GroupBy(g => $"{g.CreatedAt.Year}-{g.CreatedAt.Month:00}")
-                    .Select(group => new { Date = group.Key, Goals = group.ToList() })
-                    .ToListAsync();
-
-                var result = data.Select(item => new ViewStatiscticsGraphDto
-                {
-                    Date = item.Date,
-                    TotalGoals = item.Goals.Count,
-                    AchievedGoals = item.Goals.Count(g => g.IsAchieved.HasValue && g.IsAchieved == true),
-                    NotAchievedGoals = item.Goals.Count(g => g.IsAchieved.HasValue && g.IsAchieved == false),
-                    NotReachedReviewGoalsYet = item.Goals.Count(g => (!g.IsAchieved.HasValue || g.IsAchieved == null) && g.IsNotAchievedConfirmed == false)
-                }).ToList();
-
-                return result;
-            }
-            catch (Exception ex)
-            {
-                throw;
-            }
-        }
-
         /// <summary>
         /// Counts active top-level accounts (super-admin excluded) created in the last 30 days,
         /// grouped by time zone. Accounts with an empty time zone are left out.
@@ -124,7 +61,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
 
                 List<Payment> lastWeekPayments = await _dbContext.Payments
                     .Where(p => p.IsPaid == true && 
-                    (int)p.PayementType == (int)PaymentTypes.Monthly && 
+                    (int)p.PayementType == (int)PayementType.Purchased && 
                     (EF.Functions.DateDiffDay(lastWeekStartDate.Date, p.CreatedAt.Date) >= -7)).ToListAsync();
 
                 // Produces exactly seven dates even when a day has no payments; such a day gets an

@@ -1,22 +1,11 @@
 using AutoMapper;
 using EzGoalTracker.Dtos.AdminDashboardDtos;
-using EzGoalTracker.Dtos.CategoryDto;
-using EzGoalTracker.Dtos.GigTaskAssessmentDtos;
-using EzGoalTracker.Dtos.GigTaskDtos;
-using EzGoalTracker.Dtos.GoalDtos;
-using EzGoalTracker.Dtos.ResourceTraining;
-using EzGoalTracker.Dtos.UserDtos;
-using EzGoalTracker.Middleware.Exceptions;
 using EzGoalTracker.Models;
-using EzGoalTracker.Utils.Communication;
-using EzGoalTracker.Utils.Enums.Goals;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
 using Hangfire;
 using Microsoft.EntityFrameworkCore;
-using static EzGoalTracker.Utils.Enums.Extracuriculers.GigAssessment;
-using static EzGoalTracker.Utils.Enums.Goals.GoalEnums;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
 {
@@ -137,67 +126,6 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                          }).ToList();
 
                 return statistics;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-        }
-
-        public async Task<List<ViewRevenueGraph>> RevenueStatistic()
-        {
-            try
-            {
-                var currentDate = DateTime.Now;
-                var sevenDaysAgo = currentDate.AddDays(-7);
-
-                // Only completed and pending payments count toward revenue.
-                var paymentPattern = await _dbContext.Payments
-                .Where(payment => payment.CreatedAt >= sevenDaysAgo &&
-                                  (payment.Status == PaymentStatus.COMPLETED || payment.Status == PaymentStatus.PENDING))
-                .GroupBy(payment => payment.CreatedAt.Date)
-                .Select(group => new
-                {
-                    Date = group.Key,
-                    Payments = group.ToList()
-                })
-                .ToListAsync();
-
-
-                List<ViewRevenueGraph> revenueGraphData = new List<ViewRevenueGraph>();
-
-                // Seven entries are always produced, and days with no matching payments keep a
-                // count of zero.
-                for (int i = 0; i < 7; i++)
-                {
-                    var currentDay = currentDate.AddDays(-i).Date;
-                    // DayOfWeek.ToString always gives the English enum name, whatever the server
-                    // culture.
-                    var dayName = currentDay.DayOfWeek.ToString();
-                    var dayData = new ViewRevenueGraph
-                    {
-                        DayName = dayName,
-                        Counts = 0,
-                    };
-
-                    foreach (var paymentGroup in paymentPattern)
-                    {
-                        if (paymentGroup.Date == currentDay)
-                        {
-                            // Revenue is the payment count times a fixed 99, so three payments on
-                            // a day chart as 297, whatever each payment's own amount is.
-                            dayData.Counts = paymentGroup.Payments.Count() * 99;
-                        }
-                    }
-
-                    revenueGraphData.Add(dayData);
-                }
-
-                // Reversing puts the oldest day first and today last, matching the goal chart's
-                // order.
-                revenueGraphData.Reverse();
-
-                return revenueGraphData;
             }
             catch (Exception)
             {

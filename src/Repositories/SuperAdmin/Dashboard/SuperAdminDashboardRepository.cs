@@ -1,6 +1,5 @@
 using AutoMapper;
 using e_signature_dotnet.Utils.TokenClaims;
-using EzGoalTracker.Models.Dashboard.Request;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using Hangfire;

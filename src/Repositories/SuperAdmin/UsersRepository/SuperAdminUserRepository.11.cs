@@ -1,10 +1,5 @@
+using EzGoalTracker.Dtos.User;
 using AutoMapper;
-using EzGoalTracker.Dtos.Admin.UsersDto;
-using EzGoalTracker.Enums;
-using EzGoalTracker.Interfaces.JWTTokenService;
-using EzGoalTracker.Interfaces.OTPServices;
-using EzGoalTracker.Interfaces.PDF;
-using EzGoalTracker.Interfaces.StripeService.SuperAdmin;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils;
 using Microsoft.EntityFrameworkCore;

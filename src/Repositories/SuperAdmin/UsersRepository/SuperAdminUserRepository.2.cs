@@ -1,15 +1,7 @@
 using AutoMapper;
-using EzGoalTracker.Context;
-using EzGoalTracker.Dtos.CommonDto;
-using EzGoalTracker.Dtos.NotificationDto.ReqDto;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Dtos.SuperAdminDto.ReqDto;
-using EzGoalTracker.Dtos.SuperAdminDto.ResDto;
-using EzGoalTracker.Dtos.UserDto.ResDto;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.Common;
 using EzGoalTracker.Services;
-using EzGoalTracker.Utils.Enums.Leads;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;

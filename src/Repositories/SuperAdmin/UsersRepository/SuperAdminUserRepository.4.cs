@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using static EzGoalTracker.Repositories.User.Payment_Repository.PaymentRepository;
 using EzGoalTracker.Dtos;
 using EzGoalTracker.Dtos.User;
 using EzGoalTracker.Models;

@@ -2,8 +2,6 @@ using AutoMapper;
 using EzGoalTracker.Models;
 using EzGoalTracker.Dtos.PaginationDto;
 using EzGoalTracker.Utils.Helper;
-using static EzGoalTracker.Utils.GlobalResources.ResponseFormat;
-using EzGoalTracker.Database.Context;
 using EzGoalTracker.Utils.Global;
 using Microsoft.EntityFrameworkCore;
 using System.Dynamic;
@@ -11,13 +9,12 @@ using Serilog;
 using EzGoalTracker.Utils.Enums;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using EzGoalTracker.Utils.Enums.Users;
-using EzGoalTracker.Dtos.BillingDto;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
 {
     public partial class SuperAdminUserRepository : ISuperAdminUserRepository
     {
-        public async Task<ExpandoObject> Getbilling(PaginationFilter filter, string? Name, DateTime? StartDate, DateTime? EndDate, bool? Status )
+        public async Task<ExpandoObject> Getbilling(PaginationFilter filter, string Name, bool? Status, DateTime? StartDate, DateTime? EndDate)
         {
             // Every exit path fills status, message and data on this object, and callers branch on
             // status.

@@ -5,20 +5,16 @@ using BCrypt.Net;
 using AutoMapper;
 using EzGoalTracker.Utils.Global;
 using Serilog;
-using FirebaseAdmin.Auth;
 using Google.Apis.Auth.OAuth2;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Models;
 using Amazon.S3;
 using Amazon.S3.Transfer;
-using EzGoalTracker.Utils.Exceptions;
-using EzGoalTracker.Utils.Email;
 using System.Dynamic;
 using EzGoalTracker.Utils.Wrappers;
 using EzGoalTracker.Utils.Enums;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
 using EzGoalTracker.Dtos.PaginationDto;
-using EzGoalTracker.Dtos.UserDto;
 namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
 {
     public partial class SuperAdminUserRepository : ISuperAdminUserRepository
@@ -27,7 +23,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
         /// Returns an ExpandoObject with status, message and data instead of throwing; every exit
         /// path, including the catch, sets all three members.
         /// </summary>
-        public async Task<ExpandoObject> GetBillings(PaginationFilter filter, string Name, DateTime? StartDate, DateTime? EndDate, bool? Status)
+        public async Task<ExpandoObject> Gettrialusers(PaginationFilter filter, string Name, bool? Status, DateTime? StartDate, DateTime? EndDate)
         {
             try
             {

@@ -1,11 +1,9 @@
 using System.Dynamic;
 using Microsoft.EntityFrameworkCore;
-using EzGoalTracker.Interfaces.SuperAdmin.Users;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
-using EzGoalTracker.Utils.Mapping.MapperUser;
 using EzGoalTracker.Utils.ObjectStorage;
 
 
@@ -14,7 +12,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
     public partial class SuperAdminUserRepository : ISuperAdminUserRepository
     {
         // Gets a single user's profile, plan and payment history
-        public async Task<ExpandoObject> SuperAdminGetuserbyid(Guid Id)
+        public async Task<ExpandoObject> Getuserbyid(Guid Id)
         {
             // Every path, including the catch, returns this object with status, message and data
             // set; callers read the status field rather than an HTTP code.

@@ -1,19 +1,13 @@
 using System.Dynamic;
 using System.Text.Json;
 using AutoMapper;
-using EzGoalTracker.Context;
 using EzGoalTracker.Dtos;
 using EzGoalTracker.Models;
-using EzGoalTracker.Services.EmailServices;
-using EzGoalTracker.Services.ManageFiles;
-using EzGoalTracker.Utils.Authentication;
-using EzGoalTracker.Utils.Enums.Response;
 using EzGoalTracker.Utils.Enums.Services;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.ObjectStorage;
-using EzGoalTracker.Utils.Uploads;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.EntityFrameworkCore;
@@ -29,7 +23,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
         /// a malformed id, 404 for an unknown user, 200 with the profile otherwise, and 401 when
         /// any exception is thrown.
         /// </summary>
-        public async Task<ExpandoObject> AdminGetUserData()
+        public async Task<ExpandoObject> Pofile()
         {
             dynamic response = new ExpandoObject();
             try

@@ -22,5 +22,7 @@ public enum UserStatuses
     [Display(Name = "Deleted")]
     Deleted,
     [Display(Name = "Invited")]
-    Invited
+    Invited,
+    [Display(Name = "In Pre-Signup")]
+    InPreSignup
 }
