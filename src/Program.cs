@@ -5,6 +5,7 @@ using EzGoalTracker.Models;
 using EzGoalTracker.Repositories.Admin.Role;
 using EzGoalTracker.Repositories.AppSettings;
 using EzGoalTracker.Repositories.Auth;
+using EzGoalTracker.Repositories.BackgroundJobs;
 using EzGoalTracker.Repositories.CategoryRepository;
 using EzGoalTracker.Repositories.Coachings;
 using EzGoalTracker.Repositories.Faq;
@@ -13,6 +14,8 @@ using EzGoalTracker.Repositories.Data;
 using EzGoalTracker.Repositories.Goalsetting;
 using EzGoalTracker.Repositories.Payments;
 using EzGoalTracker.Repositories.Public;
+using EzGoalTracker.Repositories.Reminders.FirebaseAdmin;
+using EzGoalTracker.Repositories.Reminders.Mail;
 using EzGoalTracker.Repositories.Reports;
 using EzGoalTracker.Repositories.Role;
 using EzGoalTracker.Repositories.SuperAdmin.AppSettings;
@@ -39,9 +42,12 @@ using EzGoalTracker.Services;
 using EzGoalTracker.Services.Stripe_Service;
 using EzGoalTracker.ViewModels;
 using EzGoalTracker.Utils.Config;
+using EzGoalTracker.Utils.Firebase;
 using EzGoalTracker.Utils.Helper;
 using EzGoalTracker.Utils.ObjectStorage;
 using e_signature_dotnet.Utils.TokenClaims;
+using Hangfire;
+using Hangfire.PostgreSql;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.IdentityModel.Tokens;
@@ -112,7 +118,15 @@ builder.Services.AddScoped<ISuperAdminGoalRepository, SuperAdminGoalRepository>(
 builder.Services.AddScoped<ISuperAdminCategoryRepository, SuperAdminCategoryRepository>();
 builder.Services.AddScoped<ISuperAdminTaskRepository, SuperAdminTaskRepository>();
 
+builder.Services.AddScoped<IMailsReminder, MailsReminder>();
+builder.Services.AddScoped<IFireBaseNotifications, FireBaseNotifications>();
+builder.Services.AddScoped<IBackgroundJobsRepository, BackgroundJobsRepository>();
+builder.Services.AddScoped<IBackgroundJobsService, BackgroundJobsService>();
+
 builder.Services.AddHostedService<UserCleanupService>();
+builder.Services.AddHangfire(configuration => configuration.UsePostgreSqlStorage(options =>
+    options.UseNpgsqlConnection(builder.Configuration.GetConnectionString("DefaultConnection"))));
+builder.Services.AddHangfireServer();
 
 builder.Services.AddAuthentication(JwtBearerDefaults.AuthenticationScheme)
     .AddJwtBearer(options =>
@@ -146,7 +160,9 @@ var app = builder.Build();
 using (var scope = app.Services.CreateScope())
 {
     DbSeeder.Seeder(scope.ServiceProvider.GetRequiredService<DatabaseContext>());
+    scope.ServiceProvider.GetRequiredService<IBackgroundJobsService>().ConfigureRecurringJobs();
 }
+FirebaseInitializer.InitializeFirebase();
 
 app.UseSerilogRequestLogging();
 app.UseRequestTimeout(TimeSpan.FromMinutes(2));

@@ -16,7 +16,7 @@ public class AdminUserTests(AppFactory app)
     Task<HttpResponseMessage> SetStatus(HttpClient admin, Guid id, UserStatuses status, int? weeks = null) =>
         admin.PutAsJsonAsync("api/superadmin/user/Edituserstatus", new { id, status = (int)status, weeks });
 
-    static Task<HttpResponseMessage> Purchase(Account user) => user.Client.PostAsJsonAsync("api/payment/AddPayments", new
+    internal static Task<HttpResponseMessage> Purchase(Account user) => user.Client.PostAsJsonAsync("api/payment/AddPayments", new
     {
         planId = Premium, cardType = "Visa", cardNumber = "4242424242424242", cardHolder = "Payer", expiryDate = DateTime.UtcNow.AddYears(1), cvv = "123"
     });

@@ -1,7 +1,6 @@
 using EzGoalTracker.Dtos.AppSettings;
 using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.Dtos.Goal;
-using EzGoalTracker.Dtos.UserSetting;
 using System.Threading.Tasks;
 
 namespace EzGoalTracker.Repositories.BackgroundJobs

@@ -75,7 +75,7 @@ namespace EzGoalTracker.Repositories.Reminders.FirebaseAdmin
                 // its own.
                 var tasks = await _dbContext.MyTasks.Include(task => task.Goal.User)
                                              .Where(task => task.StartDate.Date <= CurrentDate.Date &&
-                                                               task.StartDate.AddHours(-task.Reminder.Value.Hours).TimeOfDay.Hours == hour && task.StartDate.AddMinutes(-task.Reminder.Value.Minutes).TimeOfDay.Minutes == minute &&
+                                                               task.StartDate.AddHours(-task.Reminder.Value.Hours).AddMinutes(-task.Reminder.Value.Minutes).TimeOfDay.Hours == hour && task.StartDate.AddHours(-task.Reminder.Value.Hours).AddMinutes(-task.Reminder.Value.Minutes).TimeOfDay.Minutes == minute &&
 
                                                              ((task.SpecificDays == null && (task.EndDate == null || task.EndDate.Value.Date >= CurrentDate.Date)) ||  // Current Date Only tasks
 

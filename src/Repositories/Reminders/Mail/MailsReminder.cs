@@ -5,7 +5,6 @@ using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 using EzGoalTracker.Models;
-using EzGoalTracker.Repositories.Auth.Signup;
 using EzGoalTracker.Utils.Config;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
@@ -80,9 +79,9 @@ namespace EzGoalTracker.Repositories.Reminders.Mail
                                                               .Where(t => t.UserId == user.Id && t.MyTasks
                                                                                                 .Count(task => task.StartDate.Date <= currentTime.Date &&
                                                                                                 ((task.SpecificDays == null && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) ||
-                                                                                                (task.SpecificDays != null && task.Goal.IGoalTimingType != GoalTimingType.Specific && task.SpecificDays.Contains(stringDateOnly) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) ||
-                                                                                                (task.SpecificDays != null && task.Goal.IGoalTimingType == GoalTimingType.Specific && task.SpecificDays.Contains(currentTime.DayOfWeek.ToString()) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)))) > 0)
-                                                              .Select(t => new { Data = t, Tasks = t.MyTasks.Where(task => task.StartDate.Date <= currentTime.Date && ((task.SpecificDays == null && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) || (task.SpecificDays != null && task.Goal.IGoalTimingType != GoalTimingType.Specific && task.SpecificDays.Contains(stringDateOnly) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) || (task.SpecificDays != null && task.Goal.IGoalTimingType == GoalTimingType.Specific && task.SpecificDays.Contains(currentTime.DayOfWeek.ToString()) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)))).OrderBy(gt => gt.StartDate).ThenBy(gt => gt.Reminder).ToList() })
+                                                                                                (task.SpecificDays != null && task.Goal.IGoalTimingType != IGoalTimingType.days_of_week && task.SpecificDays.Contains(stringDateOnly) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) ||
+                                                                                                (task.SpecificDays != null && task.Goal.IGoalTimingType == IGoalTimingType.days_of_week && task.SpecificDays.Contains(currentTime.DayOfWeek.ToString()) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)))) > 0)
+                                                              .Select(t => new { Data = t, Tasks = t.MyTasks.Where(task => task.StartDate.Date <= currentTime.Date && ((task.SpecificDays == null && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) || (task.SpecificDays != null && task.Goal.IGoalTimingType != IGoalTimingType.days_of_week && task.SpecificDays.Contains(stringDateOnly) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) || (task.SpecificDays != null && task.Goal.IGoalTimingType == IGoalTimingType.days_of_week && task.SpecificDays.Contains(currentTime.DayOfWeek.ToString()) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)))).OrderBy(gt => gt.StartDate).ThenBy(gt => gt.Reminder).ToList() })
                                                               .OrderBy(t => t.Data.StartDate.DayOfYear)
                                                               .ThenBy(t => t.Data.Reminder)
                                                               .ToListAsync();
@@ -316,22 +315,22 @@ namespace EzGoalTracker.Repositories.Reminders.Mail
                                                                 .ThenInclude(tt => tt.GoalType)
                                                                 .Where(t => t.UserId == user.Id && !t.Reminder.Equals(TimeSpan.Zero) && t.MyTasks
                                                                                                   .Count(task => task.StartDate.Date <= currentTime.Date
-                                                                 && EF.Functions.DateDiffMinute(task.StartDate.TimeOfDay, t.Reminder.Value) == EF.Functions.DateDiffMinute(currentTime.TimeOfDay, TimeSpan.Zero) &&
+                                                                 && task.StartDate.Hour * 60 + task.StartDate.Minute - (t.Reminder.Value.Hours * 60 + t.Reminder.Value.Minutes) == currentTime.Hour * 60 + currentTime.Minute &&
                                                                                ((task.SpecificDays == null && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) ||
-                                                                               (task.SpecificDays != null && task.Goal.IGoalTimingType != GoalTimingType.Specific
+                                                                               (task.SpecificDays != null && task.Goal.IGoalTimingType != IGoalTimingType.days_of_week
                                                                                && task.SpecificDays.Contains(stringDateOnly) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) ||
-                                                                               (task.SpecificDays != null && task.Goal.IGoalTimingType == GoalTimingType.Specific
+                                                                               (task.SpecificDays != null && task.Goal.IGoalTimingType == IGoalTimingType.days_of_week
                                                                                && task.SpecificDays.Contains(currentTime.DayOfWeek.ToString()) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)))) > 0)
                                                                 .Select(t => new
                                                                 {
                                                                     Data = t,
                                                                     Tasks = t.MyTasks.Where(task =>
                                                                      task.StartDate.Date <= currentTime.Date
-                                                                     && EF.Functions.DateDiffMinute(task.StartDate.TimeOfDay, t.Reminder.Value) == EF.Functions.DateDiffMinute(currentTime.TimeOfDay, TimeSpan.Zero) &&
+                                                                     && task.StartDate.Hour * 60 + task.StartDate.Minute - (t.Reminder.Value.Hours * 60 + t.Reminder.Value.Minutes) == currentTime.Hour * 60 + currentTime.Minute &&
                                                                      ((task.SpecificDays == null && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) ||
-                                                                     (task.SpecificDays != null && task.Goal.IGoalTimingType != GoalTimingType.Specific
+                                                                     (task.SpecificDays != null && task.Goal.IGoalTimingType != IGoalTimingType.days_of_week
                                                                      && task.SpecificDays.Contains(stringDateOnly) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date)) ||
-                                                                     (task.SpecificDays != null && task.Goal.IGoalTimingType == GoalTimingType.Specific
+                                                                     (task.SpecificDays != null && task.Goal.IGoalTimingType == IGoalTimingType.days_of_week
                                                                      && task.SpecificDays.Contains(currentTime.DayOfWeek.ToString()) && (task.EndDate == null || task.EndDate.Value.Date >= currentTime.Date))))
                                                                     .OrderBy(gt => gt.StartDate)
                                                                     .ThenBy(gt => gt.Reminder)
