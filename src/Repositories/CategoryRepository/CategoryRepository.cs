@@ -41,9 +41,10 @@ namespace EzGoalTracker.Repositories.CategoryRepository
             return response;
         }
 
-        private void ForDisplay(User user, Category category)
+        /// <summary>A category as its user sees it: an uploaded image as a signed link, dates in local time.</summary>
+        internal static void ForDisplay(IObjectStorageService objectStorageService, User user, Category category)
         {
-            category.Image = !category.IsDefaultImage && !string.IsNullOrEmpty(category.Image) ? _objectStorageService.GetObject(category.Image, 30) : category.Image;
+            category.Image = !category.IsDefaultImage && !string.IsNullOrEmpty(category.Image) ? objectStorageService.GetObject(category.Image, 30) : category.Image;
             category.CreatedAt = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, category.CreatedAt);
             category.UpdatedAt = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, category.UpdatedAt);
         }
@@ -85,7 +86,7 @@ namespace EzGoalTracker.Repositories.CategoryRepository
                 .Where(c => c.UserId == null || c.UserId == user.Id)
                 .OrderBy(c => c.CreatedAt)
                 .ToListAsync();
-            categories.ForEach(c => ForDisplay(user, c));
+            categories.ForEach(c => ForDisplay(_objectStorageService, user, c));
             return Answer(200, "Categories list", new { categories });
         }
 
@@ -101,7 +102,7 @@ namespace EzGoalTracker.Repositories.CategoryRepository
             {
                 return Answer(404, "Category not found");
             }
-            ForDisplay(user, category);
+            ForDisplay(_objectStorageService, user, category);
             return Answer(200, "category found", category);
         }
 

@@ -31,9 +31,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
             goalType.UpdatedAt = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goalType.UpdatedAt);
             foreach (var category in goalType.Categories)
             {
-                category.Image = !category.IsDefaultImage && !string.IsNullOrEmpty(category.Image) ? _objectStorageService.GetObject(category.Image, 30) : category.Image;
-                category.CreatedAt = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, category.CreatedAt);
-                category.UpdatedAt = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, category.UpdatedAt);
+                CategoryRepository.CategoryRepository.ForDisplay(_objectStorageService, user, category);
             }
 
             response.status = 200;
