@@ -17,16 +17,18 @@ su postgres -c "psql -qtAc \"select 1 from pg_database where datname='ezgoaltrac
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 wait_for() { for _ in $(seq 1 60); do listening "$1" && return 0; sleep 0.5; done; echo "nothing on port $1" >&2; return 1; }
 
+# A self-signed certificate for localhost, made once and trusted by the system store: the SMTP
+# stand-in's STARTTLS and the S3 stand-in's HTTPS use it.
+if [ ! -f "$run/smtp-cert.pem" ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost" \
+    -addext "subjectAltName=DNS:localhost,IP:127.0.0.1" \
+    -keyout "$run/smtp-key.pem" -out "$run/smtp-cert.pem" 2>/dev/null
+fi
+cp "$run/smtp-cert.pem" /usr/local/share/ca-certificates/ezgoaltracker-smtp.crt
+update-ca-certificates >/dev/null 2>&1
+
 # SMTP (EmailSettings): aiosmtpd with STARTTLS, every mail saved into the Maildir $run/maildir.
-# Its self-signed certificate for localhost is made once and trusted by the system store.
 if ! listening 2525; then
-  if [ ! -f "$run/smtp-cert.pem" ]; then
-    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost" \
-      -addext "subjectAltName=DNS:localhost,IP:127.0.0.1" \
-      -keyout "$run/smtp-key.pem" -out "$run/smtp-cert.pem" 2>/dev/null
-  fi
-  cp "$run/smtp-cert.pem" /usr/local/share/ca-certificates/ezgoaltracker-smtp.crt
-  update-ca-certificates >/dev/null 2>&1
   mkdir -p "$run/maildir"/{cur,new,tmp}
   nohup setsid /usr/bin/python3 -m aiosmtpd -n -l localhost:2525 \
     --tlscert "$run/smtp-cert.pem" --tlskey "$run/smtp-key.pem" \
@@ -34,11 +36,11 @@ if ! listening 2525; then
   wait_for 2525
 fi
 
-# S3-compatible object storage (ObjectStorageConnection): s3rver behind the aws-chunked decoder
+# S3-compatible object storage (ObjectStorageConnection): s3rver over HTTPS behind the aws-chunked decoder
 if ! listening 4568; then
   [ -d "$here/s3/node_modules" ] || (cd "$here/s3" && npm ci --no-audit --no-fund >/dev/null)
   mkdir -p "$run/s3"
-  nohup setsid node "$here/s3/s3-server.js" "$run/s3" 4568 ezgoaltracker >"$run/s3.log" 2>&1 &
+  nohup setsid node "$here/s3/s3-server.js" "$run/s3" 4568 ezgoaltracker "$run/smtp-key.pem" "$run/smtp-cert.pem" >"$run/s3.log" 2>&1 &
   wait_for 4568
 fi
 

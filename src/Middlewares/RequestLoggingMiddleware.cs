@@ -32,7 +32,7 @@ namespace EzGoalTracker.Middlewares
 
             // Update last activity and request path
             userInfo.LastActivity = DateTime.UtcNow;
-            userInfo.RequestPaths.Add(context.Request.Path);
+            userInfo.RequestPaths.Enqueue(context.Request.Path);
 
             // Continue processing the request
             await _next(context);
@@ -64,6 +64,6 @@ namespace EzGoalTracker.Middlewares
         public DateTime LastActivity { get; set; }
         public string? IpAddress { get; set; }
         public IDictionary<string, string>? Headers { get; set; }
-        public List<string> RequestPaths { get; set; } = new();
+        public System.Collections.Concurrent.ConcurrentQueue<string> RequestPaths { get; set; } = new();
     }
 }

@@ -1,10 +1,12 @@
 // Stand-in for S3-compatible object storage (local runs and tests): s3rver, with one middleware
 // in front that decodes the aws-chunked request bodies the AWS SDK sends, so the stored object
-// holds the file's bytes. Usage: node s3-server.js <directory> <port> <bucket>
+// holds the file's bytes. It speaks HTTPS with the given key and certificate.
+// Usage: node s3-server.js <directory> <port> <bucket> <key.pem> <cert.pem>
+const fs = require('fs');
 const { Readable } = require('stream');
 const S3rver = require('s3rver');
 
-const [directory, port, bucket] = process.argv.slice(2);
+const [directory, port, bucket, keyFile, certFile] = process.argv.slice(2);
 
 function readAll(stream) {
   return new Promise((resolve, reject) => {
@@ -36,6 +38,8 @@ const server = new S3rver({
   directory,
   silent: true,
   allowMismatchedSignatures: true,
+  key: fs.readFileSync(keyFile),
+  cert: fs.readFileSync(certFile),
   configureBuckets: [{ name: bucket }],
 });
 

@@ -2,6 +2,7 @@ using System.Net;
 using System.Net.Http.Json;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Enums.Users;
+using EzGoalTracker.Utils.Global;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static EzGoalTracker.Tests.Accounts;
@@ -54,7 +55,7 @@ public class AccountTests(AppFactory app)
 
         Assert.Equal(200, (int)result["status"]);
         Assert.Equal(UserStatuses.Active, Stored(email).Status);
-        Services.Mail(email, "Account Verified");
+        Assert.Contains($"href=\"{GlobalAppDefaults.AppURL}\"", Services.Mail(email, "Account Verified").HtmlBody);
     }
 
     [Fact]

@@ -48,7 +48,10 @@ public class CategoryTests(AppFactory app)
         var updated = app.Db(db => db.Categories.Single(c => c.Id == plainId));
         Assert.Equal(("Renamed", Goals.Spiritual, defaultImage.Path), (updated.Name, updated.GoalTypeId.Value, updated.Image));
 
+        // a goal that uses the category stays, without it
+        var goal = await app.CreateGoal(user.Client, picturedId, "Uses it", DateTime.UtcNow.Date, null);
         Assert.Equal(HttpStatusCode.OK, (await user.Client.DeleteAsync($"api/category/{picturedId}")).StatusCode);
+        Assert.Null(app.Db(db => db.Goals.Single(g => g.Id == goal).CategoryId));
         Assert.True(Services.Eventually(() => Services.StoredObject(key) == null));
         Assert.Equal(HttpStatusCode.NotFound, (await user.Client.GetAsync($"api/category/{picturedId}")).StatusCode);
     }

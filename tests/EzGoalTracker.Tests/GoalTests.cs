@@ -99,6 +99,13 @@ public class GoalTests(AppFactory app)
         var onDate = await user.Client.GetAsync($"api/goal?date={Today:yyyy-MM-dd}").Body();
         Assert.Equal(new[] { "Focus" }, onDate["data"]["goalsRows"].Select(g => (string)g["name"]));
         Assert.Equal(1, (int)onDate["data"]["count_Goal_Mental"]);
+        // outside UTC, goals on a date are read in the user's time: 03:00 in Karachi is 22:00 UTC the day before
+        var karachi = await app.NewAppUser("Pakistan Standard Time");
+        var day = Today.AddDays(30);
+        await app.CreateGoal(karachi.Client, app.SeededCategory(Goals.Mental), "Dawn", day.AddHours(3), day.AddDays(2));
+        var dawn = await karachi.Client.GetAsync($"api/goal?date={day:yyyy-MM-dd}").Body();
+        Assert.Equal(day.AddHours(3), (DateTime)dawn["data"]["goalsRows"].Single()["startDate"]);
+        Assert.Empty((await karachi.Client.GetAsync($"api/goal?date={day.AddDays(-1):yyyy-MM-dd}").Body())["data"]["goalsRows"]);
 
         var one = await user.Client.GetAsync($"api/goal/{id},%20{Today:yyyy-MM-dd}?date={Today:yyyy-MM-dd}").Body();
         var tasks = one["data"]["myTasks"].ToDictionary(t => (string)t["name"], t => (int)t["status"]);

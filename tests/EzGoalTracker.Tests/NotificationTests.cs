@@ -75,25 +75,35 @@ public class NotificationTests(AppFactory app)
     {
         var user = await app.NewAppUser(ZoneAtMidnight().name);
         await GoalWithTask(user, "Morning run", DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(2));
+        // an open-ended task is listed as upcoming
+        await GoalWithTask(user, "Evening walk", DateTime.UtcNow.AddDays(-1));
 
         (await user.Client.GetAsync("api/notifications/DailyProgress")).EnsureSuccessStatusCode();
         var mail = Services.Mail(user.Email, "Daily Progress").HtmlBody;
         Assert.Contains("Morning run task", mail);
+        Assert.Contains("Evening walk task", mail);
         Assert.Contains("Physical", mail);
     }
 
     [Fact]
     public async Task RemindTodaysTasksPushesTheTaskDueNow()
     {
-        var user = await app.NewAppUser();
+        var user = await app.NewAppUser("Pakistan Standard Time");
         var now = EarlyInAMinute();
         // the task's reminder is 10 minutes before it, across an hour's end when it is late in one
         var task = await GoalWithTask(user, "Swim", now.AddDays(-1).AddMinutes(10));
+        // beside it, a task without a reminder
+        var idle = await GoalWithTask(user, "Nap", now.AddDays(-1).AddMinutes(10));
+        app.Db(db => { db.MyTasks.Single(t => t.Id == idle.Id).Reminder = null; return db.SaveChanges(); });
 
         (await user.Client.GetAsync("api/notifications/RemindTodaysTasks")).EnsureSuccessStatusCode();
         var sent = app.Db(db => db.MyTasks.Single(t => t.Id == task.Id));
         Assert.Equal(INotificationStatus.send, sent.NotificationStatus);
         Assert.Contains("DeviceToken: device-" + user.Email, sent.NotificationResponse);
+        // the message shows the local start; the row keeps its UTC one
+        Assert.Contains("Start Time " + task.StartDate.AddHours(5), sent.NotificationResponse);
+        Assert.Equal(task.StartDate, sent.StartDate);
+        Assert.Null(app.Db(db => db.MyTasks.Single(t => t.Id == idle.Id).NotificationStatus));
         Assert.StartsWith("messages/", sent.NotificationResponse);
     }
 

@@ -42,15 +42,6 @@ public class PaymentTests(AppFactory app)
         Assert.Contains(payment.Id.ToString(), transactions["data"].ToString());
     }
 
-    [Fact]
-    public async Task CheckoutRedirectsToTheStripeSession()
-    {
-        var client = app.CreateClient(new Microsoft.AspNetCore.Mvc.Testing.WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
-        var result = await client.PostAsync("api/stripepayment/create-checkout-session", null);
-        Assert.Equal((HttpStatusCode)303, result.StatusCode);
-        Assert.StartsWith($"{StripeBase}/checkout/cs_", result.Headers.Location.ToString());
-    }
-
     static async Task<JObject> Stripe(string path, params (string, string)[] form)
     {
         using var http = new HttpClient();
@@ -69,20 +60,34 @@ public class PaymentTests(AppFactory app)
     }
 
     [Fact]
-    public async Task ACompletedCheckoutRecordsAPurchaseThatIsPaidOnlyOnceStripeSaysSo()
+    public async Task TheCallersCheckoutOnceCompletedRecordsTheirPurchaseThatIsPaidOnlyOnceStripeSaysSo()
     {
         var user = await app.NewAppUser();
-        var customer = (string)(await Stripe("/v1/customers", ("email", user.Email)))["id"];
-        var method = (string)(await Stripe("/v1/payment_methods", ("type", "card")))["id"];
-        var intent = (string)(await Stripe("/v1/payment_intents", ("amount", "10000"), ("currency", "usd"), ("customer", customer), ("payment_method", method)))["id"];
-        object Session() => new { id = "cs_test", @object = "checkout.session", payment_intent = intent, metadata = new { planId = Premium.ToString(), userId = user.Id.ToString() } };
+        var client = app.CreateClient(new Microsoft.AspNetCore.Mvc.Testing.WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+        Assert.Equal(HttpStatusCode.Unauthorized, (await client.PostAsync("api/stripepayment/create-checkout-session", null)).StatusCode);
+        client.DefaultRequestHeaders.Authorization = user.Client.DefaultRequestHeaders.Authorization;
+        var result = await client.PostAsync("api/stripepayment/create-checkout-session", null);
+        Assert.Equal((HttpStatusCode)303, result.StatusCode);
+        Assert.StartsWith($"{StripeBase}/checkout/cs_", result.Headers.Location.ToString());
 
-        Assert.Equal(HttpStatusCode.OK, (await app.CreateClient().SendAsync(Signed("checkout.session.completed", Session()))).StatusCode);
+        // the session on the stand-in names the caller and the caller's customer
+        using var http = new HttpClient();
+        var session = JObject.Parse(await http.GetStringAsync($"{StripeBase}/v1/checkout/sessions/{result.Headers.Location.Segments.Last()}"));
+        Assert.Equal(user.Id.ToString(), (string)session["metadata"]["userId"]);
+        var customer = JObject.Parse(await http.GetStringAsync($"{StripeBase}/v1/customers?email={Uri.EscapeDataString(user.Email)}"))["data"].Single();
+        Assert.Equal((string)customer["id"], (string)session["customer"]);
+
+        // the buyer pays on the checkout page
+        var method = (string)(await Stripe("/v1/payment_methods", ("type", "card")))["id"];
+        var intent = (string)(await Stripe("/v1/payment_intents", ("amount", "10000"), ("currency", "usd"), ("customer", (string)session["customer"]), ("payment_method", method)))["id"];
+        session["payment_intent"] = intent;
+
+        Assert.Equal(HttpStatusCode.OK, (await app.CreateClient().SendAsync(Signed("checkout.session.completed", session))).StatusCode);
         var unpaid = app.Db(db => db.Payments.Single(p => p.UserId == user.Id));
-        Assert.Equal((PayementType.Purchased, false, 100m), (unpaid.PayementType, unpaid.IsPaid, unpaid.Amount));
+        Assert.Equal((Premium, PayementType.Purchased, false, 100m), (unpaid.PlanId.Value, unpaid.PayementType, unpaid.IsPaid, unpaid.Amount));
 
         await Stripe($"/test/payment_intents/{intent}/succeed");
-        await app.CreateClient().SendAsync(Signed("checkout.session.completed", Session()));
+        await app.CreateClient().SendAsync(Signed("checkout.session.completed", session));
         Assert.True(app.Db(db => db.Payments.Where(p => p.UserId == user.Id).OrderByDescending(p => p.CreatedAt).First().IsPaid));
     }
 
@@ -116,6 +121,13 @@ public class PaymentTests(AppFactory app)
         Assert.Equal(HttpStatusCode.OK, card.StatusCode);
         var cards = await admin.GetAsync("api/superadmin/payment/GetPaymentmethod?PageNumber=1&PageSize=10").Body();
         Assert.Contains("Admin Card", cards["data"].ToString());
+        // a second card replaces the first
+        var second = await admin.PostAsJsonAsync("api/superadmin/payment/PaymentsMethod", new
+        {
+            planId = Premium, cardType = "Visa", cardNumber = "4242424242424242", cardHolder = "Admin Second Card", expiryDate = DateTime.UtcNow.AddYears(2), cvv = "456"
+        });
+        Assert.Equal(HttpStatusCode.OK, second.StatusCode);
+        Assert.Equal("Admin Second Card", app.Db(db => db.PaymentMethods.Single(m => m.UserId == new Guid("8a96f558-a7d5-4d8e-8124-7f88b2cbeae7")).CardHolder));
 
         var before = app.Db(db => db.Payments.Count(p => p.UserId == new Guid("8a96f558-a7d5-4d8e-8124-7f88b2cbeae7")));
         var paid = await admin.PostAsJsonAsync("api/superadmin/payment", new { purchaseDate = DateTime.UtcNow, expiryDate = DateTime.UtcNow.AddDays(30), amount = 100m, isPaid = true });

@@ -2,6 +2,7 @@ using System.Net;
 using System.Net.Http.Json;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Enums.Users;
+using EzGoalTracker.Utils.Global;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static EzGoalTracker.Tests.Accounts;
@@ -26,7 +27,9 @@ public class ProfileTests(AppFactory app)
         var data = profile["data"];
         Assert.Equal("Renamed", (string)data["result"]["name"]);
         Assert.Equal(DefaultTimeZone, (string)data["result"]["timeZone"]);
-        Assert.Contains(Stored(user.Id).ProfilePicture, (string)data["result"]["profilePicture"]);
+        // the link, opened as returned, gives the uploaded bytes
+        using var http = new HttpClient();
+        Assert.Equal("first"u8.ToArray(), await http.GetByteArrayAsync((string)data["result"]["profilePicture"]));
         Assert.Equal("Free", (string)data["planName"]);
         Assert.False((bool)data["isPaid"]);
         Assert.Equal(0, (int)data["goalCount"]);
@@ -101,6 +104,7 @@ public class ProfileTests(AppFactory app)
         var change = await user.Client.PostAsJsonAsync("api/user/changepassword", new { password = "userpw22", confirmPassword = "userpw22" });
         Assert.Equal(HttpStatusCode.OK, change.StatusCode);
         Assert.Equal(200, (int)(await app.Login(user.Email, "userpw22"))["status"]);
+        Assert.Contains($"href=\"{GlobalAppDefaults.AppURL}\"", Services.Mail(user.Email, "Password Changed").HtmlBody);
 
         var complete = await user.Client.PostAsJsonAsync("api/user/completeprofile", new { password = "x1x1x1", confirmPassword = "x1x1x1" });
         Assert.Equal(HttpStatusCode.Unauthorized, complete.StatusCode);

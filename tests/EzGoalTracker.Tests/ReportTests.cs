@@ -36,10 +36,11 @@ public class ReportTests(AppFactory app)
         var user = await app.NewAppUser();
         await app.CompleteTwoTasks(user, Goals.Mental);
 
-        foreach (var type in new[] { 1, 2, 3, 4 })
+        foreach (var (type, period) in new[] { (1, "Daily"), (2, "Weekly"), (3, "Monthly"), (4, "Yearly") })
         {
             var report = await user.Client.GetAsync($"api/reports?reporttype={type}").Body();
             Assert.Equal(200, (int)report["status"]);
+            Assert.Equal(period + " Goals and Tasks Graph", (string)report["message"]);
             Assert.Equal(3, Reports.CountFor(report["data"], "mental"));
             Assert.Equal(0, Reports.CountFor(report["data"], "spiritual"));
         }

@@ -1,11 +1,14 @@
 using System.Dynamic;
 using EzGoalTracker.Services.Stripe_Service;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace EzGoalTracker.Controllers.StripePayment;
 
 [Route("api/stripepayment")]
 [ApiController]
+[Authorize]
+[Authorize(Policy = "AppUser")]
 public class StripeController : Controller
 {
     public readonly IStripeService _stripeService;

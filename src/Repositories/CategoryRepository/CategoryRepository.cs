@@ -163,6 +163,8 @@ namespace EzGoalTracker.Repositories.CategoryRepository
             {
                 return Answer(404, "Category not found");
             }
+            // loaded, so that removing the category clears their link to it
+            await _dbContext.Goals.Where(c => c.CategoryId == category.Id).LoadAsync();
             _dbContext.Categories.Remove(category);
             await _dbContext.SaveChangesAsync();
             if (!category.IsDefaultImage && category.Image != null)

@@ -45,7 +45,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
                     return result;
                 }
 
-                // A saved time zone is required even though dates here are compared as given.
+                // A saved time zone is required: dates are compared and returned in it.
                 if (string.IsNullOrEmpty(user.TimeZone))
                 {
                     Serilog.Log.Warning($"\n\n GetGoals User found with ID {UserId}, but timezone is missing.");
@@ -72,6 +72,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
                     )
                     .OrderByDescending(o => o.StartDate)
                     .ToList();
+                goalsRows.ForEach(goal => ToLocalTime(user, goal));
 
                 // Runs in memory after ToList because Convert.ToDateTime cannot be translated to
                 // SQL. Only the date part is compared, so a goal starting late on datetoday still

@@ -439,9 +439,7 @@ namespace EzGoalTracker.Repositories.Reports
                 }
 
                 response.status = StatusCodes.Status200OK;
-                // The message says "Monthly", but the report type is set to Yearly. Clients may
-                // match on either one.
-                response.message = "Monthly Goals and Tasks Graph";
+                response.message = "Yearly Goals and Tasks Graph";
                 // The response keys (total, spiritual, mental, physical, material, and
                 // janCompletedCount through decCompletedCount) form the API shape. Renaming a
                 // local variable is fine, but changing these names changes the response.

@@ -68,6 +68,7 @@ namespace EzGoalTracker.Repositories.UsersRepository
                 }
                 var passwordUpdatedBody = string.Format(builder.HtmlBody, user.Email);
 
+                passwordUpdatedBody = passwordUpdatedBody.Replace("{APPURL}", GlobalAppDefaults.AppURL);
                 passwordUpdatedBody = passwordUpdatedBody.Replace("{LOGO_URL}", GlobalAppImages.GoalTracker_Logo);
                 passwordUpdatedBody = passwordUpdatedBody.Replace("{Facebook_URL}", GlobalAppImages.GoalTracker_FacebookIcon);
                 passwordUpdatedBody = passwordUpdatedBody.Replace("{Twitter_URL}", GlobalAppImages.GoalTracker_TwitterIcon);

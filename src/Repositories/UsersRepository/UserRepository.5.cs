@@ -76,6 +76,7 @@ public partial class UserRepository : IUserRepository
 
                     // Replace placeholders for images
              
+                    messageBody = messageBody.Replace("{APPURL}", GlobalAppDefaults.AppURL);
                     messageBody = messageBody.Replace("{LOGO_URL}", GlobalAppImages.GoalTracker_Logo);
                     // Replace is ordinal and case-sensitive, so a placeholder spelled differently
                     // in the template stays in the body as literal text.

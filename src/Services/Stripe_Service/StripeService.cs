@@ -53,12 +53,21 @@ namespace EzGoalTracker.Services.Stripe_Service
             try
             {
                 string PlanId = "804bbb84-76cd-419a-84ff-dd103a9d9281";
-                string UserId = "04b85c01-32d0-44a0-95b6-1de3658d9525";
 
                 #region Required Payment Data
 
-                string customeremail = "jane.doe@mail.example";
-                string customername = "Jane Doe";
+                // The caller from the token; an id that is no user's gets the 404 below.
+                Guid.TryParse(_jwtToken.ExtractUserId(), out Guid UserId);
+                var user = await _dbContext.Users.FindAsync(UserId);
+                if (user == null)
+                {
+                    response.status = 404;
+                    response.message = "User not found!";
+                    response.data = null;
+                    return response;
+                }
+                string customeremail = user.Email;
+                string customername = user.Name;
 
                 #endregion
 

@@ -67,15 +67,12 @@ namespace EzGoalTracker.Repositories.Reminders.FirebaseAdmin
                 int minute = CurentDateOnly.Minute;
 
 
-                // Due when the UTC hour and minute, after subtracting the task's Reminder offset
-                // from StartDate, equal the current UTC hour and minute. With StartDate 14:30 and
-                // Reminder 00:15, the minute check is 30 - 15 = 15 and the hour check is 14 - 0 =
-                // 14, so it fires at 14:15 UTC. The hour and minute offsets are subtracted
-                // separately, so a reminder that crosses an hour boundary compares each part on
-                // its own.
+                // Due when the UTC hour and minute of StartDate less the task's Reminder equal the
+                // current UTC hour and minute. With StartDate 14:30 and Reminder 00:15 it fires at
+                // 14:15 UTC. A task without a Reminder never matches.
                 var tasks = await _dbContext.MyTasks.Include(task => task.Goal.User)
                                              .Where(task => task.StartDate.Date <= CurrentDate.Date &&
-                                                               task.StartDate.AddHours(-task.Reminder.Value.Hours).AddMinutes(-task.Reminder.Value.Minutes).TimeOfDay.Hours == hour && task.StartDate.AddHours(-task.Reminder.Value.Hours).AddMinutes(-task.Reminder.Value.Minutes).TimeOfDay.Minutes == minute &&
+                                                               (task.StartDate - task.Reminder.Value).Hour == hour && (task.StartDate - task.Reminder.Value).Minute == minute &&
 
                                                              ((task.SpecificDays == null && (task.EndDate == null || task.EndDate.Value.Date >= CurrentDate.Date)) ||  // Current Date Only tasks
 
@@ -86,21 +83,6 @@ namespace EzGoalTracker.Repositories.Reminders.FirebaseAdmin
                                             ).ToListAsync();
                 if (tasks.Any())
                 {
-                    // The dates are rewritten in place on tracked entities. The Update and
-                    // SaveChanges below then write these local times back into the database
-                    // columns.
-                    tasks.ForEach(x =>
-                    {
-                        // A null TimeZone leaves the value in UTC.
-                        x.StartDate = x.Goal.User.TimeZone != null ? TimeLocalization.ConvertUtcToUserLocalTime(x.Goal.User.TimeZone, x.StartDate) : x.StartDate;
-                        if (x.EndDate.HasValue)
-                        {
-                            x.EndDate = x.EndDate.HasValue && x.Goal.User.TimeZone != null ? TimeLocalization.ConvertUtcToUserLocalTime(x.Goal.User.TimeZone, x.EndDate.Value) : x.EndDate;
-                        }
-                        x.CreatedAt = x.Goal.User.TimeZone != null ? TimeLocalization.ConvertUtcToUserLocalTime(x.Goal.User.TimeZone, x.CreatedAt) : x.CreatedAt;
-                        x.UpdatedAt = x.Goal.User.TimeZone != null ? TimeLocalization.ConvertUtcToUserLocalTime(x.Goal.User.TimeZone, x.UpdatedAt) : x.UpdatedAt;
-                    });
-
                     foreach (MyTask task in tasks)
                     {
                         TaskStatus = "";
@@ -112,7 +94,8 @@ namespace EzGoalTracker.Repositories.Reminders.FirebaseAdmin
                         string DeviceToken = task.Goal.User.DeviceToken.ToString();
 
                         string taskName = task.Name;
-                        DateTime StartDateTime = task.StartDate;
+                        // Only the time the message shows is local; the saved row keeps its UTC times.
+                        DateTime StartDateTime = task.Goal.User.TimeZone != null ? TimeLocalization.ConvertUtcToUserLocalTime(task.Goal.User.TimeZone, task.StartDate) : task.StartDate;
 
                         string Message = "Greetings! Today you've task " + taskName + " to do at ";
                         // This gives a 12-hour clock string such as "2:30 PM" from the local start

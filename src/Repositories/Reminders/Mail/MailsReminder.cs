@@ -164,7 +164,7 @@ namespace EzGoalTracker.Repositories.Reminders.Mail
                                                 {
                                                     completedTextPart = "Completed";
                                                 }
-                                                else if (task.EndDate.Value.DayOfYear > currentTime.DayOfYear)
+                                                else if (task.EndDate == null || task.EndDate.Value.DayOfYear > currentTime.DayOfYear)
                                                 {
                                                     // Uses the default culture format of the stored UTC
                                                     // start, with no time zone conversion, unlike the

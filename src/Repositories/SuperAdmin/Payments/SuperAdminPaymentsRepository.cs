@@ -324,14 +324,14 @@ public async Task<ExpandoObject> PaymentMethods(PaymentMethodsDto paymentMethods
 
 
 
-        // Create new paymentMethod
-        var PaymentMethod = _mapper.Map<PaymentMethod>(paymentMethodsDto);
+        // The card goes on the admin's existing paymentMethod, or on a new one when there is none
+        var PaymentMethod = _mapper.Map(paymentMethodsDto, await _dbContext.PaymentMethods.FirstOrDefaultAsync(p => p.UserId == UserId) ?? new PaymentMethod());
 
         // Assign userId to the PaymentMethod
         PaymentMethod.UserId = UserId;
 
-        // Add PaymentMethod to the database and save
-        _dbContext.PaymentMethods.Add(PaymentMethod);
+        // Update adds a new PaymentMethod (no Id yet) or changes the existing one; then save
+        _dbContext.PaymentMethods.Update(PaymentMethod);
         await _dbContext.SaveChangesAsync();
 
         // Commit the transaction if both operations succeed

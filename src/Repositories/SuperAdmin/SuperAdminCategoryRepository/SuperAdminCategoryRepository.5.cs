@@ -51,7 +51,7 @@ public partial class SuperAdminCategoryRepository : ISuperAdminCategoryRepositor
 
             var category = await _dbContext.Categories.FindAsync(id);
 
-            var goalslist = _dbContext.Goals.Where(c => c.Id == category.Id).ToList();
+            var goalslist = _dbContext.Goals.Where(c => c.CategoryId == category.Id).ToList();
 
             string imagePath = "";
             bool deleteimage = false;
