@@ -66,7 +66,8 @@ public class FoundationTests(AppFactory app)
     {
         await app.ClientWith(app.TokenFor(SuperAdmin)).GetAsync("api/Data/Images");
 
-        var active = await (await app.CreateClient().GetAsync("api/Analytics/GetRealTimeUsers")).Json();
+        Assert.Equal(HttpStatusCode.Unauthorized, (await app.CreateClient().GetAsync("api/Analytics/GetRealTimeUsers")).StatusCode);
+        var active = await (await app.ClientWith(app.TokenFor(SuperAdmin)).GetAsync("api/Analytics/GetRealTimeUsers")).Json();
         Assert.Contains("/api/Data/Images", active["activeUsers"]["SuperAdmin"]["requestPaths"].Values<string>());
     }
 }

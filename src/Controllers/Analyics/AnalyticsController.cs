@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using EzGoalTracker.Middlewares;
 
@@ -5,6 +6,7 @@ namespace EzGoalTracker.Controllers.Analyics
 {
     [Route("api/[controller]")]
     [ApiController]
+    [Authorize]
     public class AnalyticsController : ControllerBase
     {
         [HttpGet("GetRealTimeUsers")]
