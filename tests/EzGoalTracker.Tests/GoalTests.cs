@@ -107,11 +107,11 @@ public class GoalTests(AppFactory app)
         Assert.Equal(day.AddHours(3), (DateTime)dawn["data"]["goalsRows"].Single()["startDate"]);
         Assert.Empty((await karachi.Client.GetAsync($"api/goal?date={day.AddDays(-1):yyyy-MM-dd}").Body())["data"]["goalsRows"]);
 
-        var one = await user.Client.GetAsync($"api/goal/{id},%20{Today:yyyy-MM-dd}?date={Today:yyyy-MM-dd}").Body();
+        var one = await user.Client.GetAsync($"api/goal/{id},%20{Today:yyyy-MM-dd}").Body();
         var tasks = one["data"]["myTasks"].ToDictionary(t => (string)t["name"], t => (int)t["status"]);
         Assert.Equal(1, tasks["Deep work"]);
         Assert.Equal(0, tasks["Review"]);
-        Assert.Equal(HttpStatusCode.NotFound, (await other.Client.GetAsync($"api/goal/{id},%20x?date={Today:yyyy-MM-dd}")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await other.Client.GetAsync($"api/goal/{id},%20{Today:yyyy-MM-dd}")).StatusCode);
 
         var ofType = await user.Client.GetAsync($"api/goal/Goals/{Goals.Mental}").Body();
         Assert.Equal(2, ofType["data"]["goals"].Single()["myTasks"].Count());

@@ -67,11 +67,10 @@ namespace EzGoalTracker.Controllers.Goal
 
         /// <summary>
         /// The route template is literally "{Id}, {date}", so the path holds Id, a comma and a
-        /// space, then a date segment, while the date argument is bound from the query string
-        /// instead.
+        /// space, then a date segment, from which the date argument is bound.
         /// </summary>
         [HttpGet("{Id}, {date}")]
-        public async Task<IActionResult> GetGoal(Guid Id, [FromQuery] DateTime date)
+        public async Task<IActionResult> GetGoal(Guid Id, [FromRoute] DateTime date)
         {
             dynamic status6 = await _goalRepository.GetGoal(Id, date);
             return StatusCode(status6.status, status6);
