@@ -101,7 +101,7 @@ namespace EzGoalTracker.Controllers.Reports
             catch (Exception ex)
             {
                 // Any failure while building the PDF ends here without a file.
-                return null;
+                return StatusCode(StatusCodes.Status500InternalServerError, "The PDF report could not be generated.");
  
             }
         }  
@@ -147,7 +147,7 @@ namespace EzGoalTracker.Controllers.Reports
             catch (Exception ex)
             {
                 // Any failure while building the CSV ends here without a file.
-                return null;
+                return StatusCode(StatusCodes.Status500InternalServerError, "The CSV report could not be generated.");
 
             }
         }
