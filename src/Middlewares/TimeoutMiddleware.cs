@@ -27,11 +27,13 @@ namespace EzGoalTracker.Middlewares
                 // Linking to RequestAborted ends the delay early when the client disconnects, and
                 // then WhenAny returns the cancelled delay task.
                 var linkedCts = System.Threading.CancellationTokenSource.CreateLinkedTokenSource(cts.Token, context.RequestAborted);
+                var requestAborted = context.RequestAborted;
 
                 try
                 {
-                    // _next is not given the timeout token, so on timeout the downstream work
-                    // keeps running in the background.
+                    // _next sees the timeout token through RequestAborted, and on timeout the
+                    // middleware waits for the downstream work to stop before touching the response.
+                    context.RequestAborted = linkedCts.Token;
                     var task = _next(context);
                     var delayTask = Task.Delay(_timeout, linkedCts.Token);
 
@@ -40,10 +42,21 @@ namespace EzGoalTracker.Middlewares
                     // first.
                     if (completedTask == delayTask)
                     {
-                        // Setting the status throws if the response has already started, for
-                        // example after downstream code wrote headers.
-                        context.Response.StatusCode = (int)HttpStatusCode.RequestTimeout;
-                        await context.Response.WriteAsync("Request timed out");
+                        // The status is only set while the response has not started, for
+                        // example before downstream code wrote headers.
+                        cts.Cancel();
+                        try
+                        {
+                            await task;
+                        }
+                        catch (OperationCanceledException)
+                        {
+                        }
+                        if (!context.Response.HasStarted && !requestAborted.IsCancellationRequested)
+                        {
+                            context.Response.StatusCode = (int)HttpStatusCode.RequestTimeout;
+                            await context.Response.WriteAsync("Request timed out");
+                        }
                     }
                     else
                     {
@@ -55,6 +68,7 @@ namespace EzGoalTracker.Middlewares
                     // Stops a pending delay once the request finishes first, so its timer does not
                     // linger.
                     linkedCts.Cancel(); // Cancel the token source after the task is done
+                    context.RequestAborted = requestAborted;
                 }
             }
         }
