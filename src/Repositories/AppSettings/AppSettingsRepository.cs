@@ -83,9 +83,14 @@ namespace EzGoalTracker.Repositories.AppSettings
                 var SuperAdminSettings = await _dbContext.UserSettings.Where(u => u.UserId == SuperAdminData.SuperAdmin_Key).FirstOrDefaultAsync();
 
                 var x = await _dbContext.UserSettings.Where(w => w.UserId == UserId).FirstOrDefaultAsync();
-                // c and x are the same tracked entity, not a copy. The admin values copied onto it
-                // below stay in memory only, because this method never calls SaveChangesAsync.
-                var c = x;
+                // c is the same tracked entity as x, not a copy, or an unsaved default entity when
+                // the user has no settings row yet. The admin values copied onto it below stay in
+                // memory only, because this method never calls SaveChangesAsync.
+                var c = x ?? _mapper.Map<UserSetting>(new UserSettingDto());
+                if(x == null) {
+                    c.UserId = UserId;
+                    c.AppColor = GlobalAppDefaults.ThemeColor;
+                }
                 c.ApplciationName = SuperAdminSettings.ApplciationName;
                 c.Title = SuperAdminSettings.Title;
                 c.SubTitle = SuperAdminSettings.SubTitle;
