@@ -171,7 +171,7 @@ public partial class AuthRepository : IAuthRepository
             throw new BusinessRuleExceptionHelper("Invalid email or password.");
         }
         
-        if (authData.ExpiryDate < DateTime.UtcNow)
+        if (authData.Status != "Active" && authData.ExpiryDate < DateTime.UtcNow)
             throw new BusinessRuleExceptionHelper("Account has been disable.");
         
         if (authData.IsActive == false)
