@@ -14,8 +14,7 @@ namespace EzGoalTracker.Repositories.Auth
     public partial class AuthRepository : IAuthRepository
     {
         /// <summary>
-        /// Returns an ExpandoObject holding status and message; every path sets both except an
-        /// exception in the inner block, which yields an empty object.
+        /// Returns an ExpandoObject holding status and message; every path sets both.
         /// </summary>
         public async Task<ExpandoObject> ForgotPassword(string Email)
         {
@@ -80,6 +79,8 @@ namespace EzGoalTracker.Repositories.Auth
                 }
                 catch (Exception ex)
                 {
+                    response.status = (int)HttpStatusCode.ServiceUnavailable;
+                    response.message = "Forgot password failed! somenthing went wrong.";
                 }
             }
             catch (Exception ex)
