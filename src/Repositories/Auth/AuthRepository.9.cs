@@ -59,7 +59,7 @@ namespace EzGoalTracker.Repositories.Auth
                             {
                                 using (var wc = new WebClient())
                                 {
-                                    string savePath = "C:\\Users\\Public\\Pictures\\profileimage.png";
+                                    string savePath = "C:\\Users\\Public\\Pictures\\" + Guid.NewGuid().ToString("N") + "profileimage.png";
                                     wc.DownloadFile(new Uri(userProfilePicture), savePath);
                                     if (userProfilePicture != null)
                                     {
