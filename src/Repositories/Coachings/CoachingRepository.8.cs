@@ -68,8 +68,9 @@ public partial class CoachingRepository : ICoachingRepository
         catch (Exception ex)
         {
             await transaction.RollbackAsync();
-            responseObject.status = 401;
-            responseObject.message = "Token exprired! Please login again";
+            Log.Error(ex, "\n\n UpdateStatus failed to update coaching status");
+            responseObject.status = 500;
+            responseObject.message = "An error occurred while updating coaching status.";
             responseObject.data = null;
             return responseObject;
         }
