@@ -341,23 +341,21 @@ namespace EzGoalTracker.Repositories.Goalsetting
                         priority = "Very High";
                     }
 
-                    // The goal's dates are shown as stored, in UTC. The task dates at the
-                    // conversion below are turned back into the user's zone, so near midnight the
-                    // goal and its tasks can show different calendar days.
-                    var startDate = $"{goaldto.StartDate.ToString("MM/dd/yyyy")}";
+                    // The goal's dates are turned back into the user's zone for display, like the
+                    // task dates at the conversion below.
+                    var startDate = $"{TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goaldto.StartDate).ToString("MM/dd/yyyy")}";
                     var endDate = "";
                     if (goaldto.EndDate != null)
                     {
                         // The shown end date comes from the saved entity. It is the same UTC value
                         // that was set on the DTO above.
-                        endDate = $"{(goaldto.EndDate == null ? "" : newGoalCreated.EndDate.Value.ToString("MM/dd/yyyy"))}";
+                        endDate = $"{(goaldto.EndDate == null ? "" : TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, newGoalCreated.EndDate.Value).ToString("MM/dd/yyyy"))}";
                     }
 
-                    // Reminder must hold a value. A null Reminder makes Value throw, the outer
-                    // catch rolls everything back, and the call returns 500. The email shows the
-                    // goal's UTC start minus the reminder, in short time form. For example, 09:00
-                    // minus 00:30 shows as 8:30.
-                    var rmdTime = $"{goaldto.StartDate.Subtract(goaldto.Reminder.Value).ToString("t")}";
+                    // Reminder must hold a value, which Goaldto's Required ensures. The email shows
+                    // the goal's local start minus the reminder, in short time form. For example,
+                    // 09:00 minus 00:30 shows as 8:30.
+                    var rmdTime = $"{TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goaldto.StartDate).Subtract(goaldto.Reminder.Value).ToString("t")}";
                     var description = WebUtility.HtmlEncode(newGoalCreated.Description);
                     // createdAt uses the culture's short date format and is not passed to the
                     // template.
@@ -438,13 +436,12 @@ namespace EzGoalTracker.Repositories.Goalsetting
                                     taskpriority = "Very High";
                                 }
 
-                                // Task start and end times come from the UTC values, not from the
-                                // user's local time.
-                                var taskStartTime = $"{task.StartDate.ToString("h:mm:ss tt")}";
+                                // Task start and end times are shown in the user's local time.
+                                var taskStartTime = $"{TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.StartDate).ToString("h:mm:ss tt")}";
                                 var taskEndTime = "";
                                 if (task.EndDate != null)
                                 {
-                                    taskEndTime = $"{task.EndDate.Value.ToString("h:mm:ss tt")}";
+                                    taskEndTime = $"{TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.EndDate.Value).ToString("h:mm:ss tt")}";
                                 }
 
                                 var tasktablehtml = "<div style=\"display: block; margin-top: 5px\">\r\n" +
