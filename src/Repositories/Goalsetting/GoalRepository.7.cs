@@ -115,13 +115,13 @@ namespace EzGoalTracker.Repositories.Goalsetting
                                        .Select(offset => startOfMonth.AddDays(offset))
                                        .ToDictionary(date => date.ToString("yyyy-MM-dd"), date => new { count = 0, goals = new List<CalendarGoals>() });
 
-                // With no goals the day map is wrapped in an object, while the filled case returns
-                // the map itself, so the two 200 responses differ in shape.
+                // With no goals the empty day map is returned as is, the same shape as the filled
+                // case.
                 if (!goalsData.Any())
                 {
                     response.status = 200;
                     response.message = "Month goals for calendar";
-                    response.data = new { goalsByDate };
+                    response.data = goalsByDate;
 
                     return response;
                 }
