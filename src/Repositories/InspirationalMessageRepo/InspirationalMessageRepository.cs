@@ -194,10 +194,11 @@ namespace EzGoalTracker.Repositories.InspirationalMessageRepo
                 response.data = null;
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = 404;
-                response.message = "Inspirational Messages not found";
+                Log.Error(ex, "\n\n User GetMessages Exception");
+                response.status = 500;
+                response.message = "An error occurred while fetching inspirational messages";
                 response.data = null;
                 return response;
             }
@@ -310,10 +311,11 @@ namespace EzGoalTracker.Repositories.InspirationalMessageRepo
                 response.data = null;
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = 404;
-                response.message = "Inspirational Messages not found";
+                Log.Error(ex, "\n\n User GetTInspirationalMessages Exception");
+                response.status = 500;
+                response.message = "An error occurred while fetching inspirational messages";
                 response.data = null;
                 return response;
             }
@@ -411,10 +413,11 @@ namespace EzGoalTracker.Repositories.InspirationalMessageRepo
                 response.data = null;
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = 404;
-                response.message = "Inspirational Message not found";
+                Log.Error(ex, "\n\n User GetTInspirationalMessage Exception");
+                response.status = 500;
+                response.message = "An error occurred while fetching the inspirational message";
                 response.data = null;
                 return response;
             }
