@@ -255,7 +255,7 @@ namespace EzGoalTracker.Repositories.Reports
                 // "Week 01", the next "Week 02", and so on.
                 var reportList = response.SelectMany(goal => goal.Tasks)
                         .GroupBy(task => CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(task.TaskStartDate.Value, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday))
-                        .OrderByDescending(group => group.Key)
+                        .OrderByDescending(group => group.Max(task => task.TaskStartDate.Value))
                         .Select((group, index) => new DayWeekMonthReportDto
                         {
                             dayWeekMonth = $"Week {index + 1:00}",
