@@ -65,7 +65,7 @@ public partial class ReportsRepository : IReportsRepository
         int materialFifthWeekCount = 0;
         // Only this user's goals that started by the last day of the month are loaded. Daily goals
         // (type 1) always qualify. Weekly, monthly and yearly goals (types 2, 3 and 4) are loaded
-        // only when their schedule includes the last day of the month itself. The weekly loop
+        // when they have a schedule, yearly ones only when their date falls in this month. The weekly loop
         // below filters only this list, so a goal left out here never reaches any week.
         var goals = await _dbContext.Goals.AsNoTracking()
             .Include(g => g.Category)
@@ -79,20 +79,18 @@ public partial class ReportsRepository : IReportsRepository
                         (
                             g.IGoalTimingType == (GlobalEnums.IGoalTimingType)2
                             && g.SpecificWeekDays != null
-                            && g.SpecificWeekDays.Contains(lastDayOfMonth.DayOfWeek.ToString())
                         )
                         ||
                         (
                             g.IGoalTimingType == (GlobalEnums.IGoalTimingType)3
                             && g.SpecificMonthDays != null
-                            && g.SpecificMonthDays.Contains(lastDayOfMonth.Day.ToString())
                         )
                         ||
                         (
                             g.IGoalTimingType == (GlobalEnums.IGoalTimingType)4
                             && g.SpecificYearDayDate != null
                             && g.SpecificYearDayDate.Value.Month == lastDayOfMonth.Month
-                            && g.SpecificYearDayDate.Value.Day == lastDayOfMonth.Day
+                            && g.SpecificYearDayDate.Value.Day <= lastDayOfMonth.Day
                         )
                     )
                 ).ToListAsync();
@@ -172,10 +170,10 @@ public partial class ReportsRepository : IReportsRepository
                         totalGoals += goalTasks.Count();
                         var goalTaskIDs = goalTasks.Select(t => t.Id).ToArray();
 
-                        // This runs one database query per goal per week. It returns one row per
-                        // completion record in the week, so a task completed on several days is
-                        // counted once per record.
-                        var completedTaskIds = await _dbContext.TaskCompleteRecords.Where(u => goalTaskIDs.Contains(u.MyTaskId) && u.Date.Date >= startOfWeek.Date && u.Date.Date <= endOfWeek.Date).Select(t => new { t.Date, t.MyTaskId }).ToListAsync();
+                        // This runs one database query per goal per week. It keeps one row per
+                        // completed task in the week, so a task completed on several days is
+                        // counted once.
+                        var completedTaskIds = (await _dbContext.TaskCompleteRecords.Where(u => goalTaskIDs.Contains(u.MyTaskId) && u.Date.Date >= startOfWeek.Date && u.Date.Date <= endOfWeek.Date).Select(t => new { t.Date, t.MyTaskId }).ToListAsync()).DistinctBy(t => t.MyTaskId).ToList();
 
                         totalTasks += completedTaskIds.Count();
                         var goalTaskCompletedIds = completedTaskIds.Select(t => t.MyTaskId).ToArray();
