@@ -20,7 +20,7 @@ namespace EzGoalTracker.Repositories.Reports
                 {
                     bodyBuilder.HtmlBody = SourceReader.ReadToEnd();
                 }
-                var htmlBody = string.Format(bodyBuilder.HtmlBody);
+                var htmlBody = bodyBuilder.HtmlBody;
                 // Replace swaps every occurrence of each literal token. A token that is absent
                 // from the template is skipped without any error.
                 htmlBody = htmlBody.Replace("{reportType}", ReportType);
