@@ -269,7 +269,7 @@ namespace EzGoalTracker.Repositories.Reports
                                                             Priority = task.IPriorities.ToString(),
                                                             TaskStartDate = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.StartDate),
                                                             TaskEndDate = string.IsNullOrEmpty(user.TimeZone) || task.EndDate == null ? task.EndDate : TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, (DateTime)task.EndDate),
-                                                            CompletionTime = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.TaskCompleteRecords.FirstOrDefault().Date).ToString("hh:mm tt")
+                                                            CompletionTime = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.TaskCompleteRecords.Where(r => r.Date.Date == userLocalDate).OrderByDescending(r => r.Date).FirstOrDefault().Date).ToString("hh:mm tt")
                                                         }).ToList() : new List<ViewListOfTask>()
                                                     }).ToList();
 
@@ -329,7 +329,7 @@ namespace EzGoalTracker.Repositories.Reports
                                                             Priority = task.IPriorities.ToString(),
                                                             TaskStartDate = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.StartDate),
                                                             TaskEndDate = string.IsNullOrEmpty(user.TimeZone) || task.EndDate == null ? task.EndDate : TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, (DateTime)task.EndDate),
-                                                            CompletionTime = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.TaskCompleteRecords.FirstOrDefault().Date).ToString("hh:mm tt")
+                                                            CompletionTime = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, task.TaskCompleteRecords.Where(r => r.Date.Date >= LastSevendaysDate && r.Date.Date <= userLocalDate).OrderByDescending(r => r.Date).FirstOrDefault().Date).ToString("hh:mm tt")
                                                         }).ToList() : new List<ViewListOfTask>()
                                                     }).ToList();
 
