@@ -27,11 +27,10 @@ namespace EzGoalTracker.Repositories.Role
             using var transaction = await _dbContext.Database.BeginTransactionAsync();
             try
             {
-                var permission = await _dbContext.Permissions.Where(a => a.RoleId == Id).FirstOrDefaultAsync();
+                var permissions = await _dbContext.Permissions.Where(a => a.RoleId == Id).ToListAsync();
 
-                // If no permission row exists, Remove receives null and throws, so the call ends
-                // in the catch with status 500 and nothing deleted.
-                _dbContext.Permissions.Remove(permission);
+                // Every permission row of the role is removed; a role with none is still deleted.
+                _dbContext.Permissions.RemoveRange(permissions);
 
                 // Prepare to find the role
                 var role = await _dbContext.Roles.FindAsync(Id);
