@@ -92,6 +92,10 @@ namespace EzGoalTracker.Repositories.SuperAdmin.AppSettings
                     }
                    
                     var themeStatus = await _context.Theme.Select(p => new { p.Id,p.ThemeBaseName, p.Light, p.Dark, p.IsActive }).Where(p => p.Id == _dtoData.StatusId && p.IsActive == true).FirstOrDefaultAsync();
+                    if (themeStatus == null)
+                    {
+                        throw new Exception("Invalid Theme");
+                    }
 
                     // Committed before the result is built; an exception up to this point rolls
                     // back the theme change.
