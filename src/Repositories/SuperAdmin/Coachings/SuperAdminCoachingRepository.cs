@@ -177,8 +177,8 @@ public class SuperAdminCoachingRepository : ISuperAdminCoachingRepository
             // An object that was already uploaded is not deleted when the database work is rolled
             // back.
             await transaction.RollbackAsync();
-            response.status = StatusCodes.Status401Unauthorized;
-            response.message = "Token exprired! Please login again";
+            response.status = StatusCodes.Status500InternalServerError;
+            response.message = error.Message;
             response.data = null;
             return response;
         }
@@ -254,8 +254,8 @@ public class SuperAdminCoachingRepository : ISuperAdminCoachingRepository
         catch (Exception error)
         {
             await transaction.RollbackAsync();
-            response.status = StatusCodes.Status401Unauthorized;
-            response.message = "Token exprired! Please login again";
+            response.status = StatusCodes.Status500InternalServerError;
+            response.message = error.Message;
             response.data = null;
             return response;
         }
