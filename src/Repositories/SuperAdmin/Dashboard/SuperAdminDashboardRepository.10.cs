@@ -23,7 +23,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                 // database, so the month filter is applied before any rows are materialized.
                 var paymentsData = await _dbContext.Payments
                     .Where(p => p.IsPaid == true && (int)p.PayementType == 1 && EF.Functions.DateDiffMonth(startDate.Date,
-                            p.CreatedAt.Date) >= -11) // Last 12 months
+                            p.CreatedAt.Date) >= 0) // Last 12 months
                     .ToListAsync();
 
 
@@ -31,16 +31,15 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                 // month. This list is not reversed, unlike the one in GetGoalsGraph, so the
                 // revenue graph is returned newest to oldest.
                 var monthsRange = Enumerable.Range(0, 12).Select(i => DateTime.Now.AddMonths(-i)).ToList();
-                // Every month entry is given the same full list of loaded payments; nothing here
-                // splits payments by month.
+                // Each month entry is given the loaded payments created in that calendar month.
                 var monthlyData = monthsRange.Select(date => new
                 {
                     Date = date,
-                    Payments = paymentsData
+                    Payments = paymentsData.Where(p => p.CreatedAt.Year == date.Year && p.CreatedAt.Month == date.Month).ToList()
                 }).ToList();
 
-                // Amount is declared outside the loop, so each month's value adds to the running
-                // total from the newer months processed before it.
+                // Amount is declared outside the loop and is set again for each month from that
+                // month's account count.
                 int Amount = 0;
                 foreach (var group in monthlyData)
                 {
@@ -57,8 +56,8 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                         .CountAsync();
 
                     // Each counted account adds 100. For example, 30 accounts in the first month
-                    // and 28 in the next give 3000, then 5800.
-                    Amount += usersCount * 100;
+                    // and 28 in the next give 3000, then 2800.
+                    Amount = usersCount * 100;
 
                     var userCount = group.Payments?.Select(p => p.UserId).Distinct().Count() ?? 1;
                     int AvgPaymentPerUser = userCount != 0 ? Amount / userCount : 0;
@@ -89,7 +88,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                 DateTime currentDate = DateTime.Now;
 
                 // Calculate the start date of the last year (11 months before the current month)
-                DateTime lastYearStartDate = currentDate.AddMonths(-11);
+                DateTime lastYearStartDate = currentDate.Date.AddDays(1 - currentDate.Day).AddMonths(-11);
 
                 // Fetch the categories and group by goal type
                 var categoryGoalTypes = await _dbContext.Categories
