@@ -198,7 +198,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
                     BlockedUsersCount = group.Count(u => u.Status == UserStatuses.Blocked),
                     RenewedCount = _dbContext.PaymentLogs.Count(log => log.Payment.IsPaid == true && log.Payment.PayementType == GlobalEnums.PayementType.Purchased &&
                                                                        log.User.Id != SuperAdminData.SuperAdmin_Key && log.User.ParentId == null &&
-                                                                       log.CreatedAt.Date.DayOfYear >= group.Key.Week * 7 && log.CreatedAt.Date.DayOfYear < (group.Key.Week + 1) * 7)
+                                                                       log.CreatedAt.Year == group.Key.Year && (log.CreatedAt.Date.DayOfYear - 1) / 7 + 1 == group.Key.Week)
                 })
                 .ToListAsync();
 
