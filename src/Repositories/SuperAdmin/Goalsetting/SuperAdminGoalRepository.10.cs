@@ -402,11 +402,13 @@ public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
                             {
                                 PRIORITY_OF_THE_TASK = "Very High";
                             }
-                            var TASK_START_TIME = task.StartDate.ToString("h:mm:ss tt");
+                            var TASK_START_TIME = TimeLocalization.ConvertUtcToUserLocalTime
+                                (userdata.TimeZone, (DateTime)task.StartDate).ToString("h:mm:ss tt");
                             var TASK_END_TIME = "";
                             if (task.EndDate != null)
                             {
-                                TASK_END_TIME = ((DateTime)task.EndDate).ToString("h:mm:ss tt");
+                                TASK_END_TIME = TimeLocalization.ConvertUtcToUserLocalTime
+                                    (userdata.TimeZone, (DateTime)task.EndDate).ToString("h:mm:ss tt");
                             }
                             var groupTask = 
                                 $@"<div style=""display: block; margin-top: 5px"">
