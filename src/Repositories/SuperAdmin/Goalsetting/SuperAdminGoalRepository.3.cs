@@ -126,6 +126,8 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
                 // The page offset is (PageNumber - 1) * PageSize. For example, page 3 with size 10
                 // skips 20 goals and takes the next 10.
                 var goals = goalsQuery
+                                       .OrderByDescending(w => w.CreatedAt)
+                                       .ThenByDescending(w => w.Id)
                                        .Skip((validFilter.PageNumber - 1) * validFilter.PageSize)
                                        .Take(validFilter.PageSize)
                                        .ToList();
