@@ -92,8 +92,8 @@ namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo
                 catch (Exception e)
                 {
                     Serilog.Log.Error("\n\n Admin AddInspirationalMessages Exception. " + e.Message);
-                    response.status = 401;
-                    response.message = "Token exprired! Please login again";
+                    response.status = 500;
+                    response.message = "Something went wrong while adding the inspirational message!";
                     response.data = null;
                     return response;
                 }
