@@ -91,8 +91,8 @@ namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo
             catch (Exception ex)
             {
                 Log.Error("\n\n Admin UpdateInspirationalMessageStatus Exception. " + ex.Message);
-                response.status = 401;
-                response.message = "Token exprired! Please login again";
+                response.status = 500;
+                response.message = "An error occurred while updating the tip status.";
                 response.data = null;
                 return response;
             }
