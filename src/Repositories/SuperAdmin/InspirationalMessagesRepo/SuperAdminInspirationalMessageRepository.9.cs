@@ -50,9 +50,17 @@ public partial class SuperAdminInspirationalMessageRepository : ISuperAdminInspi
                 return response;
             }
 
-           // The message id is not checked for existence; only the caller's account and time zone
-           // are validated before this lookup.
+           // The message id is checked for existence after the caller's account and time zone
+           // are validated.
            var inspirationalMessage = await _dbContext.InspirationalMessages.FindAsync(new object[] { id }, cancellationToken);
+           if (inspirationalMessage == null)
+           {
+               Log.Error($"\n\n Admin DeleteInspirationalMessage Inspirational Message not found with ID: {id}");
+               response.status = 404;
+               response.message = "Inspirational Message not found!";
+               response.data = null; // Ensure data is null
+               return response;
+           }
            _dbContext.InspirationalMessages.Remove(inspirationalMessage);
            await _dbContext.SaveChangesAsync(cancellationToken);
 
