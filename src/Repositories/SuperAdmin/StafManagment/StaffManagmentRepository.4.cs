@@ -130,10 +130,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.StafManagment
                 };
                 return output;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                output.status = 401;
-                output.message = "Token exprired! Please login again";
+                Log.Error(ex, "\n\n getstaff Failed to load staff list");
+                output.status = 500;
+                output.message = "Something went wrong while fetching the staff list!";
                 output.data = null;
                 return output;
             }
