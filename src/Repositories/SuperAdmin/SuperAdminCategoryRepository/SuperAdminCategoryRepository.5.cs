@@ -51,6 +51,15 @@ public partial class SuperAdminCategoryRepository : ISuperAdminCategoryRepositor
 
             var category = await _dbContext.Categories.FindAsync(id);
 
+            if (category == null)
+            {
+                Serilog.Log.Error($"\n\n DeleteCategory Category not found with ID: {id}");
+                response.status = StatusCodes.Status404NotFound;
+                response.message = "Category not found!";
+                response.data = null;
+                return response;
+            }
+
             var goalslist = _dbContext.Goals.Where(c => c.CategoryId == category.Id).ToList();
 
             string imagePath = "";
