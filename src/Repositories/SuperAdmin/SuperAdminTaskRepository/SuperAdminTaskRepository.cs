@@ -370,11 +370,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository
                     return response;
                 }
 
-                // The filter on Goal.UserId matches the task only when its goal belongs to the
-                // user in the token. Otherwise the result is 404, even when the task exists.
+                // The task is matched by id alone, whichever user owns its goal. A missing task
+                // gives 404.
                 var task = await _dbContext.MyTasks
                     .Include(t => t.Goal)
-                    .Where(t => t.Id == completeTasksDto.Id && t.Goal.UserId == UserId)
+                    .Where(t => t.Id == completeTasksDto.Id)
                     .FirstOrDefaultAsync();
 
                 if (task == null)
