@@ -116,12 +116,13 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Tips
                 return response;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any exception from the steps above, including database or storage failures, ends
                 // here and is reported with this status.
-                response.status = 401;
-                response.message = "Token exprired! Please login again";
+                Log.Error(ex, "\n\n AddTips failed to create the tip");
+                response.status = 500;
+                response.message = "An error occurred while creating the tip.";
                 response.data = null;
                 return response;
             }
