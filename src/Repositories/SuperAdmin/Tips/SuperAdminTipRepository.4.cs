@@ -71,11 +71,12 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Tips
                 response.message = "Tip status updated successfully!";
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any exception raised inside the try block ends up as this response.
-                response.status = 401;
-                response.message = "Token exprired! Please login again";
+                Log.Error(ex, "\n\n UpdateTipStatus failed");
+                response.status = 500;
+                response.message = "An error occurred while updating the tip status.";
                 response.data = null;
                 return response;
             }
