@@ -88,20 +88,9 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Tips
                         dynamic objectStorageResponse = await _objectStorageService.CreateObject(uniqueFileName, updateTipsDto.Image);
                         if (objectStorageResponse.statusCode == 200)
                         {
+                            // The new object stays in storage even if the database save later
+                            // rolls back.
                             tip.Image = uniqueFileName;
-
-                            // After updating the image, the previous image will be removed from cloud
-                            try
-                            {
-                                // The old object is removed only after the new one is stored and
-                                // tip.Image points to it. Any failure here is swallowed, so a
-                                // stale picture never blocks the update. The new object stays in
-                                // storage even if the database save later rolls back.
-                                var removeObjectResponse = _objectStorageService.RemoveObject(oldImageName);
-                            }
-                            catch (Exception)
-                            {
-                            }
                         }
                         else
                         {
@@ -132,6 +121,21 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Tips
                     await _dbContext.SaveChangesAsync();
 
                     await transaction.CommitAsync(); // Commit
+
+                    // After updating the image, the previous image will be removed from cloud
+                    if (oldImageName != null)
+                    {
+                        try
+                        {
+                            // The old object is removed only after the new one is stored and
+                            // the update is committed. Any failure here is swallowed, so a
+                            // stale picture never blocks the update.
+                            await _objectStorageService.RemoveObject(oldImageName);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
 
                     dynamicObjectAsResponse.status = 200;
                     dynamicObjectAsResponse.message = "Tip updated successfully!";
