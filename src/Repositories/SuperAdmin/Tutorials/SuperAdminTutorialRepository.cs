@@ -127,12 +127,19 @@ public class SuperAdminTutorialRepository : ISuperAdminTutorialRepository
 
             return response;
         }
-        catch (Exception error)
+        catch (Exception error) when (error is FormatException || error is ArgumentNullException)
         {
-            // Every exception in this method, not only token problems, is reported as 401 with the
+            // A user id that cannot be read from the token is reported as 401 with the
             // expired-token message.
             response.status = 401;
             response.message = "Token exprired! Please login again";
+            response.data = null;
+            return response;
+        }
+        catch (Exception error)
+        {
+            response.status = 500;
+            response.message = error.Message;
             response.data = null;
             return response;
         }
@@ -168,12 +175,20 @@ public class SuperAdminTutorialRepository : ISuperAdminTutorialRepository
             response.message = "Tutorial updated successfully!";
             return response;
         }
-        catch (Exception error)
+        catch (Exception error) when (error is FormatException || error is ArgumentNullException)
         {
-            // Any exception, including a failed save, is reported as 401 after rollback.
+            // A user id that cannot be read from the token is reported as 401 after rollback.
             await transaction.RollbackAsync();
             response.status = 401;
             response.message = "Token exprired! Please login again";
+            response.data = null;
+            return response;
+        }
+        catch (Exception error)
+        {
+            await transaction.RollbackAsync();
+            response.status = 500;
+            response.message = error.Message;
             response.data = null;
             return response;
         }
