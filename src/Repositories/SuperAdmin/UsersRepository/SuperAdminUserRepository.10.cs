@@ -12,7 +12,7 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.EntityFrameworkCore;
 
 namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository;
-public class SuperAdminUserRepository(EzGoalTrackerContext mDbContext, IMapper mapper) : ISuperAdminUserRepository
+public partial class SuperAdminUserRepository(EzGoalTrackerContext mDbContext, IMapper mapper) : ISuperAdminUserRepository
 {
     public async Task<ExpandoObject> UpdateUser(HttpRequest request, UpdateUserDto updateUserDto)
     {
