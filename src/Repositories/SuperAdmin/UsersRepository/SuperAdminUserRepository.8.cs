@@ -116,10 +116,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
             }
             catch (Exception ex)
             {
-                // Any exception, including a database failure, is reported as 404 with the
-                // exception object itself as the message.
-                response.status = 404;
-                response.message = ex;
+                // Any exception, including a database failure, is logged and reported as 500 with
+                // a generic message.
+                Serilog.Log.Error(ex, "\n\n AdminGetuserbyid failed to fetch user: " + Id);
+                response.status = 500;
+                response.message = "An error occurred while fetching the user.";
                 response.data = null;
                 return response;
             }
