@@ -20,7 +20,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
     {
         /// <summary>
         /// Builds the signed-in user's profile from the user id in the JWT. Returns status 400 for
-        /// a malformed id, 404 for an unknown user, 200 with the profile otherwise, and 401 when
+        /// a malformed id, 404 for an unknown user, 200 with the profile otherwise, and 500 when
         /// any exception is thrown.
         /// </summary>
         public async Task<ExpandoObject> Pofile()
@@ -162,12 +162,12 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
                 return response;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Every exception is reported to the client as an expired token with status 401,
-                // whatever the actual cause.
-                response.status = 401;
-                response.message = "Token exprired! Please login again";
+                // Every exception is logged and reported to the client with status 500.
+                Log.Error(ex, "\n\n AdminGetUserData failed");
+                response.status = 500;
+                response.message = "Something went wrong! Please try again later";
                 response.data = null;
                 return response;
             }
