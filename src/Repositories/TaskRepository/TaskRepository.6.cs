@@ -20,6 +20,7 @@ namespace EzGoalTracker.Repositories.TaskRepository {
         public async Task<ExpandoObject> TaskComplete(CompleteTasksDto completeTasksDto) {
             dynamic response = new ExpandoObject();
             await using var transaction = await _dbContext.Database.BeginTransactionAsync(); // Begin transaction
+            bool committed = false;
             try {
                 Guid UserId;
                 if (!Guid.TryParse(_jwtToken.ExtractUserId(), out UserId)) { Log.Error("\n\nInvalid GUID in the token: " + _jwtToken.ExtractUserId()); response.status = 400; response.message = "Invalid user ID format!"; response.data = null; return response; }
@@ -102,11 +103,11 @@ namespace EzGoalTracker.Repositories.TaskRepository {
                 // Commit comes before the goal check and the email, so a mail failure cannot undo
                 // the stored completion, and the check sees the new record.
                 await transaction.CommitAsync();
+                committed = true;
 
                 var mainMessage = "";
-                // Runs after commit; an exception from here on is caught and its RollbackAsync
-                // finds an already committed transaction, so the completion stays saved even
-                // though the reply is a 500.
+                // Runs after commit; an exception from here on is caught without a rollback,
+                // so the completion stays saved even though the reply is a 500.
                 bool completedCheck = await CheckGoalCompletionForToday(goal);
                 if (completedCheck) {
                     bool mailSend = SendGoalCompletionMail(goal);
@@ -124,7 +125,7 @@ namespace EzGoalTracker.Repositories.TaskRepository {
 
                 response.status = 200; response.message = "Task completed successfully! " + mainMessage; return response;
             } catch (Exception ex) {
-                await transaction.RollbackAsync();
+                if (!committed) await transaction.RollbackAsync();
                 response.status = StatusCodes.Status500InternalServerError; response.message = ex.Message; return response;
             }
         }
