@@ -205,8 +205,9 @@ public class TutorialRepository : ITutorialRepository
             }
             catch (Exception e)
             {
-                response.status = 401;
-                response.message = "Token exprired! Please login again";
+                Log.Error(e, "\n\nFailed to create tutorial");
+                response.status = 500;
+                response.message = "Failed to create tutorial!";
                 response.data = null;
                 return response;
             }
@@ -272,8 +273,9 @@ public class TutorialRepository : ITutorialRepository
             catch (Exception e)
             {
                 await transaction.RollbackAsync();
-                response.status = 401;
-                response.message = "Token exprired! Please login again";
+                Log.Error(e, "\n\nFailed to update tutorial");
+                response.status = 500;
+                response.message = "Failed to update tutorial!";
                 response.data = null;
                 return response;
             }
