@@ -132,8 +132,9 @@ namespace EzGoalTracker.Repositories.UsersRepository
             catch (Exception ex)
             {
                 // Response data
+                Log.Error(ex, "\n\n UpdateTimeZone failed");
                 response.status = 500;
-                response.message = ex;
+                response.message = "Something went wrong while updating the time zone!";
                 response.data = null;
 
                 return response;
