@@ -147,7 +147,7 @@ public partial class UserRepository : IUserRepository
 					.FirstOrDefault();
 
 				// A premium user with an empty AppColor keeps the app default colour.
-				themeColor = !String.IsNullOrEmpty(theme.AppColor)? theme.AppColor : themeColor;
+				themeColor = !String.IsNullOrEmpty(theme?.AppColor)? theme.AppColor : themeColor;
 			}
 			else
 			{
