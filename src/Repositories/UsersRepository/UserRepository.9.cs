@@ -120,10 +120,11 @@ namespace EzGoalTracker.Repositories.UsersRepository
             }
             catch (Exception ex)
             {
-                // Any exception becomes status 401, and the exception object itself is placed in
-                // the message.
+                // Any exception becomes status 401; the exception is logged and a generic message
+                // is returned.
+                Log.Error(ex, "\n\n usersettings Failed to load user profile");
                 response.status = 401;
-                response.message = ex;
+                response.message = "Unable to load user profile!";
                 response.data = null;
                 return response;
             }
