@@ -93,6 +93,7 @@ namespace EzGoalTracker.Utils.Global
                 {
                     // After this copy the stream position sits at the end of the data.
                     await fileToUpload.CopyToAsync(memoryStream);
+                    memoryStream.Position = 0;
 
                     using (var storage = StorageClient.Create(_googleCredential))
                     {
