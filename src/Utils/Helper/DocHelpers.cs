@@ -30,7 +30,7 @@ namespace EzGoalTracker.Utils.Helper
 
             foreach (var item in expandoObject.data)
             {
-                if (item is ExpandoObject)
+                if (item.Value is ExpandoObject)
                 {
                     {
                         // Only nested ExpandoObject values under data get a section; "status" is
@@ -40,7 +40,7 @@ namespace EzGoalTracker.Utils.Helper
                 <h2>{HtmlText(item.Key)} Goals</h2>
                 <ul>";
 
-                        foreach (var data in item)
+                        foreach (var data in item.Value)
                         {
                             html += $@"
                     <li>
@@ -89,7 +89,7 @@ namespace EzGoalTracker.Utils.Helper
             DataTable dataTable = new DataTable();
 
             // Get the first element in dynamic data collection
-            var firstItem = dynamicData.First();
+            var firstItem = ((System.Collections.IEnumerable)dynamicData).Cast<object>().First();
 
             // Get properties of the first item
             var properties = firstItem.GetType().GetProperties();
@@ -224,6 +224,7 @@ namespace EzGoalTracker.Utils.Helper
             {
                 // Write the records to CSV
                 csv.WriteRecords(data);
+                csv.Flush();
 
                 // Return the content of the StringWriter as a string
                 return writer.ToString();
