@@ -38,7 +38,7 @@ namespace EzGoalTracker.Utils.ObjectStorage
 
 
         /// <summary>
-        /// Builds a pre-signed HTTPS link that is valid for 10 minutes. The link is signed locally
+        /// Builds a pre-signed HTTPS link that is valid for the given number of minutes. The link is signed locally
         /// with no call to storage, so it is produced even if the key does not exist.
         /// </summary>
         public string GetObject(string filePath, int timeOutInMinutes = 30)
@@ -48,7 +48,7 @@ namespace EzGoalTracker.Utils.ObjectStorage
             {
                 BucketName = _bucketName,
                 Key = filePath,
-                Expires = DateTime.UtcNow.AddMinutes(10),
+                Expires = DateTime.UtcNow.AddMinutes(timeOutInMinutes),
                 Protocol = Protocol.HTTPS
             });
         }
