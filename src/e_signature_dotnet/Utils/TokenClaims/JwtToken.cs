@@ -54,10 +54,10 @@ namespace e_signature_dotnet.Utils.TokenClaims
             claims.Add(new Claim(ClaimTypes.NameIdentifier, user.Id.ToString()));
             claims.Add(new Claim(ClaimTypes.Name, user.Name));
             claims.Add(new Claim(ClaimTypes.Role, role));
-            var ourSecretKey = _config["JwtToken:Token"];
+            var ourIssuer = _config["Jwt:Issuer"];
             var ourAudience = _config["Jwt:Audience"];
             // The token expires one month after it is issued, in UTC.
-            var token = new JwtSecurityToken(ourSecretKey,
+            var token = new JwtSecurityToken(ourIssuer,
                 ourAudience,
                 claims,
                 expires: DateTime.UtcNow.AddMonths(1),
