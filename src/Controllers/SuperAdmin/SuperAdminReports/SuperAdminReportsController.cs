@@ -53,7 +53,7 @@ namespace EzGoalTracker.Controllers.SuperAdmin.SuperAdminReports
             }
             catch (Exception ex)
             {
-                return null;
+                return StatusCode(StatusCodes.Status500InternalServerError, "The PDF report could not be generated.");
             }
         }
 
@@ -90,7 +90,7 @@ namespace EzGoalTracker.Controllers.SuperAdmin.SuperAdminReports
             }
             catch (Exception ex)
             {
-                return null;
+                return StatusCode(StatusCodes.Status500InternalServerError, "The CSV report could not be generated.");
             }
         }
 
