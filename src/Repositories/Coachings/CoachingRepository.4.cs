@@ -112,12 +112,12 @@ namespace EzGoalTracker.Repositories.Coachings
                 info.message = "Coatch created successfully!";
                 return info;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Every unexpected exception rolls back and is reported as status 401.
                 await dbTransaction.RollbackAsync();
-                info.status = 401;
-                info.message = "Token exprired! Please login again";
+                Log.Error(ex, "\n\n AddCoaching failed to create the coaching");
+                info.status = 500;
+                info.message = "An error occurred while creating the coaching.";
                 info.data = null;
                 return info;
             }

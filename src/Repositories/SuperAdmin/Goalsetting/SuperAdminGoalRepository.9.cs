@@ -65,12 +65,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
                 response.message = $"Goal updated successfully!";
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception here, including database errors, is reported as status 401 with
-                // the expired-token message.
-                response.status = 401;
-                response.message = "Token exprired! Please login again";
+                Log.Error(ex, "\n\n UpdategoalStatus failed to update the goal status");
+                response.status = 500;
+                response.message = "An error occurred while updating the goal status.";
                 response.data = null;
                 return response;
             }

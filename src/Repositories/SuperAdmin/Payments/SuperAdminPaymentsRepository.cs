@@ -345,8 +345,8 @@ public async Task<ExpandoObject> PaymentMethods(PaymentMethodsDto paymentMethods
     catch (Exception ex)
     {
         // Prepare the error response
-        response.status = 401;
-        response.message = "Token exprired! Please login again";
+        response.status = 500;
+        response.message = ex.Message;
         response.data = null;
         return response;  // Return error and failure if something goes wrong
     }
@@ -455,8 +455,8 @@ public async Task<ExpandoObject> Payments(PaymentsDto paymentsDto)
     catch (Exception ex)
     {
         // Prepare the error response
-        response.status = 401;
-        response.message = "Token exprired! Please login again";
+        response.status = 500;
+        response.message = ex.Message;
         response.data = null;
         return response;  // Return error and failure if something goes wrong
     }
