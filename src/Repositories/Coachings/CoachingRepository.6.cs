@@ -68,14 +68,6 @@ public partial class CoachingRepository : ICoachingRepository
                    if (uploadImageResponse.statusCode == 200)
                    {
                        coaching.Image = objectKeyForR2Storage;
-                       if (oldImageKey != null)
-                       {
-                           try
-                           {
-                               _ = _objectStorageService.RemoveObject(oldImageKey);
-                           }
-                           catch (Exception) { }
-                       }
                    }
                    else
                    {
@@ -85,13 +77,23 @@ public partial class CoachingRepository : ICoachingRepository
                }
                await _dbContext.SaveChangesAsync();
                await transaction.CommitAsync();
+               // The old image is removed only once the new key is saved.
+               if (oldImageKey != null && coaching.Image != oldImageKey)
+               {
+                   try
+                   {
+                       _ = _objectStorageService.RemoveObject(oldImageKey);
+                   }
+                   catch (Exception) { }
+               }
                response.status = 200; response.message = "Coaching updated successfully!";
                return response;
            }
-           catch (Exception)
+           catch (Exception ex)
            {
                await transaction.RollbackAsync();
-               response.status = 401; response.message = "Token exprired! Please login again"; response.data = null;
+               Log.Error(ex, "\n\n UpdateCoaching failed to update the coaching");
+               response.status = 500; response.message = "An error occurred while updating the coaching."; response.data = null;
 
            }
            return response;

@@ -71,6 +71,7 @@ namespace EzGoalTracker.Repositories.UsersRepository
                 user.ZipCode = !string.IsNullOrEmpty(updateUserDto.ZipCode) ? updateUserDto.ZipCode : user.ZipCode;
                 user.DeviceToken = !string.IsNullOrEmpty(updateUserDto.DeviceToken) ? updateUserDto.DeviceToken : user.DeviceToken;
                 user.CreatedAt = user.CreatedAt;
+                string replacedFile = null;
                 if (updateUserDto.ProfilePicture != null)
                 {
                     var oldFile = user.ProfilePicture;
@@ -88,15 +89,7 @@ namespace EzGoalTracker.Repositories.UsersRepository
                     {
                         // The row is pointed at the new key only after the upload reports 200.
                         user.ProfilePicture = newfile;
-                        // A failed removal of the old picture is swallowed, so the update still
-                        // succeeds and the old object may remain.
-                        try
-                        {
-                            var oldFileDeletionResponse = _objectStorageService.RemoveObject(oldFile);
-                        }
-                        catch (Exception ex)
-                        {
-                        }
+                        replacedFile = oldFile;
                     }
                     else
                     {
@@ -113,6 +106,18 @@ namespace EzGoalTracker.Repositories.UsersRepository
                 _dbContext.Users.Update(user);
                 await _dbContext.SaveChangesAsync();
                 await transaction.CommitAsync();
+                // The old picture is removed only after the new one is saved. A failed removal is
+                // swallowed, so the update still succeeds and the old object may remain.
+                if (replacedFile != null)
+                {
+                    try
+                    {
+                        var oldFileDeletionResponse = _objectStorageService.RemoveObject(replacedFile);
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+                }
 
                 responseData.status = (int)HttpStatusCode.OK;
                 responseData.message = "Profile Updated successfully!";

@@ -218,21 +218,6 @@ public class SuperAdminCoachingRepository : ISuperAdminCoachingRepository
                 dynamic imageUpload=await _objectStorageService.CreateObject(imageFileName,updateCoachingDto.Image);
                 if(imageUpload.statusCode==200){
                 coaching.Image=imageFileName;
-                // The old object is removed only after the new upload succeeds, and before
-                // SaveChangesAsync; if the save then fails, the row keeps pointing at the key that
-                // was removed.
-                if(oldimageFileName!=null){
-                    try
-                    {
-                          // RemoveObject is not awaited inside this try, so the empty catch only
-                          // covers exceptions thrown synchronously.
-                          var imageDelete=_objectStorageService.RemoveObject(oldimageFileName);
-                    }
-                    catch (Exception)
-                    {
-                    }
-                }
-
         }
                 else
                 {
@@ -247,6 +232,19 @@ public class SuperAdminCoachingRepository : ISuperAdminCoachingRepository
 
             await _dbContext.SaveChangesAsync();
             await transaction.CommitAsync();
+            // The old object is removed only after the new upload succeeds and the row is saved
+            // with the new key.
+            if(imageFileName!=null && oldimageFileName!=null){
+                try
+                {
+                      // RemoveObject is not awaited inside this try, so the empty catch only
+                      // covers exceptions thrown synchronously.
+                      var imageDelete=_objectStorageService.RemoveObject(oldimageFileName);
+                }
+                catch (Exception)
+                {
+                }
+            }
             response.status = StatusCodes.Status200OK;
             response.message = "Coaching updated successfully!";
             return response;
@@ -297,8 +295,8 @@ public class SuperAdminCoachingRepository : ISuperAdminCoachingRepository
         catch (Exception error)
         {
             await transaction.RollbackAsync();
-            response.status = StatusCodes.Status401Unauthorized;
-            response.message = "Token exprired! Please login again";
+            response.status = StatusCodes.Status500InternalServerError;
+            response.message = error.Message;
             response.data = null;
             return response;
         }

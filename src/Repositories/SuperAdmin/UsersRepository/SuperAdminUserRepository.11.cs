@@ -39,6 +39,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
 
                 // Step 2: Find Existing User
                 var existingUser = await _dbContext.Users.FindAsync(userId);
+                string replacedPicture = null;
                 if (existingUser is null)
                 {
                     Log.Error($"\n\n AdminUpdateProfile User not found with ID: {userId}");
@@ -94,19 +95,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
                                 // picture.
                                 existingUser.ProfilePicture = profilePicturePath;
 
-                                // Delete old profile picture
-                                if (oldProfilePicture is not null)
-                                {
-                                    try
-                                    {
-                                        // The call is not awaited and any exception is swallowed,
-                                        // so a failed delete never blocks the profile update.
-                                        _objectStorageService.RemoveObject(oldProfilePicture);
-                                    }
-                                    catch (Exception)
-                                    {
-                                    }
-                                }
+                                replacedPicture = oldProfilePicture;
                             }
                             else
                             {
@@ -124,6 +113,20 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
                     await _dbContext.SaveChangesAsync();
 
                     await transaction.CommitAsync();
+
+                    // Delete old profile picture, once the new one is saved
+                    if (replacedPicture is not null)
+                    {
+                        try
+                        {
+                            // The call is not awaited and any exception is swallowed,
+                            // so a failed delete never blocks the profile update.
+                            _objectStorageService.RemoveObject(replacedPicture);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
 
                     // Return successful response
                     response.status = 200;
