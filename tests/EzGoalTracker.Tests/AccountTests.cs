@@ -3,6 +3,8 @@ using System.Net.Http.Json;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static EzGoalTracker.Tests.Accounts;
@@ -65,6 +67,8 @@ public class AccountTests(AppFactory app)
         var ok = await app.Login(user.Email, user.Password);
         Assert.Equal(200, (int)ok["status"]);
         Assert.Equal(user.Id, (Guid)ok["data"]["userdata"]["id"]);
+        var claims = Microsoft.IdentityModel.Tokens.Base64UrlEncoder.Decode(((string)ok["data"]["jwtToken"]).Split('.')[1]);
+        Assert.DoesNotContain(app.InScope(sp => sp.GetRequiredService<IConfiguration>()["JwtToken:Token"]), claims);
 
         var admin = await app.Login(SuperAdminEmail, SuperAdminPassword);
         var adminRoles = await app.Bearer((string)admin["data"]["jwtToken"]).GetAsync("api/superadmin/Data/Images");

@@ -94,7 +94,9 @@ public class AdminGoalTests(AppFactory app)
         var since = DateTime.UtcNow;
         Assert.Equal(HttpStatusCode.OK, (await admin.DeleteAsync($"api/superadmin/goal/{id}")).StatusCode);
         Assert.False(app.Db(db => db.Goals.Any(g => g.Id == id) || db.MyTasks.Any(t => t.GoalId == id)));
-        Assert.Contains(name + "!", Services.Mail(SuperAdminEmail, "Delete Goal", since).HtmlBody);
+        var deleted = Services.Mail(SuperAdminEmail, "Delete Goal", since).HtmlBody;
+        Assert.Contains(name + "!", deleted);
+        Assert.Contains(">Run<", deleted);
     }
 
     [Fact]
@@ -170,6 +172,11 @@ public class AdminGoalTests(AppFactory app)
         Assert.Equal(HttpStatusCode.OK, complete.StatusCode);
         Assert.Contains(name, Services.Mail(SuperAdminEmail, "Goal Completed", since).HtmlBody);
         Assert.Equal(EzGoalTracker.Utils.Enums.GlobalEnums.GlobalEnums.IBoolStatus.complete, app.Db(db => db.Goals.Single(g => g.Id == goalId).IsCompleted));
+
+        var user = await app.NewAppUser();
+        var theirs = await app.CreateGoal(user.Client, app.SeededCategory(Goals.Mental), "Theirs", Today, null, Goals.Task("Their task", Today.AddHours(2)));
+        var theirTask = app.Db(db => db.MyTasks.Single(t => t.GoalId == theirs).Id);
+        Assert.Equal(HttpStatusCode.OK, (await admin.PutAsJsonAsync("api/superadmin/task/TaskComplete", new { id = theirTask, completedWithYesNo = 1, dateTime = DateTime.UtcNow })).StatusCode);
 
         Assert.Equal(HttpStatusCode.OK, (await admin.DeleteAsync($"api/superadmin/task/{taskId}")).StatusCode);
         Assert.False(app.Db(db => db.MyTasks.Any(t => t.Id == taskId)));

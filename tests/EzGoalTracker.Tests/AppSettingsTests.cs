@@ -48,6 +48,8 @@ public class AppSettingsTests(AppFactory app)
         var admin = AdminRow();
         var shown = settings["data"]["c"];
         Assert.Equal((admin.Title, admin.DailyTipsStatus, user.Id), ((string)shown["title"], (bool)shown["dailyTipsStatus"], (Guid)shown["userId"]));
+        app.Db(db => { db.UserSettings.RemoveRange(db.UserSettings.Where(s => s.UserId == user.Id)); return db.SaveChanges(); });
+        Assert.Equal(admin.Title, (string)(await user.Client.GetAsync("api/appsettings").Body())["data"]["c"]["title"]);
 
         Assert.Equal(HttpStatusCode.OK, (await user.Client.PutAsJsonAsync("api/appsettings/UpdateThemeColor", new { color = "#123456" })).StatusCode);
         Assert.Equal("#123456", app.Db(db => db.UserSettings.Single(s => s.UserId == user.Id).AppColor));

@@ -105,6 +105,7 @@ public class GoalTests(AppFactory app)
         await app.CreateGoal(karachi.Client, app.SeededCategory(Goals.Mental), "Dawn", day.AddHours(3), day.AddDays(2));
         var dawn = await karachi.Client.GetAsync($"api/goal?date={day:yyyy-MM-dd}").Body();
         Assert.Equal(day.AddHours(3), (DateTime)dawn["data"]["goalsRows"].Single()["startDate"]);
+        Assert.Contains(day.ToString("MM/dd/yyyy"), Services.Mail(karachi.Email, "New Goal").HtmlBody);
         Assert.Empty((await karachi.Client.GetAsync($"api/goal?date={day.AddDays(-1):yyyy-MM-dd}").Body())["data"]["goalsRows"]);
 
         var one = await user.Client.GetAsync($"api/goal/{id},%20{Today:yyyy-MM-dd}").Body();
@@ -135,6 +136,9 @@ public class GoalTests(AppFactory app)
         foreach (var day in new[] { 2, 3, 4 })
             Assert.Equal("Calendar", (string)days[month.AddDays(day).ToString("yyyy-MM-dd")]["goals"].Single()["name"]);
         Assert.Equal(0, (int)days[month.AddDays(5).ToString("yyyy-MM-dd")]["count"]);
+        var before = month.AddMonths(-1);
+        var empty = await user.Client.GetAsync($"api/goal/calendargoals?Year={before.Year}&Month={before.Month}").Body();
+        Assert.Equal(0, (int)empty["data"][before.ToString("yyyy-MM-dd")]["count"]);
     }
 
     [Fact]
