@@ -50,10 +50,11 @@ namespace EzGoalTracker.Repositories.Data
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = 404;
-                response.message = "Default images not found";
+                Serilog.Log.Error(ex, "\n\n GetDefaultImages failed");
+                response.status = 500;
+                response.message = "Default images could not be loaded";
                 response.data = null;
                 return response;
             }

@@ -101,12 +101,11 @@ namespace EzGoalTracker.Repositories.Goalsetting
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure, including a database error or an unknown time zone in the
-                // conversion, is reported as 404.
-                response.status = StatusCodes.Status404NotFound;
-                response.message = "Goals not found";
+                Log.Error(ex, "\n\n GetGoalTypes failed");
+                response.status = StatusCodes.Status500InternalServerError;
+                response.message = "Goals could not be loaded";
                 response.data = null;
                 return response;
             }

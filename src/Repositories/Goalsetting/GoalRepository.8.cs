@@ -110,12 +110,11 @@ namespace EzGoalTracker.Repositories.Goalsetting
                 result.data = new { goalsRows, Count_Goal_Spiritual, Count_Goal_Mental, Count_Goal_Physical, Count_Goal_Material };
                 return result;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception, including a datetoday that Convert.ToDateTime cannot parse, ends
-                // here as 404 with null data.
-                result.status = 404;
-                result.message = "Goals not found";
+                Serilog.Log.Error(ex, "\n\n GetGoals failed");
+                result.status = 500;
+                result.message = "Goals could not be loaded";
                 result.data = null;
                 return result;
             }

@@ -102,10 +102,11 @@ namespace EzGoalTracker.Repositories.TaskRepository
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = 404;
-                response.message = "Task not found";
+                Log.Error(ex, "\n\n GetTask failed");
+                response.status = 500;
+                response.message = "Task could not be loaded";
                 response.data = null;
 
                 return response;

@@ -33,8 +33,8 @@ namespace EzGoalTracker.Repositories.TaskRepository
         }
 
         /// <summary>
-        /// Returns status, message and data in one dynamic object; any exception is reported as 404
-        /// with no data.
+        /// Returns status, message and data in one dynamic object; any exception is logged and
+        /// reported as 500 with no data.
         /// </summary>
         public async Task<ExpandoObject> Tasks()
         {
@@ -131,10 +131,11 @@ namespace EzGoalTracker.Repositories.TaskRepository
                 response.message = "Tasks list";
                 response.data = new { tasks };
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = 404;
-                response.message = "Tasks not found";
+                Log.Error(ex, "\n\n Tasks failed");
+                response.status = 500;
+                response.message = "Tasks could not be loaded";
                 response.data = null;
             }
 

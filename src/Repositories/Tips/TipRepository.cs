@@ -107,13 +107,11 @@ namespace EzGoalTracker.Repositories.Tips
                 return response;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception thrown inside the try, including a failed query or time zone
-                // conversion, is reported to the caller as 404 rather than a server error, and the
-                // exception is not logged.
-                response.status = 404;
-                response.message = "Tips not found";
+                Log.Error(ex, "\n\n GetTips failed");
+                response.status = 500;
+                response.message = "Tips could not be loaded";
                 response.data = null;
                 return response;
             }
@@ -189,12 +187,11 @@ namespace EzGoalTracker.Repositories.Tips
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Failures are folded into the same 404 reply as a missing tip, so callers cannot
-                // tell the two apart.
-                response.status = 404;
-                response.message = "Tip not found";
+                Log.Error(ex, "\n\n GetTTip failed");
+                response.status = 500;
+                response.message = "Tip could not be loaded";
                 response.data = null;
                 return response;
             }

@@ -88,8 +88,9 @@ public class TutorialRepository : ITutorialRepository
             }
             catch (Exception e)
             {
-                response.status = 404;
-                response.message = "Tutorials not found";
+                Log.Error(e, "\n\n GetTutorials failed");
+                response.status = 500;
+                response.message = "Tutorials could not be loaded";
                 response.data = null;
                 return response;
             }

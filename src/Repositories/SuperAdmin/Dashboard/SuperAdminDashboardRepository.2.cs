@@ -12,8 +12,8 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
     {
         /// <summary>
         /// Builds the dashboard payload: account counts, this month's paid purchases summed by
-        /// weekday, and goal counts per weekday for each goal type. Any exception is turned into
-        /// status 404 with null data rather than being rethrown.
+        /// weekday, and goal counts per weekday for each goal type. Any exception is logged and
+        /// turned into status 500 with null data rather than being rethrown.
         /// </summary>
         protected ExpandoObject Getrevenueweekly()
         {
@@ -184,10 +184,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = 404;
-                response.message = "Dta not found";
+                Serilog.Log.Error(ex, "\n\n Getrevenueweekly failed");
+                response.status = 500;
+                response.message = "Data could not be loaded";
                 response.data = null;
                 return response;
             }

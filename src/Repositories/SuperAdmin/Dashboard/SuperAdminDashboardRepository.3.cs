@@ -96,12 +96,11 @@ public partial class SuperAdminDashboardRepository : ISuperAdminDashboardReposit
             };
             return returnData;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            // Any exception returns status 404 with null data instead of propagating, so callers
-            // must check status.
-            returnData.status = 404;
-            returnData.message = "Data not found";
+            Serilog.Log.Error(ex, "\n\n Getrevenuemonthly failed");
+            returnData.status = 500;
+            returnData.message = "Data could not be loaded";
             returnData.data = null;
             return returnData;
         }

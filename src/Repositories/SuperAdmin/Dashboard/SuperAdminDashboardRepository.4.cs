@@ -104,10 +104,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
 
                 return r;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                r.status = 404;
-                r.message = "Data found";
+                Serilog.Log.Error(ex, "\n\n Getrevenueyearly failed");
+                r.status = 500;
+                r.message = "Data could not be loaded";
                 r.data = null;
                 return r;
             }
@@ -157,8 +158,8 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Dashboard
             }
             catch (Exception ex)
             {
-                // On failure, data is never set, so the response has no data member at all.
-                r.status = 404;
+                Serilog.Log.Error(ex, "\n\n GetIntervalUsersCount failed");
+                r.status = 500;
                 r.message = ex.Message;
                 return r;
             }

@@ -103,12 +103,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
                     return response;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure, including a conversion or storage-link error, is reported as 404
-                // "not found" rather than a server error.
-                response.status = 404;
-                response.message = "Goal type not found";
+                Serilog.Log.Error(ex, "\n\n GetGoalType failed");
+                response.status = 500;
+                response.message = "Goal type could not be loaded";
                 response.data = null;
                 return response;
             }

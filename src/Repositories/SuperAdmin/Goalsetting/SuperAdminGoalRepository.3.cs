@@ -207,12 +207,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
                 };
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception during the lookup, filtering or projection is reported as 404 with
-                // the same message used for an empty result.
-                response.status = 404;
-                response.message = "Goals not found";
+                Log.Error(ex, "\n\n GoalsofGoalType failed");
+                response.status = 500;
+                response.message = "Goals could not be loaded";
                 response.data = null;
                 return response;
             }

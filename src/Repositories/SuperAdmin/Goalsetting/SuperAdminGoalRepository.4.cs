@@ -81,10 +81,11 @@ public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
             };
             return response;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            response.status = 404;
-            response.message = "Goals not found";
+            Log.Error(ex, "\n\n GetGoals failed");
+            response.status = 500;
+            response.message = "Goals could not be loaded";
             response.data = null;
             return response;
         }

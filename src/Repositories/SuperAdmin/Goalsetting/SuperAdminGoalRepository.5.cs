@@ -79,11 +79,11 @@ public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
             };
             return response;
 
-        } catch (Exception)
+        } catch (Exception ex)
         {
-            // Any exception, including a database failure, is reported as 404 "Goal not found".
-            response.status = 404;
-            response.message = "Goal not found";
+            Serilog.Log.Error(ex, "\n\n GetGoal failed");
+            response.status = 500;
+            response.message = "Goal could not be loaded";
             response.data = null;
             return response;
         }

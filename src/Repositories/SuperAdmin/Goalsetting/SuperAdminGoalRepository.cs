@@ -134,12 +134,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Goalsetting
                 response.data = new { goalTypes };
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Every exception, including database or time zone conversion errors, is reported
-                // as 404 with no logging, so callers cannot tell a failure from an empty result.
-                response.status = 404;
-                response.message = "Goals not found";
+                Serilog.Log.Error(ex, "\n\n GetGoalTypes failed");
+                response.status = 500;
+                response.message = "Goals could not be loaded";
                 response.data = null;
                 return response;
             }

@@ -76,11 +76,9 @@ namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo
             }
             catch (Exception ex)
             {
-                // Any other failure, including database errors, is reported as 404 with only the
-                // exception message logged.
-                Log.Error("\n\n Admin GetQuotedByNames Exception. " + ex.Message);
-                response.status = 404;
-                response.message = "Inspirational Message not found";
+                Log.Error(ex, "\n\n Admin GetQuotedByNames Exception");
+                response.status = 500;
+                response.message = "Inspirational Message could not be loaded";
                 response.data = null;
             }
             return response;

@@ -171,9 +171,9 @@ namespace EzGoalTracker.Repositories.SuperAdmin.InspirationalMessagesRepo
             }
             catch (Exception ex)
             {
-                Log.Error("\n\n Admin GetInspirationalMessages Exception. " + ex.Message);
-                response.status = StatusCodes.Status404NotFound;
-                response.message = "Inspirational Messages not found";
+                Log.Error(ex, "\n\n Admin GetInspirationalMessages Exception");
+                response.status = StatusCodes.Status500InternalServerError;
+                response.message = "Inspirational Messages could not be loaded";
                 response.data = null;
                 return response;
             }

@@ -99,8 +99,9 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Payments
     }
     catch (Exception ex)
     {
-        response.status = 404;
-        response.message = "plan not found";
+        Log.Error(ex, "\n\n Plan failed");
+        response.status = 500;
+        response.message = "Plan could not be loaded";
         response.data = null;
         return response;
     }
@@ -185,8 +186,9 @@ namespace EzGoalTracker.Repositories.SuperAdmin.Payments
     }
     catch (Exception ex)
     {
-        response.status = 404;
-        response.message = "paymentMethod not found";
+        Log.Error(ex, "\n\n GetPaymentmethod failed");
+        response.status = 500;
+        response.message = "PaymentMethod could not be loaded";
         response.data = null;
         return response;
     }

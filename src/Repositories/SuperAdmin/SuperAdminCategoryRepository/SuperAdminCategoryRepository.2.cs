@@ -127,11 +127,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminCategoryRepository
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception, including a database failure, is reported as 404 with no data.
-                response.status = 404;
-                response.message = "Categories not found";
+                Log.Error(ex, "\n\n GetCategories failed");
+                response.status = 500;
+                response.message = "Categories could not be loaded";
                 response.data = null;
                 return response;
             }

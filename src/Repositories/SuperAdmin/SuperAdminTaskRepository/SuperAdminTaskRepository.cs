@@ -88,11 +88,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure while listing is reported as 404 rather than 500.
-                response.status = StatusCodes.Status404NotFound;
-                response.message = "Tasks not found";
+                Log.Error(ex, "\n\n Tasks failed");
+                response.status = StatusCodes.Status500InternalServerError;
+                response.message = "Tasks could not be loaded";
                 response.data = null;
 
                 return response;
@@ -100,7 +100,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository
         }
 
         /// <summary>
-        /// Returns the task with the given id, or 404 when it is absent or the lookup fails.
+        /// Returns the task with the given id, 404 when it is absent, or 500 when the lookup fails.
         /// </summary>
         public async Task<ExpandoObject> GetTask(Guid Id)
         {
@@ -123,10 +123,11 @@ namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository
 
                 return response;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                response.status = StatusCodes.Status404NotFound;
-                response.message = "Task not found";
+                Log.Error(ex, "\n\n GetTask failed");
+                response.status = StatusCodes.Status500InternalServerError;
+                response.message = "Task could not be loaded";
                 response.data = null;
                 return response;
             }

@@ -102,12 +102,11 @@ public partial class SuperAdminTipRepository : ISuperAdminTipRepository
             response.data = new List<Tip> { d };
             return response;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            // Any exception, such as a timezone conversion failure, is reported as 404 "Tip not
-            // found", the same as a missing tip.
-            response.status = 404;
-            response.message = "Tip not found";
+            Log.Error(ex, "\n\n GetTTip failed");
+            response.status = 500;
+            response.message = "Tip could not be loaded";
             response.data = null;
             return response;
         }

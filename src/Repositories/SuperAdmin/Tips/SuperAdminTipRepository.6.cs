@@ -141,12 +141,11 @@ public partial class SuperAdminTipRepository : ISuperAdminTipRepository
             };
             return response;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            // Any exception, including a failed time-zone conversion, is reported as 404 with null
-            // data.
-            response.status = 404;
-            response.message = "Tips not found";
+            Serilog.Log.Error(ex, "\n\n GetTips failed");
+            response.status = 500;
+            response.message = "Tips could not be loaded";
             response.data = null;
             return response;
         }

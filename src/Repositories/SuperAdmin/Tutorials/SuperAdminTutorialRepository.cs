@@ -59,9 +59,9 @@ public class SuperAdminTutorialRepository : ISuperAdminTutorialRepository
         }
         catch (Exception ex)
         {
-            // Any failure here, including a database error, is reported as 404 with null data.
-            response.status = 404;
-            response.message = "Tutorials not found";
+            Serilog.Log.Error(ex, "\n\n GetTutorials failed");
+            response.status = 500;
+            response.message = "Tutorials could not be loaded";
             response.data = null;
             return response;
         }
@@ -95,8 +95,9 @@ public class SuperAdminTutorialRepository : ISuperAdminTutorialRepository
         }
         catch (Exception e)
         {
-            response.status = 404;
-            response.message = "Tutorial not found";
+            Serilog.Log.Error(e, "\n\n GetTutorials failed");
+            response.status = 500;
+            response.message = "Tutorial could not be loaded";
             response.data = null;
             return response;
         }

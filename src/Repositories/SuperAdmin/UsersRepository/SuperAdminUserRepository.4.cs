@@ -31,7 +31,7 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
         /// <summary>
         /// Changes the status or premium membership of the user named by editstatususerDto.Id. All
         /// changes are saved by one SaveChangesAsync and committed together. Any exception rolls
-        /// everything back and returns status 404 with the exception as the message.
+        /// everything back and returns status 404 with the exception's message.
         /// </summary>
         public async Task<ExpandoObject> Edituserstatus(EditstatususerDto editstatususerDto)
         {
@@ -425,8 +425,9 @@ namespace EzGoalTracker.Repositories.SuperAdmin.UsersRepository
             catch (Exception ee)
             {
                 await transaction.RollbackAsync();
+                Log.Error(ee, "\n\n Edituserstatus failed");
                 response.status = 404;
-                response.message = ee;
+                response.message = ee.Message;
                 response.data = null;
                 return response;
             }
