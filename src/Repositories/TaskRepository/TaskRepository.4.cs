@@ -100,6 +100,13 @@ namespace EzGoalTracker.Repositories.TaskRepository
             try
             {
                 var task = await _dbContext.MyTasks.FindAsync(id);
+                if (task == null)
+                {
+                    response.status = 404;
+                    response.message = "Task not found";
+                    response.data = null;
+                    return response;
+                }
 
                 _dbContext.MyTasks.Remove(task);
                 await _dbContext.SaveChangesAsync();

@@ -289,6 +289,13 @@ public class TutorialRepository : ITutorialRepository
             try
             {
                 var tutorial = await _dbContext.Tutorials.FindAsync(id);
+                if (tutorial == null)
+                {
+                    response.status = 404;
+                    response.message = "Tutorial not found";
+                    response.data = null;
+                    return response;
+                }
                 _dbContext.Tutorials.Remove(tutorial);
                 await _dbContext.SaveChangesAsync();
 

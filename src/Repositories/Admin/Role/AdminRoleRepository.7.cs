@@ -26,6 +26,13 @@ namespace EzGoalTracker.Repositories.Admin.Role
                         var existingPermission = await _dbContext.Permissions.Where(a => a.RoleId == Id).FirstOrDefaultAsync(cancellationToken);
                         if (existingPermission != null) _dbContext.Permissions.Remove(existingPermission);
                         var existingRole = await _dbContext.Roles.FindAsync(Id);
+                        if (existingRole == null)
+                        {
+                            response.status = 404;
+                            response.message = "Role not found";
+                            response.data = null;
+                            return response;
+                        }
                         _dbContext.Roles.Remove(existingRole);
                         // One save sends both deletes, so the commit keeps or drops them as a
                         // pair.

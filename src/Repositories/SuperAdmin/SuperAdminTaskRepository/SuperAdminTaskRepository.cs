@@ -545,8 +545,8 @@ namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository
         }
 
         /// <summary>
-        /// Removes the task with the given id. Any error, including a failed lookup, is returned as
-        /// 500 with the exception message.
+        /// Removes the task with the given id, or answers 404 when there is none. Any error is
+        /// returned as 500 with the exception message.
         /// </summary>
         public async Task<ExpandoObject> DeleteTask(Guid id)
         {
@@ -554,6 +554,13 @@ namespace EzGoalTracker.Repositories.SuperAdmin.SuperAdminTaskRepository
             try
             {
                 var task = await _dbContext.MyTasks.FindAsync(id);
+                if (task == null)
+                {
+                    response.status = StatusCodes.Status404NotFound;
+                    response.message = "Task not found";
+                    response.data = null;
+                    return response;
+                }
 
                 _dbContext.MyTasks.Remove(task);
                 await _dbContext.SaveChangesAsync();

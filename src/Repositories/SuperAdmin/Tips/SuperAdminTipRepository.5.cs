@@ -55,9 +55,14 @@ public partial class SuperAdminTipRepository : ISuperAdminTipRepository
                 response.data = null;
                 return response;
             }
-            // FindAsync returns null for an unknown id, and Remove(null) then throws, so a missing
-            // tip comes back as status 500 with the exception message rather than 404.
             Tip data = await _dbContext.Tips.FindAsync(id);
+            if (data == null)
+            {
+                response.status = 404;
+                response.message = "Tip not found";
+                response.data = null;
+                return response;
+            }
             _dbContext.Tips.Remove(data);
             await _dbContext.SaveChangesAsync();
             response.status = 200;

@@ -201,8 +201,13 @@ public class SuperAdminTutorialRepository : ISuperAdminTutorialRepository
         try
         {
             var tutorial = await _dbContext.Tutorials.FindAsync(id);
-            // When no tutorial matches the id, Remove receives null and throws, so a missing
-            // tutorial yields 500 with the exception message.
+            if (tutorial == null)
+            {
+                response.status = 404;
+                response.message = "Tutorial not found";
+                response.data = null;
+                return response;
+            }
             _dbContext.Tutorials.Remove(tutorial);
             await _dbContext.SaveChangesAsync();
 
