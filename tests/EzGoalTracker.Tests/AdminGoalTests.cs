@@ -135,6 +135,7 @@ public class AdminGoalTests(AppFactory app)
         // a goal that uses the category stays, without it
         var goal = await app.CreateGoal((await app.NewAppUser()).Client, withUpload.Id, "Uses it", DateTime.UtcNow.Date, null);
         Assert.Equal(HttpStatusCode.OK, (await admin.DeleteAsync($"api/superadmin/category/{withUpload.Id}")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await admin.DeleteAsync($"api/superadmin/category/{withUpload.Id}")).StatusCode);
         Assert.False(app.Db(db => db.Categories.Any(c => c.Id == withUpload.Id)));
         Assert.Null(app.Db(db => db.Goals.Single(g => g.Id == goal).CategoryId));
         Assert.True(Services.Eventually(() => Services.StoredObject(withUpload.Image) == null));

@@ -149,6 +149,7 @@ public class TipTests(AppFactory app)
         Assert.Equal(HttpStatusCode.OK, (await admin.PutAsJsonAsync("api/superadmin/tip/updatetipstatus", new { id = off, isActive = true })).StatusCode);
         Assert.True(app.Db(db => db.Tips.Single(t => t.Id == off).IsActive));
         Assert.Equal(HttpStatusCode.OK, (await admin.DeleteAsync($"api/superadmin/tip/{off}")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await admin.DeleteAsync($"api/superadmin/tip/{off}")).StatusCode);
         Assert.False(app.Db(db => db.Tips.Any(t => t.Id == off)));
     }
 }
@@ -169,6 +170,7 @@ public class TutorialTests(AppFactory app)
         Assert.Equal(name + "!", app.Db(db => db.Tutorials.Single(t => t.Id == stored.Id).Name));
         Assert.Equal(HttpStatusCode.OK, (await client.DeleteAsync($"{route}/{stored.Id}")).StatusCode);
         Assert.False(app.Db(db => db.Tutorials.Any(t => t.Id == stored.Id)));
+        Assert.Equal(HttpStatusCode.NotFound, (await client.DeleteAsync($"{route}/{stored.Id}")).StatusCode);
     }
 
     [Fact]
@@ -225,6 +227,7 @@ public class InspirationTests(AppFactory app)
         Assert.Equal(HttpStatusCode.OK, (await admin.PutAsJsonAsync("api/superadmin/inspirations/updateinspirationalmessagestatus", new { id, isActive = false })).StatusCode);
         Assert.False(app.Db(db => db.InspirationalMessages.Single(m => m.Id == id).IsActive));
         Assert.Equal(HttpStatusCode.OK, (await admin.DeleteAsync($"api/superadmin/inspirations/{id}")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await admin.DeleteAsync($"api/superadmin/inspirations/{id}")).StatusCode);
         Assert.False(app.Db(db => db.InspirationalMessages.Any(m => m.Id == id)));
     }
 }

@@ -93,6 +93,7 @@ public class RoleTests(AppFactory app)
         var edit = await admin.PutAsJsonAsync("api/Role/EditRoles", new { roleId = Guid.NewGuid(), name = "x", appServices = Array.Empty<Guid>() });
         Assert.Equal(HttpStatusCode.InternalServerError, edit.StatusCode);
         Assert.Equal(HttpStatusCode.NotFound, (await admin.DeleteAsync($"api/Role/{Guid.NewGuid()}")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await admin.DeleteAsync($"api/superadmin/Role/{Guid.NewGuid()}")).StatusCode);
 
         var user = await app.NewAppUser();
         Assert.Equal(HttpStatusCode.Forbidden, (await user.Client.GetAsync("api/Role/GetRoleslist")).StatusCode);
