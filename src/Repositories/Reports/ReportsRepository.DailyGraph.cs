@@ -97,15 +97,14 @@ public partial class ReportsRepository : IReportsRepository
                         var completedTaskIds = completedTaskRecords.Select(t => t.MyTaskId).ToArray();
 
                         //if at least 1 task and all tasks completed
-                        int dailyGoalTaskCount = goal.MyTasks.Where(t => completedTaskIds.Contains(t.Id)).Count();
-                        // Despite the name, this holds how many daily tasks the goal has, and it
-                        // is compared with the completed count below.
-                        int tasksCompletedPerOneDailyGoalTaskCount = myGoalTasks.Count();
+                        int completedDailyGoalTaskCount = goal.MyTasks.Where(t => completedTaskIds.Contains(t.Id)).Count();
+                        // How many daily tasks the goal has, compared with the completed count below.
+                        int dailyGoalTaskCount = myGoalTasks.Count();
                         int allCompletedDailyGoalTask = 0;
-                        if (tasksCompletedPerOneDailyGoalTaskCount != 0)
+                        if (dailyGoalTaskCount != 0)
                         {
                             //if all tasks within a goal are completed
-                            if (tasksCompletedPerOneDailyGoalTaskCount == dailyGoalTaskCount)
+                            if (dailyGoalTaskCount == completedDailyGoalTaskCount)
                             {
                                 allCompletedDailyGoalTask = 1;
 

@@ -182,13 +182,13 @@ public partial class ReportsRepository : IReportsRepository
                         // non-zero, the goal counts as fully completed. It then adds one to
                         // totalTasks and one to this week's bucket for its goal type. When no task
                         // is scheduled this week, isCompleted stays 0.
-                        var noOfTasks = goal.MyTasks.Where(task => goalTaskCompletedIds.Contains(task.Id)).Count();
-                        var noOfCompletedTasks = goalTasks.Count();
+                        var noOfCompletedTasks = goal.MyTasks.Where(task => goalTaskCompletedIds.Contains(task.Id)).Count();
+                        var noOfTasks = goalTasks.Count();
 
                         var isCompleted = 0;
-                        if (noOfCompletedTasks != 0)
+                        if (noOfTasks != 0)
                         {
-                            if (noOfCompletedTasks == noOfTasks)
+                            if (noOfTasks == noOfCompletedTasks)
                             {
                                 isCompleted = 1;
                                 totalTasks += 1;
