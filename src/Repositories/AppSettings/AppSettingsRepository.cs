@@ -82,12 +82,12 @@ namespace EzGoalTracker.Repositories.AppSettings
                 // Its branding and feature flags replace the caller's own values in the response.
                 var SuperAdminSettings = await _dbContext.UserSettings.Where(u => u.UserId == SuperAdminData.SuperAdmin_Key).FirstOrDefaultAsync();
 
-                var x = await _dbContext.UserSettings.Where(w => w.UserId == UserId).FirstOrDefaultAsync();
-                // c is the same tracked entity as x, not a copy, or an unsaved default entity when
+                var setting = await _dbContext.UserSettings.Where(w => w.UserId == UserId).FirstOrDefaultAsync();
+                // c is the same tracked entity as setting, not a copy, or an unsaved default entity when
                 // the user has no settings row yet. The admin values copied onto it below stay in
                 // memory only, because this method never calls SaveChangesAsync.
-                var c = x ?? _mapper.Map<UserSetting>(new UserSettingDto());
-                if(x == null) {
+                var c = setting ?? _mapper.Map<UserSetting>(new UserSettingDto());
+                if(setting == null) {
                     c.UserId = UserId;
                     c.AppColor = GlobalAppDefaults.ThemeColor;
                 }
@@ -160,27 +160,25 @@ namespace EzGoalTracker.Repositories.AppSettings
                     return response;
                 }
 
-                var x = await _dbContext.UserSettings.Where(w => w.UserId == UserId).FirstOrDefaultAsync();
-                var c = x;
-                if(c == null) {
+                var setting = await _dbContext.UserSettings.Where(w => w.UserId == UserId).FirstOrDefaultAsync();
+                if(setting == null) {
                     // Mapping an empty DTO gives an entity with mapper defaults. The fields that
                     // matter are then set explicitly.
-                    var x1 = new UserSettingDto();
-                    var x1x = _mapper.Map<UserSetting>(x1);
+                    var newSetting = _mapper.Map<UserSetting>(new UserSettingDto());
                     // A null or empty colour falls back to GlobalAppDefaults.ThemeColor, so
                     // AppColor is never stored empty.
-                    x1x.AppColor = !string.IsNullOrEmpty(themeColor.Color)  ? themeColor.Color : GlobalAppDefaults.ThemeColor;
-                    x1x.UserId = UserId;
-                    x1x.ApplciationName = "Ez Goal Tracker";
-                    x1x.AboutApp = "License";
-                    x1x.Title = "About the app";
-                    x1x.SubTitle = "Ez Goal Tracker app is a digital tool designed to help individuals and teams organize, prioritize, and track their goals and tasks efficiently. This app typically offer features such as goal creation,  task creation, and categorization options. Users can easily manage their workload, stay on top of deadlines, and enhance productivity by using Ez Goal Tracker app.\r\n\r\n Copyright 2023, Jordan Avery\r\n\r\nLicensed under the Apache License, version 2.0 (the “License”); you may not use this file expect in compliance with the License. You may obtain a copy of the License at https://www.apache.org/licenses/LICENSE-2.0\r\n\r\nUnless required by applicable lay or agreed to in writing, software distributed under the License is distributed on an “AS Is” BASIS, WITHOUT WARRANTIES OR CONDITIONS OF ANY KIND, either express or implied. See the License for the specific language governing permissions and limitations under the License.";
-                    x1x.ThemeStatus = true;
-                    x1x.PersonalCoachingStatus = true;
-                    x1x.DailyTipsStatus = true;
-                    x1x.OnlineSupport = true;
+                    newSetting.AppColor = !string.IsNullOrEmpty(themeColor.Color)  ? themeColor.Color : GlobalAppDefaults.ThemeColor;
+                    newSetting.UserId = UserId;
+                    newSetting.ApplciationName = "Ez Goal Tracker";
+                    newSetting.AboutApp = "License";
+                    newSetting.Title = "About the app";
+                    newSetting.SubTitle = "Ez Goal Tracker app is a digital tool designed to help individuals and teams organize, prioritize, and track their goals and tasks efficiently. This app typically offer features such as goal creation,  task creation, and categorization options. Users can easily manage their workload, stay on top of deadlines, and enhance productivity by using Ez Goal Tracker app.\r\n\r\n Copyright 2023, Jordan Avery\r\n\r\nLicensed under the Apache License, version 2.0 (the “License”); you may not use this file expect in compliance with the License. You may obtain a copy of the License at https://www.apache.org/licenses/LICENSE-2.0\r\n\r\nUnless required by applicable lay or agreed to in writing, software distributed under the License is distributed on an “AS Is” BASIS, WITHOUT WARRANTIES OR CONDITIONS OF ANY KIND, either express or implied. See the License for the specific language governing permissions and limitations under the License.";
+                    newSetting.ThemeStatus = true;
+                    newSetting.PersonalCoachingStatus = true;
+                    newSetting.DailyTipsStatus = true;
+                    newSetting.OnlineSupport = true;
 
-                    _dbContext.UserSettings.Add(x1x);
+                    _dbContext.UserSettings.Add(newSetting);
                     await _dbContext.SaveChangesAsync();
 
                     await dbTransaction.CommitAsync();
@@ -191,11 +189,11 @@ namespace EzGoalTracker.Repositories.AppSettings
                     return response;
                 }
 
-                c.AppColor = !string.IsNullOrEmpty(themeColor.Color) ? themeColor.Color : GlobalAppDefaults.ThemeColor;
+                setting.AppColor = !string.IsNullOrEmpty(themeColor.Color) ? themeColor.Color : GlobalAppDefaults.ThemeColor;
                 // UpdatedAt is kept in UTC. GetAboutApp converts it for display.
-                c.UpdatedAt = DateTime.UtcNow;
+                setting.UpdatedAt = DateTime.UtcNow;
 
-                _dbContext.UserSettings.Update(c);
+                _dbContext.UserSettings.Update(setting);
                 await _dbContext.SaveChangesAsync();
 
                 await dbTransaction.CommitAsync();
@@ -257,38 +255,36 @@ namespace EzGoalTracker.Repositories.AppSettings
                     return response;
                 }
 
-                var w = await _dbContext.UserSettings.Where(w => w.UserId == UserId).FirstOrDefaultAsync();
-                var c = w;
-                if(c == null) {
-                    var x1 = new UserSettingDto();
+                var setting = await _dbContext.UserSettings.Where(w => w.UserId == UserId).FirstOrDefaultAsync();
+                if(setting == null) {
                     // This block repeats the defaults used in UpdateThemeColor, except that the
                     // colour is always the global default.
-                    var x1x = _mapper.Map<UserSetting>(x1);
-                    x1x.AppColor = GlobalAppDefaults.ThemeColor;
-                    x1x.UserId = UserId;
-                    x1x.ApplciationName = "Ez Goal Tracker";
-                    x1x.AboutApp = "License";
-                    x1x.Title = "About the app";
-                    x1x.SubTitle = "Ez Goal Tracker app is a digital tool designed to help individuals and teams organize, prioritize, and track their goals and tasks efficiently. This app typically offer features such as goal creation,  task creation, and categorization options. Users can easily manage their workload, stay on top of deadlines, and enhance productivity by using Ez Goal Tracker app.\r\n\r\n Copyright 2023, Jordan Avery\r\n\r\nLicensed under the Apache License, version 2.0 (the “License”); you may not use this file expect in compliance with the License. You may obtain a copy of the License at https://www.apache.org/licenses/LICENSE-2.0\r\n\r\nUnless required by applicable lay or agreed to in writing, software distributed under the License is distributed on an “AS Is” BASIS, WITHOUT WARRANTIES OR CONDITIONS OF ANY KIND, either express or implied. See the License for the specific language governing permissions and limitations under the License.";
-                    x1x.ThemeStatus = true;
-                    x1x.PersonalCoachingStatus = true;
-                    x1x.DailyTipsStatus = true;
-                    x1x.OnlineSupport = true;
+                    var newSetting = _mapper.Map<UserSetting>(new UserSettingDto());
+                    newSetting.AppColor = GlobalAppDefaults.ThemeColor;
+                    newSetting.UserId = UserId;
+                    newSetting.ApplciationName = "Ez Goal Tracker";
+                    newSetting.AboutApp = "License";
+                    newSetting.Title = "About the app";
+                    newSetting.SubTitle = "Ez Goal Tracker app is a digital tool designed to help individuals and teams organize, prioritize, and track their goals and tasks efficiently. This app typically offer features such as goal creation,  task creation, and categorization options. Users can easily manage their workload, stay on top of deadlines, and enhance productivity by using Ez Goal Tracker app.\r\n\r\n Copyright 2023, Jordan Avery\r\n\r\nLicensed under the Apache License, version 2.0 (the “License”); you may not use this file expect in compliance with the License. You may obtain a copy of the License at https://www.apache.org/licenses/LICENSE-2.0\r\n\r\nUnless required by applicable lay or agreed to in writing, software distributed under the License is distributed on an “AS Is” BASIS, WITHOUT WARRANTIES OR CONDITIONS OF ANY KIND, either express or implied. See the License for the specific language governing permissions and limitations under the License.";
+                    newSetting.ThemeStatus = true;
+                    newSetting.PersonalCoachingStatus = true;
+                    newSetting.DailyTipsStatus = true;
+                    newSetting.OnlineSupport = true;
 
-                    _dbContext.UserSettings.Add(x1x);
+                    _dbContext.UserSettings.Add(newSetting);
                     await _dbContext.SaveChangesAsync();
 
                 }else {
                     // Only the feature flags, colour and UpdatedAt are reset. The app name and
                     // texts on an existing row are left unchanged.
-                    c.ThemeStatus = true;
-                    c.PersonalCoachingStatus = true;
-                    c.DailyTipsStatus = true;
-                    c.OnlineSupport= true;
-                    c.AppColor = GlobalAppDefaults.ThemeColor;
-                    c.UpdatedAt = DateTime.UtcNow;
+                    setting.ThemeStatus = true;
+                    setting.PersonalCoachingStatus = true;
+                    setting.DailyTipsStatus = true;
+                    setting.OnlineSupport= true;
+                    setting.AppColor = GlobalAppDefaults.ThemeColor;
+                    setting.UpdatedAt = DateTime.UtcNow;
 
-                    _dbContext.UserSettings.Update(c);
+                    _dbContext.UserSettings.Update(setting);
                     await _dbContext.SaveChangesAsync();
                 }
 
