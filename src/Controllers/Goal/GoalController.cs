@@ -27,32 +27,32 @@ namespace EzGoalTracker.Controllers.Goal
         [HttpGet("DefaultGoals/{GoalTypeId}")]
         public async Task<IActionResult> DefaultGoals(Guid GoalTypeId)
         {
-            dynamic status1 = await _goalRepository.GetDefaultGoals(GoalTypeId);
+            dynamic result = await _goalRepository.GetDefaultGoals(GoalTypeId);
             // The repository result is dynamic and must expose a numeric status member; it becomes
             // the HTTP status code and the whole object becomes the body. A missing member fails
             // only at run time.
-            return StatusCode(status1.status, status1);
+            return StatusCode(result.status, result);
         }
 
         [HttpGet("GoalTypes")]
         public async Task<IActionResult> GetGoalTypes()
         {
-            dynamic status2 = await _goalRepository.GetGoalTypes();
-            return StatusCode(status2.status, status2);
+            dynamic result = await _goalRepository.GetGoalTypes();
+            return StatusCode(result.status, result);
         }
 
         [HttpGet("GoalType/{Id}")]
         public async Task<IActionResult> GetGoalType(Guid Id)
         {
-            dynamic status3 = await _goalRepository.GetGoalType(Id);
-            return StatusCode(status3.status, status3);
+            dynamic result = await _goalRepository.GetGoalType(Id);
+            return StatusCode(result.status, result);
         }
 
         [HttpGet("Goals/{GoalTypeId}")]
         public async Task<IActionResult> GoalsofGoalType(Guid GoalTypeId)
         {
-            dynamic status4 = await _goalRepository.GoalsofGoalType(GoalTypeId);
-            return StatusCode(status4.status, status4);
+            dynamic result = await _goalRepository.GoalsofGoalType(GoalTypeId);
+            return StatusCode(result.status, result);
         }
 
         /// <summary>
@@ -61,8 +61,8 @@ namespace EzGoalTracker.Controllers.Goal
         [HttpGet]
         public async Task<IActionResult> GetGoals([FromQuery] DateTime date)
         {
-            dynamic status5 = await _goalRepository.GetGoals(date);
-            return StatusCode(status5.status, status5);
+            dynamic result = await _goalRepository.GetGoals(date);
+            return StatusCode(result.status, result);
         }
 
         /// <summary>
@@ -72,8 +72,8 @@ namespace EzGoalTracker.Controllers.Goal
         [HttpGet("{Id}, {date}")]
         public async Task<IActionResult> GetGoal(Guid Id, [FromRoute] DateTime date)
         {
-            dynamic status6 = await _goalRepository.GetGoal(Id, date);
-            return StatusCode(status6.status, status6);
+            dynamic result = await _goalRepository.GetGoal(Id, date);
+            return StatusCode(result.status, result);
         }
 
         /// <summary>
@@ -83,43 +83,43 @@ namespace EzGoalTracker.Controllers.Goal
         [HttpGet("GetAllUserGoals")]
         public async Task<IActionResult> GetAllUserGoals([FromQuery] Guid? GoalTypeId)
         {
-            dynamic status7 = await _goalRepository.GetAllUserGoals(GoalTypeId);
-            return StatusCode(status7.status, status7);
+            dynamic result = await _goalRepository.GetAllUserGoals(GoalTypeId);
+            return StatusCode(result.status, result);
         }
 
         [HttpPost]
         public async Task<IActionResult> CreateGoal([FromBody] Goaldto goaldto)
         {
-            dynamic status8 = await _goalRepository.CreateGoal(goaldto);
-            return StatusCode(status8.status, status8);
+            dynamic result = await _goalRepository.CreateGoal(goaldto);
+            return StatusCode(result.status, result);
         }
 
         [HttpPut]
         public async Task<IActionResult> UpdateGoal([FromBody] UpdateGoaldto updategoaldto)
         {
-            dynamic status9 = await _goalRepository.UpdateGoal(updategoaldto);
-            return StatusCode(status9.status, status9);
+            dynamic result = await _goalRepository.UpdateGoal(updategoaldto);
+            return StatusCode(result.status, result);
         }
 
         [HttpPost("ActivateDeactivate/{Id}")]
         public async Task<IActionResult> GoalActivateDeactivate(Guid Id)
         {
-            dynamic status10 = await _goalRepository.GoalActivateDeactivate(Id);
-            return StatusCode(status10.status, status10);
+            dynamic result = await _goalRepository.GoalActivateDeactivate(Id);
+            return StatusCode(result.status, result);
         }
 
         [HttpDelete("{Id}")]
         public async Task<IActionResult> DeleteGoal(Guid Id)
         {
-            dynamic status11 = await _goalRepository.DeleteGoal(Id);
-            return StatusCode(status11.status, status11);
+            dynamic result = await _goalRepository.DeleteGoal(Id);
+            return StatusCode(result.status, result);
         }
 
         [HttpPut("goalstatusupdate")]
         public async Task<IActionResult> UpdategoalStatus([FromBody] UpdategoalstatuDto updategoalstatuDto)
         {
-            dynamic status12 = await _goalRepository.UpdategoalStatus(updategoalstatuDto);
-            return StatusCode(status12.status, status12);
+            dynamic result = await _goalRepository.UpdategoalStatus(updategoalstatuDto);
+            return StatusCode(result.status, result);
         }
 
 
@@ -130,10 +130,10 @@ namespace EzGoalTracker.Controllers.Goal
         [HttpGet("calendargoals")]
         public async Task<IActionResult> GetCalendarGoals([FromQuery] int? Year, [FromQuery] int? Month)
         {
-            dynamic status13 = await _goalRepository.GetCalendarGoals(Year, Month);
+            dynamic result = await _goalRepository.GetCalendarGoals(Year, Month);
             // Unlike every other action, the status code is fixed at 200 here rather than read
             // from the result's status member.
-            return StatusCode(200, status13);
+            return StatusCode(200, result);
         }
        
 
