@@ -2,6 +2,7 @@ using AutoMapper;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Global;
+using EzGoalTracker.Utils.Enums.GlobalEnums;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json.Linq;
@@ -68,7 +69,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
                     .Include(g => g.Category.GoalType)
                     .Where(
                     o => o.UserId == UserId
-                    && (int)o.IsCompleted == 0
+                    && o.IsCompleted == GlobalEnums.IBoolStatus.incomplete
                     )
                     .OrderByDescending(o => o.StartDate)
                     .ToList();

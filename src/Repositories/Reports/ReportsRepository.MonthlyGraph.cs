@@ -74,20 +74,20 @@ public partial class ReportsRepository : IReportsRepository
                     && g.StartDate.Date <= lastDayOfMonth.Date
                     &&
                     (
-                        (g.IGoalTimingType == (GlobalEnums.IGoalTimingType)1)
+                        (g.IGoalTimingType == GlobalEnums.IGoalTimingType.every_day)
                         ||
                         (
-                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)2
+                            g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_week
                             && g.SpecificWeekDays != null
                         )
                         ||
                         (
-                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)3
+                            g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_month
                             && g.SpecificMonthDays != null
                         )
                         ||
                         (
-                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)4
+                            g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_year
                             && g.SpecificYearDayDate != null
                             && g.SpecificYearDayDate.Value.Month == lastDayOfMonth.Month
                             && g.SpecificYearDayDate.Value.Day <= lastDayOfMonth.Day
@@ -114,22 +114,22 @@ public partial class ReportsRepository : IReportsRepository
                     g.StartDate.Date <= endOfWeek.Date
                     &&
                     (
-                        (g.IGoalTimingType == (GlobalEnums.IGoalTimingType)1)
+                        (g.IGoalTimingType == GlobalEnums.IGoalTimingType.every_day)
                         ||
-                        (g.IGoalTimingType == (GlobalEnums.IGoalTimingType)2 
+                        (g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_week 
                             && g.SpecificWeekDays != null
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificWeekDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1)
                                         .Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).DayOfWeek)) + @")\b")
                         )
                         ||
                         (
-                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)3
+                            g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_month
                             && g.SpecificMonthDays != null
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificMonthDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b")
                         )
                         ||
                         (
-                            g.IGoalTimingType == (GlobalEnums.IGoalTimingType)4
+                            g.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_year
                             && g.SpecificYearDayDate != null
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificYearDayDate.Value.Month.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Month)) + @")\b")
                             && System.Text.RegularExpressions.Regex.IsMatch(g.SpecificYearDayDate.Value.Day.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b")
@@ -149,17 +149,17 @@ public partial class ReportsRepository : IReportsRepository
                         // Tasks use the same schedule rules as goals, keyed on IFrequencyType
                         // instead of IGoalTimingType. A task's start date is not checked.
                         var goalTasks = goal.MyTasks.Where(t =>
-                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)1)
+                            (goal.IGoalTimingType == GlobalEnums.IGoalTimingType.every_day)
                             ||
-                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)2
+                            (goal.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_week
                                 && goal.SpecificWeekDays != null
                                 && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificWeekDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).DayOfWeek)) + @")\b"))
                             ||
-                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)3
+                            (goal.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_month
                                 && goal.SpecificMonthDays != null
                                 && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificMonthDays, @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b"))
                             ||
-                            (goal.IGoalTimingType == (GlobalEnums.IGoalTimingType)4
+                            (goal.IGoalTimingType == GlobalEnums.IGoalTimingType.days_of_year
                                 && goal.SpecificYearDayDate != null
                                 && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificYearDayDate.Value.Month.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Month)) + @")\b")
                                 && System.Text.RegularExpressions.Regex.IsMatch(goal.SpecificYearDayDate.Value.Day.ToString(), @"\b(" + string.Join("|", Enumerable.Range(0, (endOfWeek.Date - startOfWeek.Date).Days + 1).Select(dayOffset => startOfWeek.Date.AddDays(dayOffset).Day)) + @")\b"))
