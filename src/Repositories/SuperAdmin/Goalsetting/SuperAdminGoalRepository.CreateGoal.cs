@@ -367,7 +367,7 @@ public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
                                 // If conversion fails, the dates stay empty and the rest of the
                                 // task row is still rendered.
                                 var startutcDate =
-                                    TimeLocalization.ConvertUtcToUserLocalTime(userdata.TimeZone, (DateTime)task.StartDate);
+                                    TimeLocalization.ConvertUtcToUserLocalTime(userdata.TimeZone, task.StartDate);
                                 START_DATE_OF_TASK = DateTime.Parse(startutcDate.ToString()).ToString("MM/dd/yyyy");
 
                                 if (task.EndDate != null)
@@ -403,7 +403,7 @@ public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
                                 PRIORITY_OF_THE_TASK = "Very High";
                             }
                             var TASK_START_TIME = TimeLocalization.ConvertUtcToUserLocalTime
-                                (userdata.TimeZone, (DateTime)task.StartDate).ToString("h:mm:ss tt");
+                                (userdata.TimeZone, task.StartDate).ToString("h:mm:ss tt");
                             var TASK_END_TIME = "";
                             if (task.EndDate != null)
                             {
