@@ -343,7 +343,8 @@ namespace EzGoalTracker.Repositories.Goalsetting
 
                     // The goal's dates are turned back into the user's zone for display, like the
                     // task dates at the conversion below.
-                    var startDate = $"{TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goaldto.StartDate).ToString("MM/dd/yyyy")}";
+                    var localStartDate = TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goaldto.StartDate);
+                    var startDate = $"{localStartDate.ToString("MM/dd/yyyy")}";
                     var endDate = "";
                     if (goaldto.EndDate != null)
                     {
@@ -355,7 +356,7 @@ namespace EzGoalTracker.Repositories.Goalsetting
                     // Reminder must hold a value, which Goaldto's Required ensures. The email shows
                     // the goal's local start minus the reminder, in short time form. For example,
                     // 09:00 minus 00:30 shows as 8:30.
-                    var rmdTime = $"{TimeLocalization.ConvertUtcToUserLocalTime(user.TimeZone, goaldto.StartDate).Subtract(goaldto.Reminder.Value).ToString("t")}";
+                    var rmdTime = $"{localStartDate.Subtract(goaldto.Reminder.Value).ToString("t")}";
                     var description = WebUtility.HtmlEncode(newGoalCreated.Description);
                     // createdAt uses the culture's short date format and is not passed to the
                     // template.

@@ -318,11 +318,12 @@ public partial class SuperAdminGoalRepository : ISuperAdminGoalRepository
                     PRIORITY = "Very High";
                 }
                 //$"{START_DATE}
-                var START_DATE = TimeLocalization.ConvertUtcToUserLocalTime(userdata.TimeZone, goaldto.StartDate).ToString("MM/dd/yyyy");
+                var localStartDate = TimeLocalization.ConvertUtcToUserLocalTime(userdata.TimeZone, goaldto.StartDate);
+                var START_DATE = localStartDate.ToString("MM/dd/yyyy");
                 // $"{END_DATE}
                 var END_DATE = goaldto.EndDate == null ? "" : TimeLocalization.ConvertUtcToUserLocalTime(userdata.TimeZone, g.EndDate.Value).ToString("MM/dd/yyyy");
                 //$"{REMINDER_TIME}
-                var REMINDER_TIME = newGoal.Reminder == null ? "" : TimeLocalization.ConvertUtcToUserLocalTime(userdata.TimeZone, goaldto.StartDate).Subtract(newGoal.Reminder.Value).ToString("t");
+                var REMINDER_TIME = newGoal.Reminder == null ? "" : localStartDate.Subtract(newGoal.Reminder.Value).ToString("t");
                 //$"{DESCRIPTION_OF_THE_GOAL}
                 var DESCRIPTION_OF_THE_GOAL = WebUtility.HtmlEncode(g.Description);
 
