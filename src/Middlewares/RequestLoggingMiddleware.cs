@@ -33,6 +33,8 @@ namespace EzGoalTracker.Middlewares
             // Update last activity and request path
             userInfo.LastActivity = DateTime.UtcNow;
             userInfo.RequestPaths.Enqueue(context.Request.Path);
+            // Only the newest paths are kept, so a user who stays active does not grow the list without end
+            while (userInfo.RequestPaths.Count > 100) userInfo.RequestPaths.TryDequeue(out _);
 
             // Continue processing the request
             await _next(context);

@@ -30,6 +30,7 @@ public class AccountTests(AppFactory app)
         Assert.Equal(200, (int)result["status"]);
         var user = Stored(email);
         Assert.Equal(UserStatuses.Pending, user.Status);
+        Assert.True(new EzGoalTracker.Utils.HashedPasswordConfig().VerifyPassword("secret1", user.Password));
         Assert.Equal("picture-bytes"u8.ToArray(), Services.StoredObject(user.ProfilePicture));
         Assert.StartsWith("profile/", user.ProfilePicture);
         Assert.Contains("/verify-account?token=", Services.Mail(email, "Account Created").HtmlBody);

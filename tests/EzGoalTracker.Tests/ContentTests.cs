@@ -59,6 +59,15 @@ public class CoachingTests(AppFactory app)
         var list = await user.Client.GetAsync("api/coaching").Body();
         Assert.Contains(list["data"]["entries"], c => (Guid)c["id"] == id);
 
+        var other = (await app.NewAppUser()).Client;
+        var foreign = await other.PutAsync("api/coaching", Form(("Id", id.ToString()), ("Name", "Taken"), ("Description", "x"),
+            ("StartDate", Start.ToString("o")), ("EndDate", Start.AddDays(3).ToString("o")), ("IsActive", "true")));
+        Assert.Equal(HttpStatusCode.NotFound, foreign.StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await other.PutAsJsonAsync("api/coaching/UpdateStatus", new { id, isActive = true })).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await other.DeleteAsync($"api/coaching/{id}")).StatusCode);
+        var kept = app.Db(db => db.Coachings.Single(c => c.Id == id));
+        Assert.False(kept.Name == "Taken" || kept.IsActive);
+
         Assert.Equal(HttpStatusCode.OK, (await user.Client.DeleteAsync($"api/coaching/{id}")).StatusCode);
         Assert.False(app.Db(db => db.Coachings.Any(c => c.Id == id)));
     }
@@ -190,6 +199,13 @@ public class TutorialTests(AppFactory app)
         var user = await app.NewAppUser();
         await Lifecycle(user.Client, "api/Tutorial");
         Assert.Equal(HttpStatusCode.OK, (await user.Client.GetAsync("api/Tutorial")).StatusCode);
+
+        await user.Client.PostAsync("api/Tutorial", Form(("Name", "Own"), ("Description", "d")).WithFile("Path", "o.mp4", "v"u8.ToArray()));
+        var id = app.Db(db => db.Tutorials.Single(t => t.UserId == user.Id).Id);
+        var other = (await app.NewAppUser()).Client;
+        Assert.Equal(HttpStatusCode.NotFound, (await other.PutAsync("api/Tutorial", Form(("Id", id.ToString()), ("Name", "Taken"), ("Description", "x")))).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await other.DeleteAsync($"api/Tutorial/{id}")).StatusCode);
+        Assert.Equal("Own", app.Db(db => db.Tutorials.Single(t => t.Id == id).Name));
     }
 }
 

@@ -69,5 +69,9 @@ public class FoundationTests(AppFactory app)
         Assert.Equal(HttpStatusCode.Unauthorized, (await app.CreateClient().GetAsync("api/Analytics/GetRealTimeUsers")).StatusCode);
         var active = await (await app.ClientWith(app.TokenFor(SuperAdmin)).GetAsync("api/Analytics/GetRealTimeUsers")).Json();
         Assert.Contains("/api/Data/Images", active["activeUsers"]["SuperAdmin"]["requestPaths"].Values<string>());
+
+        for (var i = 0; i < 110; i++) await app.CreateClient().GetAsync("api/timezones");
+        active = await (await app.ClientWith(app.TokenFor(SuperAdmin)).GetAsync("api/Analytics/GetRealTimeUsers")).Json();
+        Assert.Equal(100, active["activeUsers"]["Anonymous"]["requestPaths"].Count());
     }
 }

@@ -61,7 +61,20 @@ public class RoleTests(AppFactory app)
     }
 
     [Fact]
-    public Task RolesThroughApiRole() => RoleLifecycle("api/Role");
+    public async Task RolesThroughApiRole()
+    {
+        await RoleLifecycle("api/Role");
+
+        // a service that sorts first moves no other service in or out of the hidden ones
+        var added = app.Db(db => { var s = db.AppServices.Add(new EzGoalTracker.Models.AppService { Name = "Alerts" }).Entity; db.SaveChanges(); return s.Id; });
+        try
+        {
+            var list = await (await app.SuperAdmin()).GetAsync("api/Role/GetAppservices").Body();
+            var names = list["data"]["permissionList"].Select(s => (string)s["name"]).ToList();
+            Assert.Equal(app.Db(db => db.AppServices.Select(a => a.Name).ToList()).Except(new[] { "Coachings", "Staffs", "Supports" }).OrderBy(n => n), names.OrderBy(n => n));
+        }
+        finally { app.Db(db => { db.AppServices.Remove(db.AppServices.Find(added)); return db.SaveChanges(); }); }
+    }
 
     [Fact]
     public Task RolesThroughTheCancellableController() => RoleLifecycle("api/superadmin/Role");

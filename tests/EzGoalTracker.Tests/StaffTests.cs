@@ -78,6 +78,10 @@ public class StaffTests(AppFactory app)
         Assert.Equal(HttpStatusCode.OK, edit.StatusCode);
         var stored = app.Db(db => db.Users.Single(u => u.Id == id));
         Assert.Equal(("Edited", newEmail, (Guid?)otherRole), (stored.Name, stored.Email, stored.RoleId));
+        var appUser = await app.NewAppUser();
+        var notInvited = await admin.PutAsJsonAsync("api/superadmin/staff/UpdateStaff", new { userId = appUser.Id, name = "Edited", email = "x" + appUser.Email, roleId = otherRole });
+        Assert.Equal(HttpStatusCode.NotFound, notInvited.StatusCode);
+        Assert.Null(app.Db(db => db.Users.Single(u => u.Id == appUser.Id).RoleId));
 
         var reset = await admin.PostAsJsonAsync("api/superadmin/staff/Restpassword", new { email = newEmail, password = "resetpw1", confirmPassword = "resetpw1" });
         Assert.Equal(HttpStatusCode.OK, reset.StatusCode);

@@ -53,6 +53,13 @@ public class TaskTests(AppFactory app)
         var stored = app.Db(db => db.MyTasks.Single(t => t.Id == ids[0]));
         Assert.Equal(("Renamed", "Monday"), (stored.Name, stored.SpecificDays));
 
+        var other = await app.NewAppUser();
+        Assert.Equal(HttpStatusCode.NotFound, (await other.Client.GetAsync($"api/task/{ids[0]}")).StatusCode);
+        var foreign = await other.Client.PutAsJsonAsync("api/task", new { id = ids[0], name = "Taken", startDate = Today.AddHours(2), iPriorities = 5, iCatgorytype = 1, goalId });
+        Assert.Equal(HttpStatusCode.NotFound, foreign.StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await other.Client.DeleteAsync($"api/task/{ids[0]}")).StatusCode);
+        Assert.Equal("Renamed", app.Db(db => db.MyTasks.Single(t => t.Id == ids[0]).Name));
+
         Assert.Equal(HttpStatusCode.OK, (await user.Client.DeleteAsync($"api/task/{ids[3]}")).StatusCode);
         Assert.False(app.Db(db => db.MyTasks.Any(t => t.Id == ids[3])));
         Assert.Equal(HttpStatusCode.NotFound, (await user.Client.GetAsync($"api/task/{ids[3]}")).StatusCode);

@@ -41,7 +41,7 @@ namespace EzGoalTracker.Repositories.Auth
                     response.message = "Failed! Previous password cannot be empty or null";
                     return response;
                 }
-                else if(changePasswordDto.PreviousPassword != user.Password){
+                else if(!hashedPassword.VerifyPassword(changePasswordDto.PreviousPassword,user.Password)){
                     response.status =StatusCodes.Status400BadRequest;
                     response.message = "Failed! Wrong previous password";
                     return response;
@@ -56,13 +56,13 @@ namespace EzGoalTracker.Repositories.Auth
                     response.message = "Failed! Password and confirm password is not matching!";
                     return response;
                 }
-                else if(changePasswordDto.Password == user.Password){
+                else if(hashedPassword.VerifyPassword(changePasswordDto.Password,user.Password)){
                     response.status =StatusCodes.Status400BadRequest;
                     response.message = "Failed! Password should be different from the previous password";
                     return response;
                 }
                 user.Status = UserStatuses.Active;
-                user.Password = changePasswordDto.Password;
+                user.Password = hashedPassword.HashPassword(changePasswordDto.Password);
                 _dbContext.Users.Update(user);
                 await _dbContext.SaveChangesAsync();
                 string Message = "";

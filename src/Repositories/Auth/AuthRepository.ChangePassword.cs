@@ -52,7 +52,7 @@ namespace EzGoalTracker.Repositories.Auth
                 }
 
                 user.Status = UserStatuses.Active;
-                user.Password = changePasswordDto.Password;
+                user.Password = configuration.HashPassword(changePasswordDto.Password);
 
                 _dbContext.Users.Update(user);
                 await _dbContext.SaveChangesAsync();

@@ -48,7 +48,7 @@ namespace EzGoalTracker.Repositories.Auth
                         user.Email = userEmail;
                         user.Name = userName;
                         string password = PasswordHelper.GenerateRandomPassword(6);
-                        user.Password = password;
+                        user.Password = hashedPassword.HashPassword(password);
                         user.DeviceToken = googleSignInDto.DeviceToken;
                         user.Status = UserStatuses.Active;
                         user.UserRegisteredFrom = UserRegisteredFrom.GoogleApi;

@@ -1,5 +1,6 @@
 using EzGoalTracker.Dtos.Auth;
 using EzGoalTracker.Models;
+using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Enums.Users;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils.Helper;
@@ -48,7 +49,7 @@ namespace EzGoalTracker.Repositories.Auth
                     return response;
                 }
 
-                user.Password = changePasswordDto.Password;
+                user.Password = new HashedPasswordConfig().HashPassword(changePasswordDto.Password);
                 user.Status = UserStatuses.Active;
 
                 _dbContext.Users.Update(user);

@@ -67,6 +67,7 @@ namespace EzGoalTracker.Repositories.Auth
                 }
 
                 var user = _mapper.Map<Models.User>(registerDto);
+                user.Password = hashedPasswordConfig.HashPassword(registerDto.Password);
                 user.Status = UserStatuses.Pending;
                 user.UserRegisteredFrom = UserRegisteredFrom.Project;
 

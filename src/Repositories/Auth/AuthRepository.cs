@@ -42,8 +42,8 @@ namespace EzGoalTracker.Repositories.Auth
         }
 
         /// <summary>
-        /// Checks the password as every writer stores it and answers per account status as the
-        /// Google sign-in does for an existing user.
+        /// Checks the password against the bcrypt hash every writer stores and answers per account
+        /// status as the Google sign-in does for an existing user.
         /// </summary>
         public async Task<ExpandoObject> UserLogin(LoginDto loginDto)
         {
@@ -55,7 +55,7 @@ namespace EzGoalTracker.Repositories.Auth
                 response.message = "Failed! User is not registered. Please register first";
                 return response;
             }
-            if (user.Password != loginDto.Password)
+            if (user.Password == null || !new HashedPasswordConfig().VerifyPassword(loginDto.Password, user.Password))
             {
                 response.status = 401;
                 response.message = "Cannot login! Wrong email or password.";
@@ -137,7 +137,7 @@ namespace EzGoalTracker.Repositories.Auth
                 }
 
                 user.Status = UserStatuses.Active;
-                user.Password = changePasswordDto.Password;
+                user.Password = hashedPasswordConfig.HashPassword(changePasswordDto.Password);
 
                 _dbContext.Users.Update(user);
                 await _dbContext.SaveChangesAsync();

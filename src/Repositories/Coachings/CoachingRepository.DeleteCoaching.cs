@@ -5,14 +5,15 @@ using EzGoalTracker.Utils.ObjectStorage;
 using EzGoalTracker.Dtos.Coachingss;
 using EzGoalTracker.Dtos;
 using Microsoft.Extensions.Options;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 namespace EzGoalTracker.Repositories.Coachings
 {
     public partial class CoachingRepository : ICoachingRepository
     {
         /// <summary>
-        /// Deletes the coaching record, then its stored image. Always returns an object with status
-        /// 200 or 500 and a message, never throws.
+        /// Deletes the caller's coaching record, then its stored image. Always returns an object
+        /// with status 200, 404 or 500 and a message, never throws.
         /// </summary>
         public async Task<ExpandoObject> DeleteCoaching(Guid id)
         {
@@ -20,8 +21,14 @@ namespace EzGoalTracker.Repositories.Coachings
 
             try
             {
-                var coaching = await _dbContext.Coachings.FindAsync(id);
-
+                Guid.TryParse(_jwtToken.ExtractUserId(), out Guid UserId);
+                var coaching = await _dbContext.Coachings.FirstOrDefaultAsync(c => c.Id == id && c.UserId == UserId);
+                if (coaching == null)
+                {
+                    response.status = 404;
+                    response.message = "Coaching not found";
+                    return response;
+                }
 
                 string imagePath = "";
                 bool deleteimage = false;

@@ -48,11 +48,7 @@ namespace EzGoalTracker.Repositories.Coachings
 
 				if (!string.IsNullOrEmpty(updateCoachingDto.Report))
 				{
-					string sanitizedEditorValueHtml = updateCoachingDto.Report;
-					sanitizedEditorValueHtml = System.Text.RegularExpressions.Regex.Replace(sanitizedEditorValueHtml, @"<[^>]*(script|on)[^>]*>", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-					sanitizedEditorValueHtml = System.Text.RegularExpressions.Regex.Replace(sanitizedEditorValueHtml, @"javascript:", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-					sanitizedEditorValueHtml = System.Text.RegularExpressions.Regex.Replace(sanitizedEditorValueHtml, @"<(iframe|embed|object|form|meta|link|style)[^>]*>", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-					sanitizedEditorValueHtml = System.Text.RegularExpressions.Regex.Replace(sanitizedEditorValueHtml, @"<!--[^>]*-->", string.Empty, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+					string sanitizedEditorValueHtml = new Ganss.Xss.HtmlSanitizer().Sanitize(updateCoachingDto.Report);
 
 					currentCoaching.Report = sanitizedEditorValueHtml;
 				}

@@ -2,6 +2,7 @@ using AutoMapper;
 using EzGoalTracker.Dtos.Coachingss;
 using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Helper;
+using Microsoft.EntityFrameworkCore;
 using Serilog;
 
 namespace EzGoalTracker.Repositories.Coachings;
@@ -36,7 +37,7 @@ public partial class CoachingRepository : ICoachingRepository
                    return response;
                }
                //Convert StartDateTime, EndDateTime 
-               var coaching = await _dbContext.Coachings.FindAsync(updateCoachingDto.Id);
+               var coaching = await _dbContext.Coachings.FirstOrDefaultAsync(c => c.Id == updateCoachingDto.Id && c.UserId == userIdFromJwt);
 
                if (coaching == null)
                {

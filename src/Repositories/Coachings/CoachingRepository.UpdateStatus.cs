@@ -45,7 +45,7 @@ public partial class CoachingRepository : ICoachingRepository
                 return responseObject;
             }
 
-            var coaching = await _dbContext.Coachings.FindAsync(updateStatus.Id);
+            var coaching = await _dbContext.Coachings.FirstOrDefaultAsync(c => c.Id == updateStatus.Id && c.UserId == userId);
 
             if (coaching == null)
             {

@@ -55,8 +55,6 @@ namespace EzGoalTracker.Repositories.Role
                     resObj.data = null;
                     return resObj;
                 }
-                // The sort by Name must stay: entries are later hidden by their position in this
-                // sorted list, so changing or removing the order hides different services.
                 var appServices = await _dbContext.AppServices.OrderBy(w => w.Name)  // Sort alphabetically by 'Name'
                             .Select(a => new
                             {
@@ -66,12 +64,12 @@ namespace EzGoalTracker.Repositories.Role
                             })
                     .ToListAsync();
 
-                // Indices to skip
-                var indicesToSkip = new HashSet<int> { 2, 8, 9 };
+                // Services to hide, by name
+                var servicesToSkip = new HashSet<string> { "Coachings", "Staffs", "Supports" };
 
-                // Select all objects except at indices 2, 8, and 9
+                // Select all objects except the services to hide
                 var filteredAppServices = appServices
-                    .Where((_, index) => !indicesToSkip.Contains(index))  // Skip specified indices
+                    .Where(a => !servicesToSkip.Contains(a.Name))  // Skip specified services
                     .ToList();
                 resObj.status = 200;
                 resObj.message = "AppServices list";

@@ -63,7 +63,7 @@ namespace EzGoalTracker.Repositories.TaskRepository
                     return response;
                 }
 
-                var task = await _dbContext.MyTasks.Where(t => t.Id == Id).FirstOrDefaultAsync();
+                var task = await _dbContext.MyTasks.Where(t => t.Id == Id && t.Goal.UserId == UserId).FirstOrDefaultAsync();
 
                 if (task == null)
                 {

@@ -99,7 +99,8 @@ namespace EzGoalTracker.Repositories.TaskRepository
             dynamic response = new ExpandoObject();
             try
             {
-                var task = await _dbContext.MyTasks.FindAsync(id);
+                Guid.TryParse(_jwtToken.ExtractUserId(), out Guid UserId);
+                var task = await _dbContext.MyTasks.FirstOrDefaultAsync(t => t.Id == id && t.Goal.UserId == UserId);
                 if (task == null)
                 {
                     response.status = 404;

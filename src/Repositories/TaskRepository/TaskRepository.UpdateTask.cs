@@ -57,7 +57,7 @@ public partial class TaskRepository : ITaskRepository
                 return response;
             }
 
-            var task = await _dbContext.MyTasks.FindAsync(updateTasksDto.Id);
+            var task = await _dbContext.MyTasks.FirstOrDefaultAsync(t => t.Id == updateTasksDto.Id && t.Goal.UserId == UserId);
 
             switch (task)
             {

@@ -250,7 +250,7 @@ public class TutorialRepository : ITutorialRepository
                     return response;
                 }
 
-                var checkTutorial = await _dbContext.Tutorials.FindAsync(updateTutorialDto.Id);
+                var checkTutorial = await _dbContext.Tutorials.FirstOrDefaultAsync(t => t.Id == updateTutorialDto.Id && t.UserId == UserId);
 
                 if (checkTutorial == null)
                 {
@@ -288,7 +288,8 @@ public class TutorialRepository : ITutorialRepository
         dynamic response = new ExpandoObject();
             try
             {
-                var tutorial = await _dbContext.Tutorials.FindAsync(id);
+                Guid.TryParse(_jwtToken.ExtractUserId(), out Guid UserId);
+                var tutorial = await _dbContext.Tutorials.FirstOrDefaultAsync(t => t.Id == id && t.UserId == UserId);
                 if (tutorial == null)
                 {
                     response.status = 404;

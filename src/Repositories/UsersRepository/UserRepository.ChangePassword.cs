@@ -53,7 +53,7 @@ namespace EzGoalTracker.Repositories.UsersRepository
                 }
 
                 user.Status = UserStatuses.Active;
-                user.Password = changePasswordDto.Password;
+                user.Password = hashedPasswordConfig.HashPassword(changePasswordDto.Password);
                 _dbContext.Users.Update(user);
                 await _dbContext.SaveChangesAsync();
                 string message="";

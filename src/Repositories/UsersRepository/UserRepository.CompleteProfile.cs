@@ -82,7 +82,7 @@ namespace EzGoalTracker.Repositories.UsersRepository
 
                     }
                     user.Status = UserStatuses.Active;
-                    user.Password = changePasswordDto.Password;
+                    user.Password = _hashedPasswordConfig.HashPassword(changePasswordDto.Password);
 
 
                     _dbContext.Users.Update(user);

@@ -47,15 +47,15 @@ namespace EzGoalTracker.Utils.Config
                 // Runs only when the Users table is completely empty. The Id is the fixed super
                 // admin key that plans, admin sections, coachings, tips, FAQs and the user setting
                 // all use as their UserId. The role Id must equal the key seeded in the roles
-                // block. The password is stored exactly as it appears in SuperAdminData, and no
-                // transform is applied here. No CreatedAt or UpdatedAt is set for this row.
+                // block. The password from SuperAdminData is stored as its bcrypt hash. No
+                // CreatedAt or UpdatedAt is set for this row.
                 context.Users.Add(new User
                 {
                     Id = SuperAdminData.SuperAdmin_Key,
                     UserRoleId = SuperAdminRole.Role_Key,
                     Name = SuperAdminData.SuperAdmin_Name,
                     Email = SuperAdminData.SuperAdmin_Email,
-                    Password = SuperAdminData.SuperAdmin_Password,
+                    Password = new HashedPasswordConfig().HashPassword(SuperAdminData.SuperAdmin_Password),
                     Status = UserStatuses.Active,
                     TimeZone = SuperAdminData.SuperAdmin_TimeZone,
                 });

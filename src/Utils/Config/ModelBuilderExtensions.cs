@@ -52,7 +52,7 @@ namespace EzGoalTracker.Utils.Config
                     UserRoleId=Role_Key,
                     Name = SuperAdmin_Name,
                     Email = SuperAdmin_Email,
-                    Password = SuperAdmin_Password,
+                    Password = new HashedPasswordConfig().HashPassword(SuperAdmin_Password),
                     Status = UserStatuses.Active,
                     TimeZone = "(UTC+05:00) Islamabad, Karachi"
 

@@ -81,7 +81,7 @@ namespace EzGoalTracker.Utils.Global
 
         /// <summary>
         /// Unlike GetObject, upload and delete never throw: failures come back as a response with
-        /// StatusCode 400 and the exception message.
+        /// statusCode 400 and the exception message.
         /// </summary>
         public async Task<ExpandoObject> CreateObject(string fileNameToSave, IFormFile fileToUpload)
         {
@@ -99,10 +99,8 @@ namespace EzGoalTracker.Utils.Global
                     {
                         var firebaseStorageResponse = await storage.UploadObjectAsync(_options.GoogleCloudStorageBucketName, fileNameToSave, fileToUpload.ContentType, memoryStream);
                         _logger.LogInformation("Uploaded: file " + fileNameToSave + " to storage " + _options.GoogleCloudStorageBucketName);
-                        // Success sets "statusCode" while failure sets "StatusCode"; callers
-                        // reading the dynamic object must use the matching casing.
                         response.statusCode = 200;
-                        response.Message = "File uploaded successfully.";
+                        response.message = "File uploaded successfully.";
                         // MediaLink is the object's API download link, not a signed URL; reading
                         // it still needs authorization.
                         response.Url = firebaseStorageResponse.MediaLink;
@@ -113,8 +111,8 @@ namespace EzGoalTracker.Utils.Global
             catch (Exception ex)
             {
                 _logger.LogError("Error while uploading file " + fileNameToSave + ": " + ex.Message);
-                response.StatusCode = 400;
-                response.Message = "Error while uploading file " + fileNameToSave + ": " + ex.Message;
+                response.statusCode = 400;
+                response.message = "Error while uploading file " + fileNameToSave + ": " + ex.Message;
                 return response;
             }
         }
@@ -133,15 +131,15 @@ namespace EzGoalTracker.Utils.Global
                     await storage.DeleteObjectAsync(_options.GoogleCloudStorageBucketName, fileNameToDelete);
                 }
                 _logger.LogInformation("File " + fileNameToDelete + " deleted");
-                response.StatusCode = 200;
-                response.Message = "File " + fileNameToDelete + " deleted.";
+                response.statusCode = 200;
+                response.message = "File " + fileNameToDelete + " deleted.";
                 return response;
             }
             catch (Exception ex)
             {
                 _logger.LogError("Error occured while deleting file " + fileNameToDelete + ": " + ex.Message);
-                response.StatusCode = 400;
-                response.Message = "Error occured while deleting file " + fileNameToDelete + ": " + ex.Message;
+                response.statusCode = 400;
+                response.message = "Error occured while deleting file " + fileNameToDelete + ": " + ex.Message;
                 return response;
             }
         }

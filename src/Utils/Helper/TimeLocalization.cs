@@ -25,8 +25,7 @@ namespace EzGoalTracker.Utils.Helper
         }
         public static string GetCountryNameFromTimeZone(string DisplayName)
         {
-            // An unknown display name yields a null standard name, which makes GetCountryName
-            // throw when it calls EndsWith.
+            // An unknown display name yields a null standard name, and so a null country name.
             string timeZone = TimeZoneInfo.GetSystemTimeZones()
                 .Where(t => t.DisplayName.Equals(DisplayName))
                 .Select(t => t.StandardName)
@@ -41,7 +40,7 @@ namespace EzGoalTracker.Utils.Helper
 
             // Only the exact " Standard Time" suffix is stripped, so "Tokyo Standard Time" becomes
             // "Tokyo" and any other name is returned unchanged.
-            if (DisplayName.EndsWith(standardTimeSuffix))
+            if (DisplayName != null && DisplayName.EndsWith(standardTimeSuffix))
             {
                 return DisplayName.Substring(0, DisplayName.Length - standardTimeSuffix.Length);
             }

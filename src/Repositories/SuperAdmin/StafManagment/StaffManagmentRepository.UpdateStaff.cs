@@ -31,7 +31,8 @@ public async Task<ExpandoObject> UpdateStaff(UpdateStaffMangmentDto staffMangmen
                 return resultObj;
             }
 
-            var user= await _dbContext.Users.FindAsync(staffMangmentDto.UserId);
+            // Limited to staff invited by the caller, as Deletestaff is.
+            var user= await _dbContext.Users.FirstOrDefaultAsync(e => e.Id == staffMangmentDto.UserId && e.ParentId == userId);
             if (user==null)
             {
                 Log.Error($"\n\n UpdateStaff User not found with ID: {userId}");
