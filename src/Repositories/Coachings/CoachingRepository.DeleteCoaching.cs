@@ -33,8 +33,8 @@ namespace EzGoalTracker.Repositories.Coachings
                 string imagePath = "";
                 bool deleteimage = false;
                 // The image path is read before removal so it is still known after the save.
-                // Storage cleanup runs only for a found record with a non-null image.
-                if (coaching != null && coaching.Image != null)
+                // Storage cleanup runs only for a non-null image.
+                if (coaching.Image != null)
                 {
                     imagePath = coaching.Image;
                     deleteimage = true;
