@@ -14,14 +14,17 @@ public class NotificationTests(AppFactory app)
 {
     /// <summary>
     /// A standard name that a user sets, and the zone the program then converts with (the first of the
-    /// display name it stores), whose local hour is 0 now.
+    /// display name it stores), that passes a test.
     /// </summary>
-    static (string name, TimeZoneInfo zone) ZoneAtMidnight()
+    public static (string name, TimeZoneInfo zone) ZoneWhere(Func<TimeZoneInfo, bool> test)
     {
         var zones = TimeZoneInfo.GetSystemTimeZones();
         return zones.Select(z => (z.StandardName, zones.First(d => d.DisplayName == zones.First(s => s.StandardName == z.StandardName).DisplayName)))
-            .First(z => TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, z.Item2).Hour == 0);
+            .First(z => test(z.Item2));
     }
+
+    /// <summary>A zone whose local hour is 0 now.</summary>
+    static (string name, TimeZoneInfo zone) ZoneAtMidnight() => ZoneWhere(z => TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, z).Hour == 0);
 
     /// <summary>Waits out the end of a minute, so that "now" holds while a test runs.</summary>
     static DateTime EarlyInAMinute()
@@ -89,14 +92,19 @@ public class NotificationTests(AppFactory app)
     public async Task RemindTodaysTasksPushesTheTaskDueNow()
     {
         var user = await app.NewAppUser("Pakistan Standard Time");
+        var tokenless = await app.NewAppUser();
+        app.Db(db => { db.Users.Single(u => u.Id == tokenless.Id).DeviceToken = null; return db.SaveChanges(); });
         var now = EarlyInAMinute();
+        // a due task of a user without a device token fails alone, whichever comes first
+        await GoalWithTask(tokenless, "Yoga", now.AddDays(-1).AddMinutes(10));
         // the task's reminder is 10 minutes before it, across an hour's end when it is late in one
         var task = await GoalWithTask(user, "Swim", now.AddDays(-1).AddMinutes(10));
         // beside it, a task without a reminder
         var idle = await GoalWithTask(user, "Nap", now.AddDays(-1).AddMinutes(10));
         app.Db(db => { db.MyTasks.Single(t => t.Id == idle.Id).Reminder = null; return db.SaveChanges(); });
 
-        (await user.Client.GetAsync("api/notifications/RemindTodaysTasks")).EnsureSuccessStatusCode();
+        var log = await ConsoleDuring(async () => (await user.Client.GetAsync("api/notifications/RemindTodaysTasks")).EnsureSuccessStatusCode());
+        Assert.Matches("Failed! Notification not send.*\n Details: User: " + tokenless.Email, log);
         var sent = app.Db(db => db.MyTasks.Single(t => t.Id == task.Id));
         Assert.Equal(INotificationStatus.send, sent.NotificationStatus);
         Assert.Contains("DeviceToken: device-" + user.Email, sent.NotificationResponse);

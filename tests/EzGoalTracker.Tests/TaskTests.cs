@@ -63,6 +63,16 @@ public class TaskTests(AppFactory app)
         Assert.Equal(HttpStatusCode.OK, (await user.Client.DeleteAsync($"api/task/{ids[3]}")).StatusCode);
         Assert.False(app.Db(db => db.MyTasks.Any(t => t.Id == ids[3])));
         Assert.Equal(HttpStatusCode.NotFound, (await user.Client.GetAsync($"api/task/{ids[3]}")).StatusCode);
+
+        // a start that the user's clock skips is refused, not stored as if it were UTC
+        var hours = Enumerable.Range(0, 24 * 366).Select(h => new DateTime(Today.Ticks).AddHours(h));
+        var (zoneName, zone) = NotificationTests.ZoneWhere(z => hours.Any(z.IsInvalidTime));
+        var skipped = hours.First(zone.IsInvalidTime);
+        var shifted = await app.NewAppUser(zoneName);
+        var shiftedGoal = await app.CreateGoal(shifted.Client, app.SeededCategory(Goals.Mental), "Shifted", Today, skipped.AddDays(1));
+        var gap = await shifted.Client.PostAsJsonAsync("api/task", new { name = "Skipped", startDate = skipped, reminder = "00:05:00", iPriorities = 3, iCatgorytype = 1, goalId = shiftedGoal });
+        Assert.Equal(HttpStatusCode.UnprocessableEntity, gap.StatusCode);
+        Assert.False(app.Db(db => db.MyTasks.Any(t => t.GoalId == shiftedGoal)));
     }
 
     [Fact]

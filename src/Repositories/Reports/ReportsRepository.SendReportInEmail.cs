@@ -9,7 +9,7 @@ namespace EzGoalTracker.Repositories.Reports
 {
     public partial class ReportsRepository : IReportsRepository
     {
-        public async void SendReportInEmail(string ReportType, string userName,string email, string subject, string attachmentPath)
+        public void SendReportInEmail(string ReportType, string userName,string email, string subject, string attachmentPath)
         {
             try
             {
@@ -68,7 +68,7 @@ namespace EzGoalTracker.Repositories.Reports
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }

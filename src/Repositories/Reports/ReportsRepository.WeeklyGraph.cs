@@ -6,6 +6,7 @@ using EzGoalTracker.Models;
 using EzGoalTracker.Utils.Global;
 using EzGoalTracker.Utils;
 using EzGoalTracker.Utils.Enums.GlobalEnums;
+using EzGoalTracker.Utils.Helper;
 using Hangfire;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -42,10 +43,10 @@ namespace EzGoalTracker.Repositories.Reports
             }
 
           
-            // The window is the rolling seven days ending now, in UTC, not a calendar
-            // Monday-to-Sunday week. Run on a Wednesday, it starts on the previous Thursday.
-            DateTime startDateOfWeek = DateTime.UtcNow.AddDays(-6);
-            DateTime endDateOfWeek = DateTime.UtcNow;
+            // The window is the rolling seven days ending now, in the user's time zone, not a
+            // calendar Monday-to-Sunday week. Run on a Wednesday, it starts on the previous Thursday.
+            DateTime startDateOfWeek = user.TimeZone.ConvertUtcToUserLocalTime(DateTime.UtcNow).AddDays(-6);
+            DateTime endDateOfWeek = user.TimeZone.ConvertUtcToUserLocalTime(DateTime.UtcNow);
 
             // Generate a list of weekdays
             var weekdays = Enumerable.Range(0, 7)
@@ -143,7 +144,7 @@ namespace EzGoalTracker.Repositories.Reports
                         if (goal.MyTasks.Any())
                         {
                             var tasks = goal.MyTasks.Where(t =>
-                                t.StartDate.Date <= weekday.Date && (t.EndDate == null || t.EndDate.Value.Date >= weekday.Date) &&
+                                user.TimeZone.ConvertUtcToUserLocalTime(t.StartDate).Date <= weekday.Date && (t.EndDate == null || user.TimeZone.ConvertUtcToUserLocalTime(t.EndDate.Value).Date >= weekday.Date) &&
                                 (t.SpecificDays == null || t.SpecificDays.Contains(weekday.DayOfWeek.ToString()) || t.SpecificDays.Contains(weekday.ToString("MM/dd/yyyy")))
                             ).ToList();
 
@@ -153,10 +154,10 @@ namespace EzGoalTracker.Repositories.Reports
 
                             // Runs one database query per day per goal, so up to 7 times the
                             // number of goals.
-                            var completedTasks = await _dbContext.TaskCompleteRecords
-                           .Where(u => goalTaskIDs.Contains(u.MyTaskId) &&  u.Date.Date == weekday.Date)
-                           .Select(t => new { t.Date, t.MyTaskId })
-                           .ToListAsync();
+                            var completedTasks = (await _dbContext.TaskCompleteRecords
+                           .Where(u => goalTaskIDs.Contains(u.MyTaskId))
+                           .Select(t => new { Date = user.TimeZone.ConvertUtcToUserLocalTime(t.Date), t.MyTaskId })
+                           .ToListAsync()).Where(u => u.Date.Date == weekday.Date).ToList();
 
                             // Counts completion records, not distinct tasks. Two records for one
                             // task on the same date add 2.

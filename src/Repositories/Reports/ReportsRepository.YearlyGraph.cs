@@ -109,7 +109,7 @@ namespace EzGoalTracker.Repositories.Reports
                           .AsNoTracking()
                           .Include(g => g.Category)
                           .Include(g => g.MyTasks)
-                          .Where(g => g.UserId == userId && g.StartDate.Year == current_year)
+                          .Where(g => g.UserId == userId && g.StartDate.Year <= current_year)
                           .ToListAsync();
 
                     if (goals is not null && goals.Any())

@@ -95,7 +95,7 @@ namespace EzGoalTracker.Utils.Helper
                 var userTimeZone = timeZones.FirstOrDefault(tz=>tz.DisplayName == timeZoneDisplayName);
 
                 // The method throws on a missing zone here so that the general catch below reports
-                // it and returns the unconverted input.
+                // it and passes it on to the caller.
                 if (userTimeZone == null)
                 {
                     throw new TimeZoneNotFoundException($"Time zone with display name '{timeZoneDisplayName}' not found.");
@@ -111,9 +111,7 @@ namespace EzGoalTracker.Utils.Helper
             {
                 // Handle the case where the display name is not found or any other error occurs
                 Console.WriteLine("Error converting time to UTC: " + ex.Message);
-                // On any failure the caller gets the input time back, which is indistinguishable
-                // from a successful conversion.
-                return localTime;
+                throw;
             }
         }
         /// <summary>

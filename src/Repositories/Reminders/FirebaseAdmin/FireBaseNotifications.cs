@@ -86,12 +86,11 @@ namespace EzGoalTracker.Repositories.Reminders.FirebaseAdmin
                     foreach (MyTask task in tasks)
                     {
                         TaskStatus = "";
-                        // Calling ToString on a null Email, Name or DeviceToken throws. The throw
-                        // happens outside the per-send try, so the outer catch ends the whole
-                        // batch for this run.
-                        string UserEmail = task.Goal.User.Email.ToString();
-                        string UserName = task.Goal.User.Name.ToString();
-                        string DeviceToken = task.Goal.User.DeviceToken.ToString();
+                        // A null Email, Name or DeviceToken is passed on as it is; a send without a
+                        // device token fails for this task alone.
+                        string UserEmail = task.Goal.User.Email;
+                        string UserName = task.Goal.User.Name;
+                        string DeviceToken = task.Goal.User.DeviceToken;
 
                         string taskName = task.Name;
                         // Only the time the message shows is local; the saved row keeps its UTC times.
