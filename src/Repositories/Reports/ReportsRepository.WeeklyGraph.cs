@@ -153,9 +153,10 @@ namespace EzGoalTracker.Repositories.Reports
                             var goalTaskIDs = tasks.Select(t => t.Id).ToArray();
 
                             // Runs one database query per day per goal, so up to 7 times the
-                            // number of goals.
+                            // number of goals. A local day lies within one UTC day either side of
+                            // it, so only those records are loaded and then matched on their local date.
                             var completedTasks = (await _dbContext.TaskCompleteRecords
-                           .Where(u => goalTaskIDs.Contains(u.MyTaskId))
+                           .Where(u => goalTaskIDs.Contains(u.MyTaskId) && u.Date.Date >= weekday.Date.AddDays(-1) && u.Date.Date <= weekday.Date.AddDays(1))
                            .Select(t => new { Date = user.TimeZone.ConvertUtcToUserLocalTime(t.Date), t.MyTaskId })
                            .ToListAsync()).Where(u => u.Date.Date == weekday.Date).ToList();
 
